@@ -1,0 +1,11 @@
+using Logic;
+
+namespace Bowman
+{
+    /// <summary>
+    /// Empty placeholder type.
+    /// </summary>
+    public class Skill
+    {
+    }
+}

@@ -1,0 +1,48 @@
+/// <summary>
+/// Values are explicit and declared out of order; 0 to 41 each appear once, except 6.
+/// </summary>
+public enum ENUM_LANGUAGE
+{
+    SCN = 40,
+    TCN = 41,
+    EN = 10,
+    FR = 14,
+    DE = 15,
+    IT = 21,
+    KO = 23,
+    JA = 22,
+    ES = 34,
+    PT = 28,
+    RU = 30,
+    TH = 36,
+    VI = 39,
+
+    AR = 1,
+    NL = 9,
+    ID = 20,
+    DA = 8,
+    CS = 7,
+    SK = 32,
+    AF = 0,
+    EU = 2,
+    BE = 3,
+    BG = 4,
+    CA = 5,
+    ET = 11,
+    FO = 12,
+    FI = 13,
+    EL = 16,
+    HE = 17,
+    HU = 18,
+    IS = 19,
+    LV = 24,
+    LT = 25,
+    NO = 26,
+    PL = 27,
+    RO = 29,
+    SR = 31,
+    SL = 33,
+    SV = 35,
+    TR = 37,
+    UK = 38
+}

@@ -1,0 +1,6 @@
+public enum FightMode
+{
+     Challenge,
+     Group,
+     Pve
+}

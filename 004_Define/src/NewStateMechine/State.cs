@@ -1,0 +1,10 @@
+namespace NewStateMechine
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class State
+    {
+        public State() { }
+    }
+}

@@ -1,0 +1,12 @@
+namespace NewStateMechine
+{
+    /// <summary>
+    /// Only Duration is defined.
+    /// </summary>
+    public class StateMechine
+    {
+        public float Duration;
+
+        public StateMechine() { }
+    }
+}

@@ -1,0 +1,11 @@
+using Logic;
+
+namespace Ninjia
+{
+    /// <summary>
+    /// Empty placeholder type.
+    /// </summary>
+    public class Skill
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Logic;
+
+namespace Police
+{
+    /// <summary>
+    /// Empty placeholder type.
+    /// </summary>
+    public class Skill
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Logic;
+
+namespace SHero
+{
+    /// <summary>
+    /// Empty placeholder type.
+    /// </summary>
+    public class Skill
+    {
+    }
+}

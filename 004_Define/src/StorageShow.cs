@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Charge gauge with one fill image per segment, reset to empty on open.
+/// </summary>
+public class StorageShow : MonoBehaviour {
+
+    public Image[] sprites;
+
+    public bool isOpen { get; private set; }
+
+    public void Open()
+    {
+        for (int i = 0; i < sprites.Length; i++)
+        {
+            sprites[i].fillAmount = 0;
+        }
+        gameObject.SetActive(true);
+        isOpen = true;
+    }
+
+    public void Close()
+    {
+        isOpen = false;
+        gameObject.SetActive(false);
+    }
+
+    
+    /// <summary>
+    /// Index is 1-based here, and 0 does nothing.
+    /// </summary>
+    public void Show(int index)
+    {
+        if (index > sprites.Length) return;
+        if (index > 0)
+        {
+            sprites[index - 1].transform.localScale = Vector3.one;
+        }
+    }
+
+    public void Show(int index, float rate)
+    {
+        if (index >= sprites.Length) return;
+        sprites[index].fillAmount = rate;
+    }
+}

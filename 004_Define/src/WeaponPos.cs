@@ -1,0 +1,6 @@
+using UnityEngine;
+/// <summary>
+/// Empty marker component for the weapon position object.
+/// </summary>
+public class WeaponPos : MonoBehaviour {
+}
