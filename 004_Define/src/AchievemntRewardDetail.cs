@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DG.Tweening;
-using Kit;
 
 /// <summary>
 /// Hover preview of one reward. It is filled by SetContent and reset by Clean.

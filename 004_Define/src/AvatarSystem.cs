@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Framework;
-using Framework.RunTime;
 using UnityEngine;
 
 

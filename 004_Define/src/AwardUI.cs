@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
-using cn.torbelor.powermod.client;
 
 /// <summary>
 /// Drives the reward round's screen: the round clock, the prize-refresh cooldown, the three prize

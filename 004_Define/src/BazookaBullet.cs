@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Lanvelor.Protocols;
 
 /// <summary>
 /// 十连的子弹

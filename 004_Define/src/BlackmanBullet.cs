@@ -1,4 +1,3 @@
-using Lanvelor.Protocols;
 using UnityEngine;
 
 public class BlackmanBullet : Bullet

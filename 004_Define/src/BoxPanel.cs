@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using Newtonsoft.Json;
 using UnityEngine.Networking;
-using SimpleJson;
 using System;
 public class BoxPanel : PanelBase {
 

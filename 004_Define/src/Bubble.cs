@@ -1,7 +1,4 @@
 using Eternal;
-using Eternal.Gameplay.Effects;
-using Eternal.Gameplay.Hurt;
-using Eternal.Rooms.Controls;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

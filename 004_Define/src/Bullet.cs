@@ -3,7 +3,6 @@ using System.Collections;
 using DG.Tweening;
 using System;
 using UnityEngine;
-using Network;
 using Proto;
 
 

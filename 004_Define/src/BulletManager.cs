@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Network;
 using Proto;
 
 // 子弹管理器

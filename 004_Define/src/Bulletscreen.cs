@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using Eternal.Gameplay.Sensing;
 #pragma warning disable CS0649
 #pragma warning disable CS0618
 

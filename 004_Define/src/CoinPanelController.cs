@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using BaseFramework;
 using UnityEngine.EventSystems;
 using Proto;
 

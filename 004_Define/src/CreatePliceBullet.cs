@@ -1,4 +1,3 @@
-using ProtoMsg;
 using UnityEngine;
 
 /// <summary>

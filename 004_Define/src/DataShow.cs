@@ -1,4 +1,3 @@
-using Eternal.Gameplay.Data;
 using UnityEngine;
 
 /// <summary>

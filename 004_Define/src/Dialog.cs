@@ -1,4 +1,3 @@
-using Komo;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using Define;
 using Newtonsoft.Json;
 using ProtoBuf;
 using Unity.IO.Compression;
-using PathologicalGames;
 using System.Threading;
 using DataServerMessage;
 using DG.Tweening;
@@ -17,7 +16,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using DataServerTools;
 using UnityEngine.Internal;
 
 public class DontDestroyCanvas : MonoBehaviour

@@ -1,7 +1,6 @@
 // 战斗场景元素管理器，用于预加载
 using System.Collections.Generic;
 using UnityEngine;
-using Lean.Pool;
 
 /// <summary>
 /// Caches the battle-scene sprites by name.

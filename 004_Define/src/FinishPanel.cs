@@ -1,4 +1,3 @@
-using httpLink;
 using Proto;
 using System;
 using System.Collections;

@@ -1,4 +1,3 @@
-using PureMVC.Patterns;
 using UnityEngine;
 
 public class JsonDateManager : Singleton<JsonDateManager>

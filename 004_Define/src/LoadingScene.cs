@@ -5,7 +5,6 @@ using System.Collections;
 using LoginNS;
 using System.Collections.Generic;
 using System;
-using LuaInterface;
 
 /*
  * 加载场景界面

@@ -1,5 +1,4 @@
 using UnityEngine;
-using cn.torbelor.powermod.client;
 
 /// <summary>
 /// Turret driver for the reward round. It moves the turret up and down between y 0.5 and 6.5, turns

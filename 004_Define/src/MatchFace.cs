@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using AppStruct;
 /// <summary>
 /// Matching screen. It shows a random portrait every 0.08s, re-requests a match, and leaves the
 /// scene when loading begins or the connection drops.

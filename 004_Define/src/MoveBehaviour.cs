@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
-using Talent.Skill;
 
 /// <summary>
 /// Base for a player's tower: vertical movement driven by operation.move, energy spent while moving

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using Valnerel.Fca.Ams;
 using System.Diagnostics;
 using Debug = UnityEngine.Debug;
 

@@ -1,7 +1,4 @@
-using PstSdk.Http.JSon;
-using PstSdk.Http.Utils;
 using UnityEngine;
-using Adapter;
 using UnityEngine.UI;
 using DataServerMessage;
 using System.Collections;

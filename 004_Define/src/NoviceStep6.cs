@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Common;
 
 public class NoviceStep6 : NoviceStepBase
 {

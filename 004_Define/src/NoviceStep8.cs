@@ -1,5 +1,4 @@
 using UnityEngine;
-using Common;
 using DG.Tweening;
 
 //----------创建自己角色------

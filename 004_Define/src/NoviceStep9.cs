@@ -1,6 +1,5 @@
 using DG.Tweening;
 using UnityEngine;
-using Common;
 
 public class NoviceStep9 : NoviceStepBase
 {

@@ -1,4 +1,3 @@
-using DataProto.Msg;
 using ProtoBuf;
 using UnityEngine;
 

@@ -6,7 +6,6 @@ using DG.Tweening;
 using System.IO;
 using System;
 using LoginNS;
-using LuaInterface;
 using System.Collections.Generic;
 using System.Text;
 using System.Security.Cryptography;

@@ -1,5 +1,4 @@
 using System.Timers;
-using ProtoMsg;
 using UnityEngine;
 
 /// <summary>

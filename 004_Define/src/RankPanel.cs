@@ -5,8 +5,6 @@ using System.Timers;
 using UnityEngine.Events;
 using DG.Tweening;
 using UnityEngine.UI;
-using Map;
-using Pathfinding;
 using DataServerMessage;
 
 /// <summary>

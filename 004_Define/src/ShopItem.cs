@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using DragonShoot;
-using ObviLia.Network.API.ILProtocol;
 using UnityEngine;
 using UnityEngine.UI;
 

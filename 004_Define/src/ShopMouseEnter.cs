@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using ObviLia.Asset;
-using ObviLia.Network.API.ILProtocol;
 using UnityEngine.EventSystems;
 
 /// <summary>

@@ -1,8 +1,6 @@
-using Anima2D;
 using DG.Tweening;
 using Newtonsoft.Json;
 using ProtoBuf;
-using SEZFill;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 using System;
-using Cask;
 using LoginNS;
 public class WaitForServer : MonoBehaviour
 {

@@ -10,6 +10,7 @@ namespace UnityEngine
         public TextAsset(byte[] bytes) { this.bytes = bytes; }
         public byte[] bytes { get; private set; }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
+        public override string ToString() { return text; }
     }
 
     public static partial class Resources

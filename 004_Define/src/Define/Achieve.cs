@@ -2,7 +2,6 @@ using System;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using Define;
-using Static;
 
 namespace Define
 {

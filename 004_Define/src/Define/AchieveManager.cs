@@ -1,6 +1,5 @@
 using Logic;
 using Newtonsoft.Json;
-using Static;
 using UnityEngine;
 
 namespace Define

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Logic;
 using Define.Buff;
-using Data;
 using UnityEngine;
 
 namespace Define

@@ -2,21 +2,8 @@ using Define;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using RVO;
 using DG.Tweening;
-using Eternal.Gameplay.Vehicles;
-using Eternal.Gameplay.Rendering;
-using Eternal.Gameplay.Weapons;
-using Eternal.Gameplay.Scene;
-using Eternal.Gameplay.Items;
-using Eternal.Gameplay.Item;
-using Eternal.Gameplay.Sensing;
-using Eternal.Arena;
-using Eternal.Gameplay;
-using Eternal.Gameplay.Spawn;
-using Eternal.ClientServerCommon;
 using Newtonsoft.Json;
-using Eternal.Gameplay.Camera;
 
 namespace Eternal
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using CodeGame;
 using Newtonsoft.Json;
 namespace Logic
 {

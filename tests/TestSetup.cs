@@ -1,0 +1,21 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Points the engine stand-in at a fresh writable folder and the fixed addresses at this machine.</summary>
+static class TestSetup
+{
+    public static string Root;
+
+    [ModuleInitializer]
+    internal static void Init()
+    {
+        Root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = Path.Combine(Root, "persistent");
+        Application.temporaryCachePath = Path.Combine(Root, "cache");
+        PlayerPrefs.SetString("ReportServer", "127.0.0.1");
+    }
+}
