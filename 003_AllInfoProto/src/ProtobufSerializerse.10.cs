@@ -89,7 +89,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
           // Packed form: one length-prefixed block of varints. HasSubValue stops at the block's
           // end, and EndSubItem must follow so the outer reader resumes after the block.
           SubItemToken _token1 = ProtoReader.StartSubItem(source);
-          while (ProtoReader.HasSubValue(WireType.Varint, source))
+          while (ProtoReader.HasSubValue(WireType.Variant, source))
           {
             int enumValue = source.ReadInt32();
             // Same 0 through 9 range check as the unpacked path, so both encodings accept the same
@@ -315,13 +315,13 @@ public sealed partial class ProtobufSerializerse : TypeModel
     // look the same. For example, key 7 with value 0 writes only 08 07.
     if (key != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(key, dest);
     }
     int num = instance.value;
     if (num != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(num, dest);
     }
     ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -384,7 +384,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int code = (int) instance.Code;
     if (code != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       // Only codes 0, 1 and 2 are written. Any other value cast into TimerRequestCode goes to
       // ThrowEnumException.
       switch (code)
@@ -408,19 +408,19 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int kindIndex = instance.KindIndex;
     if (kindIndex != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(kindIndex, dest);
     }
     int pageIndex = instance.PageIndex;
     if (pageIndex != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt32(pageIndex, dest);
     }
     int flagIndex = instance.FlagIndex;
     if (flagIndex != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
       ProtoWriter.WriteInt32(flagIndex, dest);
     }
     ProtoWriter.AppendExtensionData((IExtensible) instance, dest);
@@ -521,7 +521,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int getServerResponseCode = (int) instance.GetServerResponseCode;
     if (getServerResponseCode != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       switch (getServerResponseCode)
       {
         case 0:
@@ -662,7 +662,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
   /// </summary>
   private static void Write(GetServerResponseCode instance, ProtoWriter dest)
   {
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     switch (instance)
     {
       case (GetServerResponseCode) 0:
@@ -750,13 +750,13 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int id = instance.ID;
     if (id != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(id, dest);
     }
     int currentSkin = instance.CurrentSkin;
     if (currentSkin != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(currentSkin, dest);
     }
     // CurrentWeapon is 64-bit and uses WriteInt64. The reader uses ReadInt64, and the two must
@@ -764,7 +764,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     long currentWeapon = instance.CurrentWeapon;
     if (currentWeapon != 0L)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt64(currentWeapon, dest);
     }
     ProtoWriter.AppendExtensionData((IExtensible) instance, dest);

@@ -61,35 +61,35 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 int num2 = b.ReadInt32();
                 if (num2 == 0)
                 {
-                    code = dm::ManagerResponseCode.Success;
+                    code = dm::ManagerResponseCode.Manager_Response_Default;
                 }
                 else if (num2 == 1)
                 {
-                    code = dm::ManagerResponseCode.Error;
+                    code = dm::ManagerResponseCode.Manager_Response_Link_Success;
                 }
                 else if (num2 == 2)
                 {
-                    code = dm::ManagerResponseCode.Logout;
+                    code = dm::ManagerResponseCode.Manager_Response_Link_Failed;
                 }
                 else if (num2 == 3)
                 {
-                    code = dm::ManagerResponseCode.CreateUser;
+                    code = dm::ManagerResponseCode.Manager_Response_Lock;
                 }
                 else if (num2 == 4)
                 {
-                    code = dm::ManagerResponseCode.CreateUserOk;
+                    code = dm::ManagerResponseCode.Manager_Response_HeadExsit;
                 }
                 else if (num2 == 5)
                 {
-                    code = dm::ManagerResponseCode.LoginUserOk;
+                    code = dm::ManagerResponseCode.Manager_Response_Success;
                 }
                 else if (num2 == 900)
                 {
-                    code = dm::ManagerResponseCode.TestOk;
+                    code = dm::ManagerResponseCode.Manager_Response_FirstHeartBeat;
                 }
                 else if (num2 == 999)
                 {
-                    code = dm::ManagerResponseCode.KickOut;
+                    code = dm::ManagerResponseCode.Manager_Response_HeartBeat;
                 }
                 else
                 {
@@ -115,35 +115,35 @@ public sealed partial class ProtobufSerializerse : TypeModel
         // This writer emits its own field-1 header, so it is meant for an enum serialized as a
         // top-level value, not as a field inside another message.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-        if (a == dm::ManagerResponseCode.Success)
+        if (a == dm::ManagerResponseCode.Manager_Response_Default)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == dm::ManagerResponseCode.Error)
+        else if (a == dm::ManagerResponseCode.Manager_Response_Link_Success)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == dm::ManagerResponseCode.Logout)
+        else if (a == dm::ManagerResponseCode.Manager_Response_Link_Failed)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
         }
-        else if (a == dm::ManagerResponseCode.CreateUser)
+        else if (a == dm::ManagerResponseCode.Manager_Response_Lock)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
         }
-        else if (a == dm::ManagerResponseCode.CreateUserOk)
+        else if (a == dm::ManagerResponseCode.Manager_Response_HeadExsit)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
         }
-        else if (a == dm::ManagerResponseCode.LoginUserOk)
+        else if (a == dm::ManagerResponseCode.Manager_Response_Success)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
         }
-        else if (a == dm::ManagerResponseCode.TestOk)
+        else if (a == dm::ManagerResponseCode.Manager_Response_FirstHeartBeat)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(900, b);
         }
-        else if (a == dm::ManagerResponseCode.KickOut)
+        else if (a == dm::ManagerResponseCode.Manager_Response_HeartBeat)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(999, b);
         }
@@ -160,35 +160,35 @@ public sealed partial class ProtobufSerializerse : TypeModel
         int num = b.ReadInt32();
         if (num == 0)
         {
-            managerResponseCode = dm::ManagerResponseCode.Success;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_Default;
         }
         else if (num == 1)
         {
-            managerResponseCode = dm::ManagerResponseCode.Error;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_Link_Success;
         }
         else if (num == 2)
         {
-            managerResponseCode = dm::ManagerResponseCode.Logout;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_Link_Failed;
         }
         else if (num == 3)
         {
-            managerResponseCode = dm::ManagerResponseCode.CreateUser;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_Lock;
         }
         else if (num == 4)
         {
-            managerResponseCode = dm::ManagerResponseCode.CreateUserOk;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_HeadExsit;
         }
         else if (num == 5)
         {
-            managerResponseCode = dm::ManagerResponseCode.LoginUserOk;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_Success;
         }
         else if (num == 900)
         {
-            managerResponseCode = dm::ManagerResponseCode.TestOk;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_FirstHeartBeat;
         }
         else if (num == 999)
         {
-            managerResponseCode = dm::ManagerResponseCode.KickOut;
+            managerResponseCode = dm::ManagerResponseCode.Manager_Response_HeartBeat;
         }
         else
         {
@@ -199,31 +199,31 @@ public sealed partial class ProtobufSerializerse : TypeModel
     private static void Write(dm::NewPlayerCode a, global::ProtoBuf.ProtoWriter b)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-        if (a == dm::NewPlayerCode.CreateOk)
+        if (a == dm::NewPlayerCode.New_Default)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == dm::NewPlayerCode.RandomOk)
+        else if (a == dm::NewPlayerCode.New_Step_1)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == dm::NewPlayerCode.PlayerAlreadyExit)
+        else if (a == dm::NewPlayerCode.New_Step_2)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
         }
-        else if (a == dm::NewPlayerCode.PlayerNameExit)
+        else if (a == dm::NewPlayerCode.New_Step_3)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
         }
-        else if (a == dm::NewPlayerCode.WrongIcon)
+        else if (a == dm::NewPlayerCode.New_Step_4)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
         }
-        else if (a == dm::NewPlayerCode.WrongName)
+        else if (a == dm::NewPlayerCode.New_Step_5)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
         }
-        else if (a == dm::NewPlayerCode.Error)
+        else if (a == dm::NewPlayerCode.New_Hit_Coin)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
         }
@@ -238,31 +238,31 @@ public sealed partial class ProtobufSerializerse : TypeModel
         int num = b.ReadInt32();
         if (num == 0)
         {
-            newPlayerCode = dm::NewPlayerCode.CreateOk;
+            newPlayerCode = dm::NewPlayerCode.New_Default;
         }
         else if (num == 1)
         {
-            newPlayerCode = dm::NewPlayerCode.RandomOk;
+            newPlayerCode = dm::NewPlayerCode.New_Step_1;
         }
         else if (num == 2)
         {
-            newPlayerCode = dm::NewPlayerCode.PlayerAlreadyExit;
+            newPlayerCode = dm::NewPlayerCode.New_Step_2;
         }
         else if (num == 3)
         {
-            newPlayerCode = dm::NewPlayerCode.PlayerNameExit;
+            newPlayerCode = dm::NewPlayerCode.New_Step_3;
         }
         else if (num == 4)
         {
-            newPlayerCode = dm::NewPlayerCode.WrongIcon;
+            newPlayerCode = dm::NewPlayerCode.New_Step_4;
         }
         else if (num == 5)
         {
-            newPlayerCode = dm::NewPlayerCode.WrongName;
+            newPlayerCode = dm::NewPlayerCode.New_Step_5;
         }
         else if (num == 6)
         {
-            newPlayerCode = dm::NewPlayerCode.Error;
+            newPlayerCode = dm::NewPlayerCode.New_Hit_Coin;
         }
         else
         {
@@ -282,34 +282,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
         // CreateOk (wire value 0) is treated as the default and is not written at all. A reader
         // that sees no field 1 leaves Code as the object already had it, so the default must stay
         // aligned with wire value 0.
-        if (code != dm::NewPlayerCode.CreateOk)
+        if (code != dm::NewPlayerCode.New_Default)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            if (code == dm::NewPlayerCode.CreateOk)
+            if (code == dm::NewPlayerCode.New_Default)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
             }
-            else if (code == dm::NewPlayerCode.RandomOk)
+            else if (code == dm::NewPlayerCode.New_Step_1)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
             }
-            else if (code == dm::NewPlayerCode.PlayerAlreadyExit)
+            else if (code == dm::NewPlayerCode.New_Step_2)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
             }
-            else if (code == dm::NewPlayerCode.PlayerNameExit)
+            else if (code == dm::NewPlayerCode.New_Step_3)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
             }
-            else if (code == dm::NewPlayerCode.WrongIcon)
+            else if (code == dm::NewPlayerCode.New_Step_4)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
             }
-            else if (code == dm::NewPlayerCode.WrongName)
+            else if (code == dm::NewPlayerCode.New_Step_5)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
             }
-            else if (code == dm::NewPlayerCode.Error)
+            else if (code == dm::NewPlayerCode.New_Hit_Coin)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
             }
@@ -405,31 +405,31 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 int num2 = b.ReadInt32();
                 if (num2 == 0)
                 {
-                    code = dm::NewPlayerCode.CreateOk;
+                    code = dm::NewPlayerCode.New_Default;
                 }
                 else if (num2 == 1)
                 {
-                    code = dm::NewPlayerCode.RandomOk;
+                    code = dm::NewPlayerCode.New_Step_1;
                 }
                 else if (num2 == 2)
                 {
-                    code = dm::NewPlayerCode.PlayerAlreadyExit;
+                    code = dm::NewPlayerCode.New_Step_2;
                 }
                 else if (num2 == 3)
                 {
-                    code = dm::NewPlayerCode.PlayerNameExit;
+                    code = dm::NewPlayerCode.New_Step_3;
                 }
                 else if (num2 == 4)
                 {
-                    code = dm::NewPlayerCode.WrongIcon;
+                    code = dm::NewPlayerCode.New_Step_4;
                 }
                 else if (num2 == 5)
                 {
-                    code = dm::NewPlayerCode.WrongName;
+                    code = dm::NewPlayerCode.New_Step_5;
                 }
                 else if (num2 == 6)
                 {
-                    code = dm::NewPlayerCode.Error;
+                    code = dm::NewPlayerCode.New_Hit_Coin;
                 }
                 else
                 {
@@ -451,19 +451,19 @@ public sealed partial class ProtobufSerializerse : TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
         // None is written explicitly as 0 here. Every member, including the default, produces a
         // field.
-        if (a == dm::NowState.None)
+        if (a == dm::NowState.Normal)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == dm::NowState.RoleList)
+        else if (a == dm::NowState.Crowd)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == dm::NowState.YouCanStart)
+        else if (a == dm::NowState.Hot)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
         }
-        else if (a == dm::NowState.InGame)
+        else if (a == dm::NowState.Offline)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
         }
@@ -478,19 +478,19 @@ public sealed partial class ProtobufSerializerse : TypeModel
         int num = b.ReadInt32();
         if (num == 0)
         {
-            nowState = dm::NowState.None;
+            nowState = dm::NowState.Normal;
         }
         else if (num == 1)
         {
-            nowState = dm::NowState.RoleList;
+            nowState = dm::NowState.Crowd;
         }
         else if (num == 2)
         {
-            nowState = dm::NowState.YouCanStart;
+            nowState = dm::NowState.Hot;
         }
         else if (num == 3)
         {
-            nowState = dm::NowState.InGame;
+            nowState = dm::NowState.Offline;
         }
         else
         {
@@ -501,15 +501,15 @@ public sealed partial class ProtobufSerializerse : TypeModel
     private static void Write(dm::Page a, global::ProtoBuf.ProtoWriter b)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-        if (a == dm::Page.PAGE_HOME)
+        if (a == dm::Page.SHOP)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
         }
-        else if (a == dm::Page.PAGE_ROLE_LIST)
+        else if (a == dm::Page.SUPPLYPAGE)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
         }
-        else if (a == dm::Page.PAGE_PLAYERS)
+        else if (a == dm::Page.PAYPAGE)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
         }
@@ -524,15 +524,15 @@ public sealed partial class ProtobufSerializerse : TypeModel
         int num = b.ReadInt32();
         if (num == 0)
         {
-            page = dm::Page.PAGE_HOME;
+            page = dm::Page.SHOP;
         }
         else if (num == 1)
         {
-            page = dm::Page.PAGE_ROLE_LIST;
+            page = dm::Page.SUPPLYPAGE;
         }
         else if (num == 2)
         {
-            page = dm::Page.PAGE_PLAYERS;
+            page = dm::Page.PAYPAGE;
         }
         else
         {
@@ -672,22 +672,22 @@ public sealed partial class ProtobufSerializerse : TypeModel
         dm::IconControlCode code = a.Code;
         // UploadIcon (wire value 0) is the default and is skipped. An absent field 1 on the
         // reading side leaves Code unchanged.
-        if (code != dm::IconControlCode.UploadIcon)
+        if (code != dm::IconControlCode.Icon_Default)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-            if (code == dm::IconControlCode.UploadIcon)
+            if (code == dm::IconControlCode.Icon_Default)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, b);
             }
-            else if (code == dm::IconControlCode.DownUserIcon)
+            else if (code == dm::IconControlCode.Icon_Download)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
             }
-            else if (code == dm::IconControlCode.DownSystemIcon)
+            else if (code == dm::IconControlCode.Icon_Upload)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
             }
-            else if (code == dm::IconControlCode.GetSystemList)
+            else if (code == dm::IconControlCode.Icon_Change)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
             }
@@ -777,19 +777,19 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 int num2 = b.ReadInt32();
                 if (num2 == 0)
                 {
-                    code = dm::IconControlCode.UploadIcon;
+                    code = dm::IconControlCode.Icon_Default;
                 }
                 else if (num2 == 1)
                 {
-                    code = dm::IconControlCode.DownUserIcon;
+                    code = dm::IconControlCode.Icon_Download;
                 }
                 else if (num2 == 2)
                 {
-                    code = dm::IconControlCode.DownSystemIcon;
+                    code = dm::IconControlCode.Icon_Upload;
                 }
                 else if (num2 == 3)
                 {
-                    code = dm::IconControlCode.GetSystemList;
+                    code = dm::IconControlCode.Icon_Change;
                 }
                 else
                 {

@@ -11,62 +11,62 @@
         {
             // The header is written before the value is checked, so a rejected value throws with
             // the header already in the writer's output. That output is then incomplete.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (obj)
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
                     break;
-                case global::DataServerMessage.PropKind.BaseVkVits:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.BaseVkVits, writer);
+                case global::DataServerMessage.PropKind.PROP:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.PROP, writer);
                     break;
-                case global::DataServerMessage.PropKind.Vkvits:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.Vkvits, writer);
+                case global::DataServerMessage.PropKind.FAME:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.FAME, writer);
                     break;
-                case global::DataServerMessage.PropKind.VistoryVits:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.VistoryVits, writer);
+                case global::DataServerMessage.PropKind.BOX:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.BOX, writer);
                     break;
-                case global::DataServerMessage.PropKind.MoistangVits:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.MoistangVits, writer);
+                case global::DataServerMessage.PropKind.HERO:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.HERO, writer);
                     break;
-                case global::DataServerMessage.PropKind.YouzongVits:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.YouzongVits, writer);
+                case global::DataServerMessage.PropKind.TOWER:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.TOWER, writer);
                     break;
-                case global::DataServerMessage.PropKind.NewbieGuideFinish:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.NewbieGuideFinish, writer);
+                case global::DataServerMessage.PropKind.SUPPLY:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.SUPPLY, writer);
                     break;
-                case global::DataServerMessage.PropKind.NewbieGuideEquipCopyRobot:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.NewbieGuideEquipCopyRobot, writer);
+                case global::DataServerMessage.PropKind.COLORING:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.COLORING, writer);
                     break;
-                case global::DataServerMessage.PropKind.NewbieGuideInBattle:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.NewbieGuideInBattle, writer);
+                case global::DataServerMessage.PropKind.SKIN:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.SKIN, writer);
                     break;
-                case global::DataServerMessage.PropKind.CumulativeLogin:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.CumulativeLogin, writer);
+                case global::DataServerMessage.PropKind.WEAPON:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.WEAPON, writer);
                     break;
-                case global::DataServerMessage.PropKind.HomelandUpgradeMail:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.HomelandUpgradeMail, writer);
+                case global::DataServerMessage.PropKind.TITLE:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.TITLE, writer);
                     break;
-                case global::DataServerMessage.PropKind.HomelandUpgradeMilestone:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.HomelandUpgradeMilestone, writer);
+                case global::DataServerMessage.PropKind.SHOPLIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.SHOPLIST, writer);
                     break;
-                case global::DataServerMessage.PropKind.GroupOpenBattleAccount:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.GroupOpenBattleAccount, writer);
+                case global::DataServerMessage.PropKind.GOLDCOIN:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.GOLDCOIN, writer);
                     break;
-                case global::DataServerMessage.PropKind.GroupBattleDayTimes:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.GroupBattleDayTimes, writer);
+                case global::DataServerMessage.PropKind.AD:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.AD, writer);
                     break;
-                case global::DataServerMessage.PropKind.GroupBattleFirstDayTime:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.GroupBattleFirstDayTime, writer);
+                case global::DataServerMessage.PropKind.HONOR:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.HONOR, writer);
                     break;
-                case global::DataServerMessage.PropKind.PveWeedPlayerTimes:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.PveWeedPlayerTimes, writer);
+                case global::DataServerMessage.PropKind.SUPPLY_BOX:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.SUPPLY_BOX, writer);
                     break;
-                case global::DataServerMessage.PropKind.PveWeedPlayerLastTime:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.PveWeedPlayerLastTime, writer);
+                case global::DataServerMessage.PropKind.TALENT:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.TALENT, writer);
                     break;
-                case global::DataServerMessage.PropKind.PveWeedPlayerAllCount:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.PveWeedPlayerAllCount, writer);
+                case global::DataServerMessage.PropKind.ENERGY:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.PropKind.ENERGY, writer);
                     break;
             }
         }
@@ -86,56 +86,56 @@
                 default:
                     reader.ThrowEnumException(typeof(global::DataServerMessage.PropKind), num);
                     break;
-                case (int)global::DataServerMessage.PropKind.BaseVkVits:
-                    result = global::DataServerMessage.PropKind.BaseVkVits;
+                case (int)global::DataServerMessage.PropKind.PROP:
+                    result = global::DataServerMessage.PropKind.PROP;
                     break;
-                case (int)global::DataServerMessage.PropKind.Vkvits:
-                    result = global::DataServerMessage.PropKind.Vkvits;
+                case (int)global::DataServerMessage.PropKind.FAME:
+                    result = global::DataServerMessage.PropKind.FAME;
                     break;
-                case (int)global::DataServerMessage.PropKind.VistoryVits:
-                    result = global::DataServerMessage.PropKind.VistoryVits;
+                case (int)global::DataServerMessage.PropKind.BOX:
+                    result = global::DataServerMessage.PropKind.BOX;
                     break;
-                case (int)global::DataServerMessage.PropKind.MoistangVits:
-                    result = global::DataServerMessage.PropKind.MoistangVits;
+                case (int)global::DataServerMessage.PropKind.HERO:
+                    result = global::DataServerMessage.PropKind.HERO;
                     break;
-                case (int)global::DataServerMessage.PropKind.YouzongVits:
-                    result = global::DataServerMessage.PropKind.YouzongVits;
+                case (int)global::DataServerMessage.PropKind.TOWER:
+                    result = global::DataServerMessage.PropKind.TOWER;
                     break;
-                case (int)global::DataServerMessage.PropKind.NewbieGuideFinish:
-                    result = global::DataServerMessage.PropKind.NewbieGuideFinish;
+                case (int)global::DataServerMessage.PropKind.SUPPLY:
+                    result = global::DataServerMessage.PropKind.SUPPLY;
                     break;
-                case (int)global::DataServerMessage.PropKind.NewbieGuideEquipCopyRobot:
-                    result = global::DataServerMessage.PropKind.NewbieGuideEquipCopyRobot;
+                case (int)global::DataServerMessage.PropKind.COLORING:
+                    result = global::DataServerMessage.PropKind.COLORING;
                     break;
-                case (int)global::DataServerMessage.PropKind.NewbieGuideInBattle:
-                    result = global::DataServerMessage.PropKind.NewbieGuideInBattle;
+                case (int)global::DataServerMessage.PropKind.SKIN:
+                    result = global::DataServerMessage.PropKind.SKIN;
                     break;
-                case (int)global::DataServerMessage.PropKind.CumulativeLogin:
-                    result = global::DataServerMessage.PropKind.CumulativeLogin;
+                case (int)global::DataServerMessage.PropKind.WEAPON:
+                    result = global::DataServerMessage.PropKind.WEAPON;
                     break;
-                case (int)global::DataServerMessage.PropKind.HomelandUpgradeMail:
-                    result = global::DataServerMessage.PropKind.HomelandUpgradeMail;
+                case (int)global::DataServerMessage.PropKind.TITLE:
+                    result = global::DataServerMessage.PropKind.TITLE;
                     break;
-                case (int)global::DataServerMessage.PropKind.HomelandUpgradeMilestone:
-                    result = global::DataServerMessage.PropKind.HomelandUpgradeMilestone;
+                case (int)global::DataServerMessage.PropKind.SHOPLIST:
+                    result = global::DataServerMessage.PropKind.SHOPLIST;
                     break;
-                case (int)global::DataServerMessage.PropKind.GroupOpenBattleAccount:
-                    result = global::DataServerMessage.PropKind.GroupOpenBattleAccount;
+                case (int)global::DataServerMessage.PropKind.GOLDCOIN:
+                    result = global::DataServerMessage.PropKind.GOLDCOIN;
                     break;
-                case (int)global::DataServerMessage.PropKind.GroupBattleDayTimes:
-                    result = global::DataServerMessage.PropKind.GroupBattleDayTimes;
+                case (int)global::DataServerMessage.PropKind.AD:
+                    result = global::DataServerMessage.PropKind.AD;
                     break;
-                case (int)global::DataServerMessage.PropKind.GroupBattleFirstDayTime:
-                    result = global::DataServerMessage.PropKind.GroupBattleFirstDayTime;
+                case (int)global::DataServerMessage.PropKind.HONOR:
+                    result = global::DataServerMessage.PropKind.HONOR;
                     break;
-                case (int)global::DataServerMessage.PropKind.PveWeedPlayerTimes:
-                    result = global::DataServerMessage.PropKind.PveWeedPlayerTimes;
+                case (int)global::DataServerMessage.PropKind.SUPPLY_BOX:
+                    result = global::DataServerMessage.PropKind.SUPPLY_BOX;
                     break;
-                case (int)global::DataServerMessage.PropKind.PveWeedPlayerLastTime:
-                    result = global::DataServerMessage.PropKind.PveWeedPlayerLastTime;
+                case (int)global::DataServerMessage.PropKind.TALENT:
+                    result = global::DataServerMessage.PropKind.TALENT;
                     break;
-                case (int)global::DataServerMessage.PropKind.PveWeedPlayerAllCount:
-                    result = global::DataServerMessage.PropKind.PveWeedPlayerAllCount;
+                case (int)global::DataServerMessage.PropKind.ENERGY:
+                    result = global::DataServerMessage.PropKind.ENERGY;
                     break;
             }
             return result;
@@ -152,7 +152,7 @@
             val = obj.ProtoEngery;
             if (val != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             var __pbn__ProtoTechnologys = obj.ProtoTechnologys;
@@ -176,13 +176,13 @@
             val = obj.ProtoTarget_Level;
             if (val != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             val = obj.ProtoMax_Engery;
             if (val != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // Fields kept from an earlier read that this code does not know are written back last.
@@ -245,7 +245,7 @@
             val = obj.key;
             if (val != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             object obj2;
@@ -298,20 +298,20 @@
         /// </summary>
         private static void Write(global::DataServerMessage.RankKind obj, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (obj)
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
                     break;
-                case global::DataServerMessage.RankKind.GroupCompetition:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.GroupCompetition, writer);
+                case global::DataServerMessage.RankKind.Default_Rank:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.Default_Rank, writer);
                     break;
-                case global::DataServerMessage.RankKind.GroupGroupWar:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.GroupGroupWar, writer);
+                case global::DataServerMessage.RankKind.Win_Rank:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.Win_Rank, writer);
                     break;
-                case global::DataServerMessage.RankKind.BountyGroup:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.BountyGroup, writer);
+                case global::DataServerMessage.RankKind.Honor_Rank:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.Honor_Rank, writer);
                     break;
             }
         }
@@ -328,14 +328,14 @@
                 default:
                     reader.ThrowEnumException(typeof(global::DataServerMessage.RankKind), num);
                     break;
-                case (int)global::DataServerMessage.RankKind.GroupCompetition:
-                    result = global::DataServerMessage.RankKind.GroupCompetition;
+                case (int)global::DataServerMessage.RankKind.Default_Rank:
+                    result = global::DataServerMessage.RankKind.Default_Rank;
                     break;
-                case (int)global::DataServerMessage.RankKind.GroupGroupWar:
-                    result = global::DataServerMessage.RankKind.GroupGroupWar;
+                case (int)global::DataServerMessage.RankKind.Win_Rank:
+                    result = global::DataServerMessage.RankKind.Win_Rank;
                     break;
-                case (int)global::DataServerMessage.RankKind.BountyGroup:
-                    result = global::DataServerMessage.RankKind.BountyGroup;
+                case (int)global::DataServerMessage.RankKind.Honor_Rank:
+                    result = global::DataServerMessage.RankKind.Honor_Rank;
                     break;
             }
             return result;
@@ -364,20 +364,20 @@
             // message.
             if (val != default(global::DataServerMessage.RankKind))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 switch (val)
                 {
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
                         break;
-                    case global::DataServerMessage.RankKind.GroupCompetition:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.GroupCompetition, writer);
+                    case global::DataServerMessage.RankKind.Default_Rank:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.Default_Rank, writer);
                         break;
-                    case global::DataServerMessage.RankKind.GroupGroupWar:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.GroupGroupWar, writer);
+                    case global::DataServerMessage.RankKind.Win_Rank:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.Win_Rank, writer);
                         break;
-                    case global::DataServerMessage.RankKind.BountyGroup:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.BountyGroup, writer);
+                    case global::DataServerMessage.RankKind.Honor_Rank:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RankKind.Honor_Rank, writer);
                         break;
                 }
             }
@@ -417,32 +417,32 @@
         /// </summary>
         private static void Write(global::DataServerMessage.RegisterCode obj, global::ProtoBuf.ProtoWriter writer)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             switch (obj)
             {
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, obj);
                     break;
-                case global::DataServerMessage.RegisterCode.Email:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.Email, writer);
+                case global::DataServerMessage.RegisterCode.REGISTER_NOTHING:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.REGISTER_NOTHING, writer);
                     break;
-                case global::DataServerMessage.RegisterCode.AlreadyRegist:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.AlreadyRegist, writer);
+                case global::DataServerMessage.RegisterCode.ACCOUNT_EXIST:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.ACCOUNT_EXIST, writer);
                     break;
-                case global::DataServerMessage.RegisterCode.Success:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.Success, writer);
+                case global::DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL, writer);
                     break;
-                case global::DataServerMessage.RegisterCode.OtherErr:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.OtherErr, writer);
+                case global::DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL, writer);
                     break;
-                case global::DataServerMessage.RegisterCode.SendTimeMax:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SendTimeMax, writer);
+                case global::DataServerMessage.RegisterCode.SQL_BUSY:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SQL_BUSY, writer);
                     break;
-                case global::DataServerMessage.RegisterCode.IdffaRegister:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.IdffaRegister, writer);
+                case global::DataServerMessage.RegisterCode.SQL_TABLE_REPARI:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SQL_TABLE_REPARI, writer);
                     break;
-                case global::DataServerMessage.RegisterCode.SwitchAccount:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SwitchAccount, writer);
+                case global::DataServerMessage.RegisterCode.REGISTER_SUCCESS:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.REGISTER_SUCCESS, writer);
                     break;
             }
         }
@@ -459,26 +459,26 @@
                 default:
                     reader.ThrowEnumException(typeof(global::DataServerMessage.RegisterCode), num);
                     break;
-                case (int)global::DataServerMessage.RegisterCode.Email:
-                    result = global::DataServerMessage.RegisterCode.Email;
+                case (int)global::DataServerMessage.RegisterCode.REGISTER_NOTHING:
+                    result = global::DataServerMessage.RegisterCode.REGISTER_NOTHING;
                     break;
-                case (int)global::DataServerMessage.RegisterCode.AlreadyRegist:
-                    result = global::DataServerMessage.RegisterCode.AlreadyRegist;
+                case (int)global::DataServerMessage.RegisterCode.ACCOUNT_EXIST:
+                    result = global::DataServerMessage.RegisterCode.ACCOUNT_EXIST;
                     break;
-                case (int)global::DataServerMessage.RegisterCode.Success:
-                    result = global::DataServerMessage.RegisterCode.Success;
+                case (int)global::DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL:
+                    result = global::DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL;
                     break;
-                case (int)global::DataServerMessage.RegisterCode.OtherErr:
-                    result = global::DataServerMessage.RegisterCode.OtherErr;
+                case (int)global::DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL:
+                    result = global::DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL;
                     break;
-                case (int)global::DataServerMessage.RegisterCode.SendTimeMax:
-                    result = global::DataServerMessage.RegisterCode.SendTimeMax;
+                case (int)global::DataServerMessage.RegisterCode.SQL_BUSY:
+                    result = global::DataServerMessage.RegisterCode.SQL_BUSY;
                     break;
-                case (int)global::DataServerMessage.RegisterCode.IdffaRegister:
-                    result = global::DataServerMessage.RegisterCode.IdffaRegister;
+                case (int)global::DataServerMessage.RegisterCode.SQL_TABLE_REPARI:
+                    result = global::DataServerMessage.RegisterCode.SQL_TABLE_REPARI;
                     break;
-                case (int)global::DataServerMessage.RegisterCode.SwitchAccount:
-                    result = global::DataServerMessage.RegisterCode.SwitchAccount;
+                case (int)global::DataServerMessage.RegisterCode.REGISTER_SUCCESS:
+                    result = global::DataServerMessage.RegisterCode.REGISTER_SUCCESS;
                     break;
             }
             return result;
@@ -492,32 +492,32 @@
             // standalone writer and throws if it is undefined.
             if (val != default(global::DataServerMessage.RegisterCode))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 switch (val)
                 {
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
                         break;
-                    case global::DataServerMessage.RegisterCode.Email:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.Email, writer);
+                    case global::DataServerMessage.RegisterCode.REGISTER_NOTHING:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.REGISTER_NOTHING, writer);
                         break;
-                    case global::DataServerMessage.RegisterCode.AlreadyRegist:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.AlreadyRegist, writer);
+                    case global::DataServerMessage.RegisterCode.ACCOUNT_EXIST:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.ACCOUNT_EXIST, writer);
                         break;
-                    case global::DataServerMessage.RegisterCode.Success:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.Success, writer);
+                    case global::DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL, writer);
                         break;
-                    case global::DataServerMessage.RegisterCode.OtherErr:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.OtherErr, writer);
+                    case global::DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL, writer);
                         break;
-                    case global::DataServerMessage.RegisterCode.SendTimeMax:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SendTimeMax, writer);
+                    case global::DataServerMessage.RegisterCode.SQL_BUSY:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SQL_BUSY, writer);
                         break;
-                    case global::DataServerMessage.RegisterCode.IdffaRegister:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.IdffaRegister, writer);
+                    case global::DataServerMessage.RegisterCode.SQL_TABLE_REPARI:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SQL_TABLE_REPARI, writer);
                         break;
-                    case global::DataServerMessage.RegisterCode.SwitchAccount:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.SwitchAccount, writer);
+                    case global::DataServerMessage.RegisterCode.REGISTER_SUCCESS:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.RegisterCode.REGISTER_SUCCESS, writer);
                         break;
                 }
             }
@@ -599,29 +599,29 @@
             // six listed members, or the write throws with field 4's header already written.
             if (val != default(global::DataServerMessage.ServerKind))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 switch (val)
                 {
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, val);
                         break;
-                    case global::DataServerMessage.ServerKind.Account:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Account, writer);
+                    case global::DataServerMessage.ServerKind.Default_Server:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Default_Server, writer);
                         break;
-                    case global::DataServerMessage.ServerKind.Data:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Data, writer);
+                    case global::DataServerMessage.ServerKind.Data_Server:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Data_Server, writer);
                         break;
-                    case global::DataServerMessage.ServerKind.Master:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Master, writer);
+                    case global::DataServerMessage.ServerKind.Login_Server:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Login_Server, writer);
                         break;
-                    case global::DataServerMessage.ServerKind.Channel:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Channel, writer);
+                    case global::DataServerMessage.ServerKind.Fight_Server:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Fight_Server, writer);
                         break;
-                    case global::DataServerMessage.ServerKind.GameServerInIde:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.GameServerInIde, writer);
+                    case global::DataServerMessage.ServerKind.Match_Server_3:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Match_Server_3, writer);
                         break;
-                    case global::DataServerMessage.ServerKind.MasterClient:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.MasterClient, writer);
+                    case global::DataServerMessage.ServerKind.Match_Server_1:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::DataServerMessage.ServerKind.Match_Server_1, writer);
                         break;
                 }
             }
@@ -630,7 +630,7 @@
             // value.
             if (__pbn__ChannelID != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(__pbn__ChannelID, writer);
             }
             // Unknown fields kept from an earlier read are appended after field 5, so field order

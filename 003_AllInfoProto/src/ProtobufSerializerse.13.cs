@@ -2,7 +2,7 @@
 /// Serializer for the registration and request messages. Each reader builds its target lazily, and
 /// unknown fields are kept as extension data so they come back out on write.
 /// </summary>
-public sealed class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
+public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
     /// <summary>
     /// Fills instance in place when one is supplied; otherwise one is created at the first field.
     /// The result is never null.
@@ -71,27 +71,27 @@ public sealed class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
                         number = reader.ReadInt32();
                         switch (number) {
                             case 0: {
-                                    kind = global::DataServerMessage.ServerKind.None;
+                                    kind = global::DataServerMessage.ServerKind.Default_Server;
                                     break;
                                 }
                             case 1: {
-                                    kind = global::DataServerMessage.ServerKind.Master;
+                                    kind = global::DataServerMessage.ServerKind.Data_Server;
                                     break;
                                 }
                             case 2: {
-                                    kind = global::DataServerMessage.ServerKind.Lobby;
+                                    kind = global::DataServerMessage.ServerKind.Login_Server;
                                     break;
                                 }
                             case 3: {
-                                    kind = global::DataServerMessage.ServerKind.Gate;
+                                    kind = global::DataServerMessage.ServerKind.Fight_Server;
                                     break;
                                 }
                             case 4: {
-                                    kind = global::DataServerMessage.ServerKind.DBServer;
+                                    kind = global::DataServerMessage.ServerKind.Match_Server_3;
                                     break;
                                 }
                             case 5: {
-                                    kind = global::DataServerMessage.ServerKind.ReadDBServer;
+                                    kind = global::DataServerMessage.ServerKind.Match_Server_1;
                                     break;
                                 }
                             default: {
@@ -159,80 +159,80 @@ public sealed class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
             // Each named code is written as its own integer value. Writer and reader must agree on
             // these numbers, so renumbering a member breaks existing data.
             switch (code) {
-                case global::DataServerMessage.RequestCode.C2M_Ping: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_Ping), writer);
+                case global::DataServerMessage.RequestCode.Default: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Default), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.RegisterServer: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.RegisterServer), writer);
+                case global::DataServerMessage.RequestCode.MainServerLogin: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.MainServerLogin), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.C2M_SendAccountInfo: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_SendAccountInfo), writer);
+                case global::DataServerMessage.RequestCode.Login: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Login), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.C2M_CreatePlayer: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_CreatePlayer), writer);
+                case global::DataServerMessage.RequestCode.LoginServerLink: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.LoginServerLink), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.C2M_RoleInit: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_RoleInit), writer);
+                case global::DataServerMessage.RequestCode.WeaponBusiness: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.WeaponBusiness), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_Heart: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_Heart), writer);
+                case global::DataServerMessage.RequestCode.Shop_Business: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Shop_Business), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_CreatePlayerAck: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_CreatePlayerAck), writer);
+                case global::DataServerMessage.RequestCode.GameMail: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.GameMail), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_InitInfo: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_InitInfo), writer);
+                case global::DataServerMessage.RequestCode.LogicBusiness: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.LogicBusiness), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateIntimacy: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateIntimacy), writer);
+                case global::DataServerMessage.RequestCode.Settlement: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Settlement), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateCurrency: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateCurrency), writer);
+                case global::DataServerMessage.RequestCode.FightRegister: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.FightRegister), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateItem: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateItem), writer);
+                case global::DataServerMessage.RequestCode.FightEnter: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.FightEnter), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateAchievement: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateAchievement), writer);
+                case global::DataServerMessage.RequestCode.MatchMessage: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.MatchMessage), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.NULL: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.NULL), writer);
+                case global::DataServerMessage.RequestCode.BoxControl: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.BoxControl), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.Disconnect: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Disconnect), writer);
+                case global::DataServerMessage.RequestCode.FightServerGet: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.FightServerGet), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateTask: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateTask), writer);
+                case global::DataServerMessage.RequestCode.ClientClose: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.ClientClose), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateMail: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateMail), writer);
+                case global::DataServerMessage.RequestCode.Achievement: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Achievement), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_UpdateFriend: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateFriend), writer);
+                case global::DataServerMessage.RequestCode.AdBusiness: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.AdBusiness), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.M2C_Sys_Notice: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_Notice), writer);
+                case global::DataServerMessage.RequestCode.Reconnection: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Reconnection), writer);
                         break;
                     }
-                case global::DataServerMessage.RequestCode.Unknown: {
-                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Unknown), writer);
+                case global::DataServerMessage.RequestCode.HeartBeat: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.HeartBeat), writer);
                         break;
                     }
                 default: {
@@ -275,81 +275,81 @@ public sealed class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
                         // between, such as 18 or 9999, throws.
                         switch (number) {
                             case 0: {
-                                    code = global::DataServerMessage.RequestCode.C2M_Ping;
+                                    code = global::DataServerMessage.RequestCode.Default;
                                     break;
                                 }
                             case 1: {
-                                    code = global::DataServerMessage.RequestCode.RegisterServer;
+                                    code = global::DataServerMessage.RequestCode.MainServerLogin;
                                     break;
                                 }
                             case 2: {
-                                    code = global::DataServerMessage.RequestCode.C2M_SendAccountInfo;
+                                    code = global::DataServerMessage.RequestCode.Login;
                                     break;
                                 }
                             case 3: {
-                                    code = global::DataServerMessage.RequestCode.C2M_CreatePlayer;
+                                    code = global::DataServerMessage.RequestCode.LoginServerLink;
                                     break;
                                 }
                             case 4: {
-                                    code = global::DataServerMessage.RequestCode.C2M_RoleInit;
+                                    code = global::DataServerMessage.RequestCode.WeaponBusiness;
                                     break;
                                 }
                             case 5: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_Heart;
+                                    code = global::DataServerMessage.RequestCode.Shop_Business;
                                     break;
                                 }
                             case 6: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_CreatePlayerAck;
+                                    code = global::DataServerMessage.RequestCode.GameMail;
                                     break;
                                 }
                             case 7: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_InitInfo;
+                                    code = global::DataServerMessage.RequestCode.LogicBusiness;
                                     break;
                                 }
                             case 8: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateIntimacy;
+                                    code = global::DataServerMessage.RequestCode.Settlement;
                                     break;
                                 }
                             case 9: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateCurrency;
+                                    code = global::DataServerMessage.RequestCode.FightRegister;
                                     break;
                                 }
                             case 10: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateItem;
+                                    code = global::DataServerMessage.RequestCode.FightEnter;
                                     break;
                                 }
                             case 11: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateAchievement;
+                                    code = global::DataServerMessage.RequestCode.MatchMessage;
                                     break;
                                 }
                             case 12: {
-                                    code = global::DataServerMessage.RequestCode.NULL;
+                                    code = global::DataServerMessage.RequestCode.BoxControl;
                                     break;
                                 }
                             case 13: {
-                                    code = global::DataServerMessage.RequestCode.Disconnect;
+                                    code = global::DataServerMessage.RequestCode.FightServerGet;
                                     break;
                                 }
                             case 14: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateTask;
+                                    code = global::DataServerMessage.RequestCode.ClientClose;
                                     break;
                                 }
                             case 15: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateMail;
+                                    code = global::DataServerMessage.RequestCode.Achievement;
                                     break;
                                 }
                             case 16: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateFriend;
+                                    code = global::DataServerMessage.RequestCode.AdBusiness;
                                     break;
                                 }
                             case 17: {
-                                    code = global::DataServerMessage.RequestCode.M2C_Sys_Notice;
+                                    code = global::DataServerMessage.RequestCode.Reconnection;
                                     break;
                                 }
                             // The only code outside the contiguous range. Both the mapping here
                             // and the one in the standalone code reader must keep it.
                             case 10000: {
-                                    code = global::DataServerMessage.RequestCode.Unknown;
+                                    code = global::DataServerMessage.RequestCode.HeartBeat;
                                     break;
                                 }
                             default: {
@@ -401,80 +401,80 @@ public sealed class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
     private static void Write(global::DataServerMessage.RequestCode code, global::ProtoBuf.ProtoWriter writer) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (code) {
-            case global::DataServerMessage.RequestCode.C2M_Ping: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_Ping), writer);
+            case global::DataServerMessage.RequestCode.Default: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Default), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.RegisterServer: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.RegisterServer), writer);
+            case global::DataServerMessage.RequestCode.MainServerLogin: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.MainServerLogin), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.C2M_SendAccountInfo: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_SendAccountInfo), writer);
+            case global::DataServerMessage.RequestCode.Login: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Login), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.C2M_CreatePlayer: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_CreatePlayer), writer);
+            case global::DataServerMessage.RequestCode.LoginServerLink: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.LoginServerLink), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.C2M_RoleInit: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.C2M_RoleInit), writer);
+            case global::DataServerMessage.RequestCode.WeaponBusiness: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.WeaponBusiness), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_Heart: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_Heart), writer);
+            case global::DataServerMessage.RequestCode.Shop_Business: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Shop_Business), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_CreatePlayerAck: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_CreatePlayerAck), writer);
+            case global::DataServerMessage.RequestCode.GameMail: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.GameMail), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_InitInfo: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_InitInfo), writer);
+            case global::DataServerMessage.RequestCode.LogicBusiness: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.LogicBusiness), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateIntimacy: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateIntimacy), writer);
+            case global::DataServerMessage.RequestCode.Settlement: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Settlement), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateCurrency: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateCurrency), writer);
+            case global::DataServerMessage.RequestCode.FightRegister: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.FightRegister), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateItem: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateItem), writer);
+            case global::DataServerMessage.RequestCode.FightEnter: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.FightEnter), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateAchievement: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateAchievement), writer);
+            case global::DataServerMessage.RequestCode.MatchMessage: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.MatchMessage), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.NULL: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.NULL), writer);
+            case global::DataServerMessage.RequestCode.BoxControl: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.BoxControl), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.Disconnect: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Disconnect), writer);
+            case global::DataServerMessage.RequestCode.FightServerGet: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.FightServerGet), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateTask: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateTask), writer);
+            case global::DataServerMessage.RequestCode.ClientClose: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.ClientClose), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateMail: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateMail), writer);
+            case global::DataServerMessage.RequestCode.Achievement: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Achievement), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_UpdateFriend: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_UpdateFriend), writer);
+            case global::DataServerMessage.RequestCode.AdBusiness: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.AdBusiness), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.M2C_Sys_Notice: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.M2C_Sys_Notice), writer);
+            case global::DataServerMessage.RequestCode.Reconnection: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Reconnection), writer);
                     break;
                 }
-            case global::DataServerMessage.RequestCode.Unknown: {
-                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Unknown), writer);
+            case global::DataServerMessage.RequestCode.HeartBeat: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.HeartBeat), writer);
                     break;
                 }
             default: {
@@ -493,79 +493,79 @@ public sealed class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel {
         int number = reader.ReadInt32();
         switch (number) {
             case 0: {
-                    code = global::DataServerMessage.RequestCode.C2M_Ping;
+                    code = global::DataServerMessage.RequestCode.Default;
                     return code;
                 }
             case 1: {
-                    code = global::DataServerMessage.RequestCode.RegisterServer;
+                    code = global::DataServerMessage.RequestCode.MainServerLogin;
                     return code;
                 }
             case 2: {
-                    code = global::DataServerMessage.RequestCode.C2M_SendAccountInfo;
+                    code = global::DataServerMessage.RequestCode.Login;
                     return code;
                 }
             case 3: {
-                    code = global::DataServerMessage.RequestCode.C2M_CreatePlayer;
+                    code = global::DataServerMessage.RequestCode.LoginServerLink;
                     return code;
                 }
             case 4: {
-                    code = global::DataServerMessage.RequestCode.C2M_RoleInit;
+                    code = global::DataServerMessage.RequestCode.WeaponBusiness;
                     return code;
                 }
             case 5: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_Heart;
+                    code = global::DataServerMessage.RequestCode.Shop_Business;
                     return code;
                 }
             case 6: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_CreatePlayerAck;
+                    code = global::DataServerMessage.RequestCode.GameMail;
                     return code;
                 }
             case 7: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_InitInfo;
+                    code = global::DataServerMessage.RequestCode.LogicBusiness;
                     return code;
                 }
             case 8: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateIntimacy;
+                    code = global::DataServerMessage.RequestCode.Settlement;
                     return code;
                 }
             case 9: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateCurrency;
+                    code = global::DataServerMessage.RequestCode.FightRegister;
                     return code;
                 }
             case 10: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateItem;
+                    code = global::DataServerMessage.RequestCode.FightEnter;
                     return code;
                 }
             case 11: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateAchievement;
+                    code = global::DataServerMessage.RequestCode.MatchMessage;
                     return code;
                 }
             case 12: {
-                    code = global::DataServerMessage.RequestCode.NULL;
+                    code = global::DataServerMessage.RequestCode.BoxControl;
                     return code;
                 }
             case 13: {
-                    code = global::DataServerMessage.RequestCode.Disconnect;
+                    code = global::DataServerMessage.RequestCode.FightServerGet;
                     return code;
                 }
             case 14: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateTask;
+                    code = global::DataServerMessage.RequestCode.ClientClose;
                     return code;
                 }
             case 15: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateMail;
+                    code = global::DataServerMessage.RequestCode.Achievement;
                     return code;
                 }
             case 16: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_UpdateFriend;
+                    code = global::DataServerMessage.RequestCode.AdBusiness;
                     return code;
                 }
             case 17: {
-                    code = global::DataServerMessage.RequestCode.M2C_Sys_Notice;
+                    code = global::DataServerMessage.RequestCode.Reconnection;
                     return code;
                 }
             case 10000: {
-                    code = global::DataServerMessage.RequestCode.Unknown;
+                    code = global::DataServerMessage.RequestCode.HeartBeat;
                     return code;
                 }
         }

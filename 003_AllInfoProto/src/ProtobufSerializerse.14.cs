@@ -21,7 +21,7 @@ public sealed partial class ProtobufSerializerse : TypeModel {
         // The header is written before the switch has checked the code. If the code is rejected,
         // the header has already gone to the writer, so callers must treat an enum exception as
         // leaving the output unusable.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // The switch acts as a whitelist. Every accepted code is written as its own numeric value,
         // so the wire value always equals the enum's integer value. Adding a code to the enum
         // without adding a case here makes that code fail at write time.

@@ -23,739 +23,739 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
         {
             case 0:
                 {
-                    result = global::DataServerMessage.ResponseCode.Success;
+                    result = global::DataServerMessage.ResponseCode.RESPONSE_Default;
                     break;
                 }
 
             case 1001:
                 {
-                    result = global::DataServerMessage.ResponseCode.Exit;
+                    result = global::DataServerMessage.ResponseCode.AD_RESPONSE_SUCCESS;
                     break;
                 }
 
             case 1002:
                 {
-                    result = global::DataServerMessage.ResponseCode.None;
+                    result = global::DataServerMessage.ResponseCode.AD_RESPONSE_NOT_FINISHED;
                     break;
                 }
 
             case 1003:
                 {
-                    result = global::DataServerMessage.ResponseCode.ClearStatus;
+                    result = global::DataServerMessage.ResponseCode.FRESH_SUCCESS;
                     break;
                 }
 
             case 2001:
                 {
-                    result = global::DataServerMessage.ResponseCode.GeneratedPlayer;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_SUCCESS;
                     break;
                 }
 
             case 2002:
                 {
-                    result = global::DataServerMessage.ResponseCode.RoomComplete;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_FAILED;
                     break;
                 }
 
             case 2003:
                 {
-                    result = global::DataServerMessage.ResponseCode.NotFindRoom;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_GOOD_SELL_OUT;
                     break;
                 }
 
             case 2004:
                 {
-                    result = global::DataServerMessage.ResponseCode.RoomNotComplete;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_PAY_KEY;
                     break;
                 }
 
             case 2005:
                 {
-                    result = global::DataServerMessage.ResponseCode.YouRoomCreateRoom;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_PAY_SUCCESS;
                     break;
                 }
 
             case 2006:
                 {
-                    result = global::DataServerMessage.ResponseCode.YouRoomJoinRoom;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_SUPPLY_SUCCESS;
                     break;
                 }
 
             case 2007:
                 {
-                    result = global::DataServerMessage.ResponseCode.RoomPwdError;
+                    result = global::DataServerMessage.ResponseCode.BUSINESS_UNLOCK_HERO;
                     break;
                 }
 
             case 2103:
                 {
-                    result = global::DataServerMessage.ResponseCode.LoginFail;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_UPDATE;
                     break;
                 }
 
             case 2104:
                 {
-                    result = global::DataServerMessage.ResponseCode.IsLogin;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_SELL;
                     break;
                 }
 
             case 2105:
                 {
-                    result = global::DataServerMessage.ResponseCode.StartGame;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_NOT_EXIST;
                     break;
                 }
 
             case 2106:
                 {
-                    result = global::DataServerMessage.ResponseCode.NotReady;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_EXP_FULL;
                     break;
                 }
 
             case 2107:
                 {
-                    result = global::DataServerMessage.ResponseCode.AccountOnline;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_CANT_UPEXP;
                     break;
                 }
 
             case 2108:
                 {
-                    result = global::DataServerMessage.ResponseCode.GameOver;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_MAGIC_CHANGE;
                     break;
                 }
 
             case 2109:
                 {
-                    result = global::DataServerMessage.ResponseCode.DbNoFind;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_THAWING;
                     break;
                 }
 
             case 2110:
                 {
-                    result = global::DataServerMessage.ResponseCode.PlayerExit;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_LIQUID_NOT_ENOUGH;
                     break;
                 }
 
             case 2111:
                 {
-                    result = global::DataServerMessage.ResponseCode.GiveUp;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_USE_FAILED;
                     break;
                 }
 
             case 2112:
                 {
-                    result = global::DataServerMessage.ResponseCode.Reconnection;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_USE;
                     break;
                 }
 
             case 2113:
                 {
-                    result = global::DataServerMessage.ResponseCode.DisConnect;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_MAGIC_CHANGE_FAILED;
                     break;
                 }
 
             case 2114:
                 {
-                    result = global::DataServerMessage.ResponseCode.ConnectSuccess;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_CHIP_FAILED;
                     break;
                 }
 
             case 2115:
                 {
-                    result = global::DataServerMessage.ResponseCode.Match;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_CUBE_USE;
                     break;
                 }
 
             case 2116:
                 {
-                    result = global::DataServerMessage.ResponseCode.CancelMatch;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_CHIP_USE;
                     break;
                 }
 
             case 2117:
                 {
-                    result = global::DataServerMessage.ResponseCode.ExitRoom;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_MAGIC_STONE;
                     break;
                 }
 
             case 2118:
                 {
-                    result = global::DataServerMessage.ResponseCode.PlayerReady;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_RESET_FAILED;
                     break;
                 }
 
             case 2119:
                 {
-                    result = global::DataServerMessage.ResponseCode.PlayerIsOffline;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_RESET;
                     break;
                 }
 
             case 2120:
                 {
-                    result = global::DataServerMessage.ResponseCode.GameOverEnterRoom;
+                    result = global::DataServerMessage.ResponseCode.WEAPON_MAGIC_STONE_FAILED;
                     break;
                 }
 
             case 2201:
                 {
-                    result = global::DataServerMessage.ResponseCode.LogonFail;
+                    result = global::DataServerMessage.ResponseCode.BOX_RESPONSE;
                     break;
                 }
 
             case 2202:
                 {
-                    result = global::DataServerMessage.ResponseCode.LhasSome;
+                    result = global::DataServerMessage.ResponseCode.BOX_RESPONSE_NOT_EXIST;
                     break;
                 }
 
             case 2203:
                 {
-                    result = global::DataServerMessage.ResponseCode.CreatePointsFail;
+                    result = global::DataServerMessage.ResponseCode.BOX_RESPONSE_STARTTIME;
                     break;
                 }
 
             case 2204:
                 {
-                    result = global::DataServerMessage.ResponseCode.AddArenasPointsFail;
+                    result = global::DataServerMessage.ResponseCode.BOX_RESPONSE_OPEN;
                     break;
                 }
 
             case 2205:
                 {
-                    result = global::DataServerMessage.ResponseCode.CreateAccountFail;
+                    result = global::DataServerMessage.ResponseCode.BOX_RESPONSE_NOT_FINISHED;
                     break;
                 }
 
             case 2300:
                 {
-                    result = global::DataServerMessage.ResponseCode.ReadRoleData;
+                    result = global::DataServerMessage.ResponseCode.PVE_SUCCESS_ENTER;
                     break;
                 }
 
             case 2301:
                 {
-                    result = global::DataServerMessage.ResponseCode.SingleRoleData;
+                    result = global::DataServerMessage.ResponseCode.PVE_UP_TECHNOLOGY_NOT_EXSIT;
                     break;
                 }
 
             case 2302:
                 {
-                    result = global::DataServerMessage.ResponseCode.SingleWeaponData;
+                    result = global::DataServerMessage.ResponseCode.PVE_LEVEL_NOT_ACTIVE;
                     break;
                 }
 
             case 2303:
                 {
-                    result = global::DataServerMessage.ResponseCode.SingleRewardData;
+                    result = global::DataServerMessage.ResponseCode.PVE_LEVEL_CANT_ACTIVE;
                     break;
                 }
 
             case 2305:
                 {
-                    result = global::DataServerMessage.ResponseCode.CreateNewRoleData;
+                    result = global::DataServerMessage.ResponseCode.PVE_LEVEL_NOT_ENOUGH_ENERGY;
                     break;
                 }
 
             case 2304:
                 {
-                    result = global::DataServerMessage.ResponseCode.CreateNewPlayerData;
+                    result = global::DataServerMessage.ResponseCode.PVE_UP_TECHNOLOGY_SUCCESS;
                     break;
                 }
 
             case 2306:
                 {
-                    result = global::DataServerMessage.ResponseCode.SaveRoleData;
+                    result = global::DataServerMessage.ResponseCode.PVE_SETTLEMENT_SUCCESS;
                     break;
                 }
 
             case 2307:
                 {
-                    result = global::DataServerMessage.ResponseCode.GetBannedContributionPoint;
+                    result = global::DataServerMessage.ResponseCode.PVE_SETTLEMENT_NO_POWER;
                     break;
                 }
 
             case 2308:
                 {
-                    result = global::DataServerMessage.ResponseCode.GetBannedArenaPoint;
+                    result = global::DataServerMessage.ResponseCode.PVE_SETTLEMENT_DATA_EXCEPTION;
                     break;
                 }
 
             case 2309:
                 {
-                    result = global::DataServerMessage.ResponseCode.AllReadRoleData;
+                    result = global::DataServerMessage.ResponseCode.PVE_UP_TECHNOLOGY_MAX;
                     break;
                 }
 
             case 2401:
                 {
-                    result = global::DataServerMessage.ResponseCode.DataXml;
+                    result = global::DataServerMessage.ResponseCode.GOOD_NOT_ENOUTH;
                     break;
                 }
 
             case 3001:
                 {
-                    result = global::DataServerMessage.ResponseCode.SpawnPickUp;
+                    result = global::DataServerMessage.ResponseCode.GOLDCOIN_NOT_ENOUGHT;
                     break;
                 }
 
             case 3002:
                 {
-                    result = global::DataServerMessage.ResponseCode.SpawnLoseHeart;
+                    result = global::DataServerMessage.ResponseCode.TIME_NOT_FINISHED;
                     break;
                 }
 
             case 4001:
                 {
-                    result = global::DataServerMessage.ResponseCode.Power;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RANK;
                     break;
                 }
 
             case 4002:
                 {
-                    result = global::DataServerMessage.ResponseCode.Orientation;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RENAME;
                     break;
                 }
 
             case 4003:
                 {
-                    result = global::DataServerMessage.ResponseCode.Animation;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_DATAILLEGAL;
                     break;
                 }
 
             case 4004:
                 {
-                    result = global::DataServerMessage.ResponseCode.MoveList;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_FIGHTCONFIG;
                     break;
                 }
 
             case 4005:
                 {
-                    result = global::DataServerMessage.ResponseCode.Jump;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_HEROCONFIG;
                     break;
                 }
 
             case 4006:
                 {
-                    result = global::DataServerMessage.ResponseCode.Shot;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT;
                     break;
                 }
 
             case 4007:
                 {
-                    result = global::DataServerMessage.ResponseCode.IsDead;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_INIT_USER;
                     break;
                 }
 
             case 4008:
                 {
-                    result = global::DataServerMessage.ResponseCode.IsDropIt;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_SETTITLE;
                     break;
                 }
 
             case 4009:
                 {
-                    result = global::DataServerMessage.ResponseCode.IsUseEx;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_BOXFRESH;
                     break;
                 }
 
             case 4010:
                 {
-                    result = global::DataServerMessage.ResponseCode.CheckCorpse;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_BUY_THINGS;
                     break;
                 }
 
             case 4011:
                 {
-                    result = global::DataServerMessage.ResponseCode.Corpse;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_NAME;
                     break;
                 }
 
             case 4012:
                 {
-                    result = global::DataServerMessage.ResponseCode.OtherReductionBlood;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RANK_WIN;
                     break;
                 }
 
             case 4013:
                 {
-                    result = global::DataServerMessage.ResponseCode.OtherAnimation;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RANK_FAME;
                     break;
                 }
 
             case 4101:
                 {
-                    result = global::DataServerMessage.ResponseCode.GeneratedBlocks;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RANK_LOST;
                     break;
                 }
 
             case 4102:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryBlock;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RENAME_ILLEGAL;
                     break;
                 }
 
             case 4103:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryBlockList;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_FIGHTCONFIG_FAILED;
                     break;
                 }
 
             case 4104:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryEnvironment;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_HEROCONFIG_FAILED;
                     break;
                 }
 
             case 4105:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryEnvironmentList;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT_UNFINISHED;
                     break;
                 }
 
             case 4106:
                 {
-                    result = global::DataServerMessage.ResponseCode.BoomEnvironment;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT_FINISHED;
                     break;
                 }
 
             case 4107:
                 {
-                    result = global::DataServerMessage.ResponseCode.EnvironmentHurtList;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_INIT_USER_NOT_NEW_PLAYER;
                     break;
                 }
 
             case 4108:
                 {
-                    result = global::DataServerMessage.ResponseCode.SpawnTimeStrap;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_SETTITLE_FAILED;
                     break;
                 }
 
             case 4109:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryTimeStrap;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_BOXFRESH_FAILED;
                     break;
                 }
 
             case 4110:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryTimeStrapList;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_FIGHTSERVER;
                     break;
                 }
 
             case 4111:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryAbyssBlockList;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_DELETETITLE;
                     break;
                 }
 
             case 4112:
                 {
-                    result = global::DataServerMessage.ResponseCode.DestoryAbyssBlockListBySync;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_HEROPOSITION_NOT_ENOUGH;
                     break;
                 }
 
             case 4200:
                 {
-                    result = global::DataServerMessage.ResponseCode.UpdateProps;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_ICONCHANGE;
                     break;
                 }
 
             case 4201:
                 {
-                    result = global::DataServerMessage.ResponseCode.ReductionBlood;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_ICONCANTUSER;
                     break;
                 }
 
             case 4300:
                 {
-                    result = global::DataServerMessage.ResponseCode.SpawnBossWeaponRequest;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER;
                     break;
                 }
 
             case 4301:
                 {
-                    result = global::DataServerMessage.ResponseCode.SpawnBossWeaponResponse;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER_PASSED;
                     break;
                 }
 
             case 4302:
                 {
-                    result = global::DataServerMessage.ResponseCode.BossWeaponRotation;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER_HIT_COIN;
                     break;
                 }
 
             case 4400:
                 {
-                    result = global::DataServerMessage.ResponseCode.TriggerBlockByGunNew;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_START;
                     break;
                 }
 
             case 4401:
                 {
-                    result = global::DataServerMessage.ResponseCode.TriggerBlockByGunDestroy;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_FINISHED;
                     break;
                 }
 
             case 4402:
                 {
-                    result = global::DataServerMessage.ResponseCode.TriggerExpolsion;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_PERPOSITION;
                     break;
                 }
 
             case 4403:
                 {
-                    result = global::DataServerMessage.ResponseCode.TriggerFlame;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_RANK_NOT_ENOUGH;
                     break;
                 }
 
             case 4404:
                 {
-                    result = global::DataServerMessage.ResponseCode.TriggerControl;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER;
                     break;
                 }
 
             case 4405:
                 {
-                    result = global::DataServerMessage.ResponseCode.RefreShVelocity;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_FINISHED;
                     break;
                 }
 
             case 4406:
                 {
-                    result = global::DataServerMessage.ResponseCode.TriggerControlBlock;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_NOT_FINISHED;
                     break;
                 }
 
             case 4407:
                 {
-                    result = global::DataServerMessage.ResponseCode.RefreshBlockVelocity;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_AD_SUCCESS;
                     break;
                 }
 
             case 4999:
                 {
-                    result = global::DataServerMessage.ResponseCode.HardwareInfoUpload;
+                    result = global::DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_UNKNOW;
                     break;
                 }
 
             case 5001:
                 {
-                    result = global::DataServerMessage.ResponseCode.ChatMsg;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_SUCCESS;
                     break;
                 }
 
             case 5002:
                 {
-                    result = global::DataServerMessage.ResponseCode.CodeMsg;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_UNKONW_ERROR;
                     break;
                 }
 
             case 5003:
                 {
-                    result = global::DataServerMessage.ResponseCode.SendMsg;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_PASSWORD_ERROR;
                     break;
                 }
 
             case 50004:
                 {
-                    result = global::DataServerMessage.ResponseCode.BattleMsg;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_ACCOUNT_ERROR;
                     break;
                 }
 
             case 5005:
                 {
-                    result = global::DataServerMessage.ResponseCode.SessionMsg;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_ACCOUNT_EXIST;
                     break;
                 }
 
             case 5006:
                 {
-                    result = global::DataServerMessage.ResponseCode.LatentCSend;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_ACCOUNT_ILLEGAL;
                     break;
                 }
 
             case 5007:
                 {
-                    result = global::DataServerMessage.ResponseCode.LatentCReceive;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_PASSWORD_ILLEGAL;
                     break;
                 }
 
             case 5008:
                 {
-                    result = global::DataServerMessage.ResponseCode.GetCaptionInfo;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_ACCOUNT_UNLOGIN;
                     break;
                 }
 
             case 5009:
                 {
-                    result = global::DataServerMessage.ResponseCode.NotChanged;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_ACCOUNT_LOGIN;
                     break;
                 }
 
             case 5010:
                 {
-                    result = global::DataServerMessage.ResponseCode.LatentSChanged;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_NOPOWER;
                     break;
                 }
 
             case 5011:
                 {
-                    result = global::DataServerMessage.ResponseCode.FrameStop;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_UNALLOW;
                     break;
                 }
 
             case 5012:
                 {
-                    result = global::DataServerMessage.ResponseCode.ChatMessage;
+                    result = global::DataServerMessage.ResponseCode.LOGIN_RESPONSE_FIGHTING;
                     break;
                 }
 
             case 6:
                 {
-                    result = global::DataServerMessage.ResponseCode.AwardRank;
+                    result = global::DataServerMessage.ResponseCode.MANAGER_RESPONSE;
                     break;
                 }
 
             case 7000:
                 {
-                    result = global::DataServerMessage.ResponseCode.RequestPropsGive;
+                    result = global::DataServerMessage.ResponseCode.MATCHRESPONSE;
                     break;
                 }
 
             case 7001:
                 {
-                    result = global::DataServerMessage.ResponseCode.GrantsProps;
+                    result = global::DataServerMessage.ResponseCode.MATCHRESPONSE_FAILED;
                     break;
                 }
 
             case 7002:
                 {
-                    result = global::DataServerMessage.ResponseCode.CreateActivity;
+                    result = global::DataServerMessage.ResponseCode.FIGHT_SETTLEMENT;
                     break;
                 }
 
             case 7003:
                 {
-                    result = global::DataServerMessage.ResponseCode.RequestJoinActivity;
+                    result = global::DataServerMessage.ResponseCode.FIGHT_REGISTER_SUCCESS;
                     break;
                 }
 
             case 7004:
                 {
-                    result = global::DataServerMessage.ResponseCode.GetListActivity;
+                    result = global::DataServerMessage.ResponseCode.SETTLEMENT_GAME_INIT;
                     break;
                 }
 
             case 7005:
                 {
-                    result = global::DataServerMessage.ResponseCode.GetActivityMsg;
+                    result = global::DataServerMessage.ResponseCode.SETTLEMENT_GAME_FINSHED;
                     break;
                 }
 
             case 7006:
                 {
-                    result = global::DataServerMessage.ResponseCode.ChoiceCountry;
+                    result = global::DataServerMessage.ResponseCode.SETTLEMENT_GAME_FRESH;
                     break;
                 }
 
             case 7007:
                 {
-                    result = global::DataServerMessage.ResponseCode.InvitationFriend;
+                    result = global::DataServerMessage.ResponseCode.SETTLEMENT_GAME_LOST;
                     break;
                 }
 
             case 7008:
                 {
-                    result = global::DataServerMessage.ResponseCode.InvitationFriendList;
+                    result = global::DataServerMessage.ResponseCode.SETTLEMENT_GAME_BOXOPEN;
                     break;
                 }
 
             case 8:
                 {
-                    result = global::DataServerMessage.ResponseCode.GMC;
+                    result = global::DataServerMessage.ResponseCode.PAY_RESPONSE;
                     break;
                 }
 
             case 9:
                 {
-                    result = global::DataServerMessage.ResponseCode.AddressIP;
+                    result = global::DataServerMessage.ResponseCode.REGISTER_RESPONSE;
                     break;
                 }
 
             case 10:
                 {
-                    result = global::DataServerMessage.ResponseCode.Capacity;
+                    result = global::DataServerMessage.ResponseCode.REWARDROTE_RESPONSE;
                     break;
                 }
 
             case 6000:
                 {
-                    result = global::DataServerMessage.ResponseCode.RequestRegister;
+                    result = global::DataServerMessage.ResponseCode.SERVER_LINK_SUCCESS;
                     break;
                 }
 
             case 6001:
                 {
-                    result = global::DataServerMessage.ResponseCode.RequestLogin;
+                    result = global::DataServerMessage.ResponseCode.SERVER_LINK_FAILED;
                     break;
                 }
 
             case 6002:
                 {
-                    result = global::DataServerMessage.ResponseCode.ResetCode;
+                    result = global::DataServerMessage.ResponseCode.SERVER_OVERLOAD;
                     break;
                 }
 
             case 6003:
                 {
-                    result = global::DataServerMessage.ResponseCode.ChangeName;
+                    result = global::DataServerMessage.ResponseCode.SERVER_WILL_STOP;
                     break;
                 }
 
             case 8000:
                 {
-                    result = global::DataServerMessage.ResponseCode.WebAPI;
+                    result = global::DataServerMessage.ResponseCode.OTHER_DEVICE_LOGIN;
                     break;
                 }
 
             case 9000:
                 {
-                    result = global::DataServerMessage.ResponseCode.RefreshVersion;
+                    result = global::DataServerMessage.ResponseCode.MAIL_RESPONSE;
                     break;
                 }
 
             case 9001:
                 {
-                    result = global::DataServerMessage.ResponseCode.LatestVersion;
+                    result = global::DataServerMessage.ResponseCode.MAIL_RESPONSE_REWARD;
                     break;
                 }
 
             case 9002:
                 {
-                    result = global::DataServerMessage.ResponseCode.AccountInfo;
+                    result = global::DataServerMessage.ResponseCode.MAIL_RESPONSE_DELETE;
                     break;
                 }
 
             case 9003:
                 {
-                    result = global::DataServerMessage.ResponseCode.BannedLoginError;
+                    result = global::DataServerMessage.ResponseCode.MAIL_RESPONSE_READ;
                     break;
                 }
 
             case 9998:
                 {
-                    result = global::DataServerMessage.ResponseCode.CServerLogin;
+                    result = global::DataServerMessage.ResponseCode.RECONNECTION_FAILED;
                     break;
                 }
 
             case 9999:
                 {
-                    result = global::DataServerMessage.ResponseCode.CServerLogout;
+                    result = global::DataServerMessage.ResponseCode.RECONNECTION_SUCCESS;
                     break;
                 }
 
             case 10000:
                 {
-                    result = global::DataServerMessage.ResponseCode.ServerDataAll;
+                    result = global::DataServerMessage.ResponseCode.HEART_BEAT;
                     break;
                 }
 
@@ -787,7 +787,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
             global::DataServerMessage.HeroType val = instance.ProtoID;
             // Kl is the zero ordinal and is never written. A reader sees it as an absent field and
             // keeps its own initial value for ProtoID.
-            if ((val != global::DataServerMessage.HeroType.Kl))
+            if ((val != global::DataServerMessage.HeroType.Sniper))
             {
                 // Field 1 with the varint wire type gives the header byte (1 << 3) | 0 = 0x08.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -795,61 +795,61 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
                 {
                     // This case cannot be reached after the Kl check above. It is kept so that
                     // each enum member has its explicit ordinal.
-                    case global::DataServerMessage.HeroType.Kl:
+                    case global::DataServerMessage.HeroType.Sniper:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)0), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Pi:
+                    case global::DataServerMessage.HeroType.Revolver:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)1), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Ht:
+                    case global::DataServerMessage.HeroType.Bazooka:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)2), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Sb:
+                    case global::DataServerMessage.HeroType.Ninjia:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)3), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Op:
+                    case global::DataServerMessage.HeroType.Firemagic:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)4), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Ol:
+                    case global::DataServerMessage.HeroType.Bowman:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)5), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Cn:
+                    case global::DataServerMessage.HeroType.Police:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)6), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Fs:
+                    case global::DataServerMessage.HeroType.Blackman:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)7), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Lg:
+                    case global::DataServerMessage.HeroType.Clown:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)8), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.HeroType.Fr:
+                    case global::DataServerMessage.HeroType.Qigong:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)9), dest);
                             break;
@@ -952,67 +952,67 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
                     {
                         // This starts at Kl, so the switch below must assign every accepted
                         // ordinal. Kl is overwritten only on a match.
-                        global::DataServerMessage.HeroType num = global::DataServerMessage.HeroType.Kl;
+                        global::DataServerMessage.HeroType num = global::DataServerMessage.HeroType.Sniper;
                         int ordinal = source.ReadInt32();
                         switch (ordinal)
                         {
                             case ((int)0):
                                 {
-                                    num = global::DataServerMessage.HeroType.Kl;
+                                    num = global::DataServerMessage.HeroType.Sniper;
                                     break;
                                 }
 
                             case ((int)1):
                                 {
-                                    num = global::DataServerMessage.HeroType.Pi;
+                                    num = global::DataServerMessage.HeroType.Revolver;
                                     break;
                                 }
 
                             case ((int)2):
                                 {
-                                    num = global::DataServerMessage.HeroType.Ht;
+                                    num = global::DataServerMessage.HeroType.Bazooka;
                                     break;
                                 }
 
                             case ((int)3):
                                 {
-                                    num = global::DataServerMessage.HeroType.Sb;
+                                    num = global::DataServerMessage.HeroType.Ninjia;
                                     break;
                                 }
 
                             case ((int)4):
                                 {
-                                    num = global::DataServerMessage.HeroType.Op;
+                                    num = global::DataServerMessage.HeroType.Firemagic;
                                     break;
                                 }
 
                             case ((int)5):
                                 {
-                                    num = global::DataServerMessage.HeroType.Ol;
+                                    num = global::DataServerMessage.HeroType.Bowman;
                                     break;
                                 }
 
                             case ((int)6):
                                 {
-                                    num = global::DataServerMessage.HeroType.Cn;
+                                    num = global::DataServerMessage.HeroType.Police;
                                     break;
                                 }
 
                             case ((int)7):
                                 {
-                                    num = global::DataServerMessage.HeroType.Fs;
+                                    num = global::DataServerMessage.HeroType.Blackman;
                                     break;
                                 }
 
                             case ((int)8):
                                 {
-                                    num = global::DataServerMessage.HeroType.Lg;
+                                    num = global::DataServerMessage.HeroType.Clown;
                                     break;
                                 }
 
                             case ((int)9):
                                 {
-                                    num = global::DataServerMessage.HeroType.Fr;
+                                    num = global::DataServerMessage.HeroType.Qigong;
                                     break;
                                 }
 
@@ -1296,30 +1296,30 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
         {
             global::DataServerMessage.NowState val = instance.State;
             // Add is ordinal 0 and is never written. A reader sees it as an absent field 4.
-            if ((val != global::DataServerMessage.NowState.Add))
+            if ((val != global::DataServerMessage.NowState.Normal))
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 switch (val)
                 {
-                    case global::DataServerMessage.NowState.Add:
+                    case global::DataServerMessage.NowState.Normal:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)0), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.NowState.Refresh:
+                    case global::DataServerMessage.NowState.Crowd:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)1), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.NowState.Update:
+                    case global::DataServerMessage.NowState.Hot:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)2), dest);
                             break;
                         }
 
-                    case global::DataServerMessage.NowState.Remove:
+                    case global::DataServerMessage.NowState.Offline:
                         {
                             global::ProtoBuf.ProtoWriter.WriteInt32(((int)3), dest);
                             break;

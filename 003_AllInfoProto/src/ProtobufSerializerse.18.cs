@@ -68,10 +68,10 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                     var value4 = source.ReadInt32();
                     switch (value4)
                     {
-                        case 0: state = DataServerMessage.NowState.UNKNOWN; break;
-                        case 1: state = DataServerMessage.NowState.FREE; break;
-                        case 2: state = DataServerMessage.NowState.BUSY; break;
-                        case 3: state = DataServerMessage.NowState.CLOSED; break;
+                        case 0: state = DataServerMessage.NowState.Normal; break;
+                        case 1: state = DataServerMessage.NowState.Crowd; break;
+                        case 2: state = DataServerMessage.NowState.Hot; break;
+                        case 3: state = DataServerMessage.NowState.Offline; break;
                         default: source.ThrowEnumException(typeof(DataServerMessage.NowState), value4); break;
                     }
 
@@ -237,22 +237,22 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         // Read switch must gain the same number.
         switch (value)
         {
-            case DataServerMessage.ServerKind.UNKNOWN:
+            case DataServerMessage.ServerKind.Default_Server:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case DataServerMessage.ServerKind.CONNECTOR:
+            case DataServerMessage.ServerKind.Data_Server:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case DataServerMessage.ServerKind.CONNECTORMANAGER:
+            case DataServerMessage.ServerKind.Login_Server:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case DataServerMessage.ServerKind.MATCH:
+            case DataServerMessage.ServerKind.Fight_Server:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case DataServerMessage.ServerKind.DATA:
+            case DataServerMessage.ServerKind.Match_Server_3:
                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case DataServerMessage.ServerKind.BATTLE:
+            case DataServerMessage.ServerKind.Match_Server_1:
                 ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
             default:
@@ -270,12 +270,12 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         var value0 = source.ReadInt32();
         switch (value0)
         {
-            case 0: result = DataServerMessage.ServerKind.UNKNOWN; break;
-            case 1: result = DataServerMessage.ServerKind.CONNECTOR; break;
-            case 2: result = DataServerMessage.ServerKind.CONNECTORMANAGER; break;
-            case 3: result = DataServerMessage.ServerKind.MATCH; break;
-            case 4: result = DataServerMessage.ServerKind.DATA; break;
-            case 5: result = DataServerMessage.ServerKind.BATTLE; break;
+            case 0: result = DataServerMessage.ServerKind.Default_Server; break;
+            case 1: result = DataServerMessage.ServerKind.Data_Server; break;
+            case 2: result = DataServerMessage.ServerKind.Login_Server; break;
+            case 3: result = DataServerMessage.ServerKind.Fight_Server; break;
+            case 4: result = DataServerMessage.ServerKind.Match_Server_3; break;
+            case 5: result = DataServerMessage.ServerKind.Match_Server_1; break;
             // An unlisted number throws instead of being kept as unknown data, so one unexpected
             // kind fails the whole read.
             default: source.ThrowEnumException(typeof(DataServerMessage.ServerKind), value0); break;
@@ -445,22 +445,22 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case DataServerMessage.SettlementCode.UNKNOWN:
+            case DataServerMessage.SettlementCode.Settlement_Default:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case DataServerMessage.SettlementCode.SUCCESS:
+            case DataServerMessage.SettlementCode.Settlement_Finished:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case DataServerMessage.SettlementCode.FAILURE:
+            case DataServerMessage.SettlementCode.Settlement_Fresh:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case DataServerMessage.SettlementCode.REQUEST_REWARDMSG:
+            case DataServerMessage.SettlementCode.Settlement_Init:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case DataServerMessage.SettlementCode.REQUEST_PVPHIT:
+            case DataServerMessage.SettlementCode.Settlement_ADOpen:
                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case DataServerMessage.SettlementCode.REQUEST_SERVER:
+            case DataServerMessage.SettlementCode.Settlement_GoldOpen:
                 ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
             default:
@@ -477,12 +477,12 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         var value0 = source.ReadInt32();
         switch (value0)
         {
-            case 0: result = DataServerMessage.SettlementCode.UNKNOWN; break;
-            case 1: result = DataServerMessage.SettlementCode.SUCCESS; break;
-            case 2: result = DataServerMessage.SettlementCode.FAILURE; break;
-            case 3: result = DataServerMessage.SettlementCode.REQUEST_REWARDMSG; break;
-            case 4: result = DataServerMessage.SettlementCode.REQUEST_PVPHIT; break;
-            case 5: result = DataServerMessage.SettlementCode.REQUEST_SERVER; break;
+            case 0: result = DataServerMessage.SettlementCode.Settlement_Default; break;
+            case 1: result = DataServerMessage.SettlementCode.Settlement_Finished; break;
+            case 2: result = DataServerMessage.SettlementCode.Settlement_Fresh; break;
+            case 3: result = DataServerMessage.SettlementCode.Settlement_Init; break;
+            case 4: result = DataServerMessage.SettlementCode.Settlement_ADOpen; break;
+            case 5: result = DataServerMessage.SettlementCode.Settlement_GoldOpen; break;
             default: source.ThrowEnumException(typeof(DataServerMessage.SettlementCode), value0); break;
         }
 
@@ -506,22 +506,22 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value0)
             {
-                case DataServerMessage.SettlementCode.UNKNOWN:
+                case DataServerMessage.SettlementCode.Settlement_Default:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case DataServerMessage.SettlementCode.SUCCESS:
+                case DataServerMessage.SettlementCode.Settlement_Finished:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case DataServerMessage.SettlementCode.FAILURE:
+                case DataServerMessage.SettlementCode.Settlement_Fresh:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case DataServerMessage.SettlementCode.REQUEST_REWARDMSG:
+                case DataServerMessage.SettlementCode.Settlement_Init:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case DataServerMessage.SettlementCode.REQUEST_PVPHIT:
+                case DataServerMessage.SettlementCode.Settlement_ADOpen:
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case DataServerMessage.SettlementCode.REQUEST_SERVER:
+                case DataServerMessage.SettlementCode.Settlement_GoldOpen:
                     ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
                 default:
@@ -573,12 +573,12 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                     var raw0 = source.ReadInt32();
                     switch (raw0)
                     {
-                        case 0: code = DataServerMessage.SettlementCode.UNKNOWN; break;
-                        case 1: code = DataServerMessage.SettlementCode.SUCCESS; break;
-                        case 2: code = DataServerMessage.SettlementCode.FAILURE; break;
-                        case 3: code = DataServerMessage.SettlementCode.REQUEST_REWARDMSG; break;
-                        case 4: code = DataServerMessage.SettlementCode.REQUEST_PVPHIT; break;
-                        case 5: code = DataServerMessage.SettlementCode.REQUEST_SERVER; break;
+                        case 0: code = DataServerMessage.SettlementCode.Settlement_Default; break;
+                        case 1: code = DataServerMessage.SettlementCode.Settlement_Finished; break;
+                        case 2: code = DataServerMessage.SettlementCode.Settlement_Fresh; break;
+                        case 3: code = DataServerMessage.SettlementCode.Settlement_Init; break;
+                        case 4: code = DataServerMessage.SettlementCode.Settlement_ADOpen; break;
+                        case 5: code = DataServerMessage.SettlementCode.Settlement_GoldOpen; break;
                         default: source.ThrowEnumException(typeof(DataServerMessage.SettlementCode), raw0); break;
                     }
 
@@ -666,37 +666,37 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case DataServerMessage.SHeroType.UNKNOWN:
+            case DataServerMessage.SHeroType.SHeroType_Sniper:
                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case DataServerMessage.SHeroType.WARIOR:
+            case DataServerMessage.SHeroType.SHeroType_Revolver:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case DataServerMessage.SHeroType.PEASANT:
+            case DataServerMessage.SHeroType.SHeroType_Bazooka:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case DataServerMessage.SHeroType.WOODDUTTER:
+            case DataServerMessage.SHeroType.SHeroType_Ninjia:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case DataServerMessage.SHeroType.LORD:
+            case DataServerMessage.SHeroType.SHeroType_Firemagic:
                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case DataServerMessage.SHeroType.ARCHER:
+            case DataServerMessage.SHeroType.SHeroType_Bowman:
                 ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case DataServerMessage.SHeroType.MAGICIAN:
+            case DataServerMessage.SHeroType.SHeroType_Police:
                 ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case DataServerMessage.SHeroType.SHANZEI:
+            case DataServerMessage.SHeroType.SHeroType_Blackman:
                 ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case DataServerMessage.SHeroType.JINGRUI:
+            case DataServerMessage.SHeroType.SHeroType_Clown:
                 ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
-            case DataServerMessage.SHeroType.SHIELDSMAN:
+            case DataServerMessage.SHeroType.SHeroType_Qigong:
                 ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                 break;
-            case DataServerMessage.SHeroType.BOOM:
+            case DataServerMessage.SHeroType.SHeroType_Summary:
                 // BOOM sits at 255 rather than 10, so the numbers 10 to 254 are unused and the
                 // reader rejects them. As a varint, 255 takes two bytes because each byte carries
                 // seven bits.
@@ -713,18 +713,18 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         var value0 = source.ReadInt32();
         switch (value0)
         {
-            case 0: result = DataServerMessage.SHeroType.UNKNOWN; break;
-            case 1: result = DataServerMessage.SHeroType.WARIOR; break;
-            case 2: result = DataServerMessage.SHeroType.PEASANT; break;
-            case 3: result = DataServerMessage.SHeroType.WOODDUTTER; break;
-            case 4: result = DataServerMessage.SHeroType.LORD; break;
-            case 5: result = DataServerMessage.SHeroType.ARCHER; break;
-            case 6: result = DataServerMessage.SHeroType.MAGICIAN; break;
-            case 7: result = DataServerMessage.SHeroType.SHANZEI; break;
-            case 8: result = DataServerMessage.SHeroType.JINGRUI; break;
-            case 9: result = DataServerMessage.SHeroType.SHIELDSMAN; break;
+            case 0: result = DataServerMessage.SHeroType.SHeroType_Sniper; break;
+            case 1: result = DataServerMessage.SHeroType.SHeroType_Revolver; break;
+            case 2: result = DataServerMessage.SHeroType.SHeroType_Bazooka; break;
+            case 3: result = DataServerMessage.SHeroType.SHeroType_Ninjia; break;
+            case 4: result = DataServerMessage.SHeroType.SHeroType_Firemagic; break;
+            case 5: result = DataServerMessage.SHeroType.SHeroType_Bowman; break;
+            case 6: result = DataServerMessage.SHeroType.SHeroType_Police; break;
+            case 7: result = DataServerMessage.SHeroType.SHeroType_Blackman; break;
+            case 8: result = DataServerMessage.SHeroType.SHeroType_Clown; break;
+            case 9: result = DataServerMessage.SHeroType.SHeroType_Qigong; break;
             // Must stay in step with the 255 written for BOOM in Write.
-            case 255: result = DataServerMessage.SHeroType.BOOM; break;
+            case 255: result = DataServerMessage.SHeroType.SHeroType_Summary; break;
             default: source.ThrowEnumException(typeof(DataServerMessage.SHeroType), value0); break;
         }
 

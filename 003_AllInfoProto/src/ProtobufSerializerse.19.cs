@@ -1,4 +1,4 @@
-using DataServerMessage.Shop;
+using static DataServerMessage.Shop;
 using System;
 using System.Collections.Generic;
 using ProtoBuf;

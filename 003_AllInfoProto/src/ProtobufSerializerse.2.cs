@@ -42,72 +42,72 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                         {
                             case 0:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.None;
+                                    cparse = AllInfoProto.BoxStyle.Free_box;
                                     break;
                                 }
                             case 1:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Life;
+                                    cparse = AllInfoProto.BoxStyle.Win_box;
                                     break;
                                 }
                             case 2:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Atk;
+                                    cparse = AllInfoProto.BoxStyle.Fight_Sbox;
                                     break;
                                 }
                             case 3:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Def;
+                                    cparse = AllInfoProto.BoxStyle.Fight_Mbox;
                                     break;
                                 }
                             case 4:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Cri;
+                                    cparse = AllInfoProto.BoxStyle.Fight_Lbox;
                                     break;
                                 }
                             case 5:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Blank;
+                                    cparse = AllInfoProto.BoxStyle.Weapon_box;
                                     break;
                                 }
                             case 6:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Life_Per;
+                                    cparse = AllInfoProto.BoxStyle.MagicItem_box;
                                     break;
                                 }
                             case 7:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Atk_Per;
+                                    cparse = AllInfoProto.BoxStyle.Skin_box;
                                     break;
                                 }
                             case 8:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Def_Per;
+                                    cparse = AllInfoProto.BoxStyle.Random_box;
                                     break;
                                 }
                             case 9:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Cri_Per;
+                                    cparse = AllInfoProto.BoxStyle.Shop_Sbox;
                                     break;
                                 }
                             case 10:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Reply;
+                                    cparse = AllInfoProto.BoxStyle.Shop_Mbox;
                                     break;
                                 }
                             case 11:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.CriAttack;
+                                    cparse = AllInfoProto.BoxStyle.Shop_Lbox;
                                     break;
                                 }
                             case 12:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.NormalAttackReply;
+                                    cparse = AllInfoProto.BoxStyle.Shop_XLbox;
                                     break;
                                 }
                             case 13:
                                 {
-                                    cparse = AllInfoProto.BoxStyle.Cure;
+                                    cparse = AllInfoProto.BoxStyle.Fame_box;
                                     break;
                                 }
                             // A number outside 0..13, for example 14, throws instead of being
@@ -277,7 +277,7 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 // Passing null makes every element a fresh Box, so two entries are
                                 // never merged into one object.
-                                AllInfoProto.Box box3 = Read(null, reader);
+                                AllInfoProto.Box box3 = Read((AllInfoProto.Box)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 AllInfoProto.Box item = box3;
                                 box2.Add(item);
@@ -317,17 +317,17 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case AllInfoProto.BoxQuality.Common:
+            case AllInfoProto.BoxQuality.GENERAL:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-            case AllInfoProto.BoxQuality.Rare:
+            case AllInfoProto.BoxQuality.EXCELLENT:
                 {
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
-            case AllInfoProto.BoxQuality.Epic:
+            case AllInfoProto.BoxQuality.PREFECT:
                 {
                     ProtoWriter.WriteInt32(2, writer);
                     break;
@@ -355,17 +355,17 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         {
             case 0:
                 {
-                    cparse = AllInfoProto.BoxQuality.Common;
+                    cparse = AllInfoProto.BoxQuality.GENERAL;
                     break;
                 }
             case 1:
                 {
-                    cparse = AllInfoProto.BoxQuality.Rare;
+                    cparse = AllInfoProto.BoxQuality.EXCELLENT;
                     break;
                 }
             case 2:
                 {
-                    cparse = AllInfoProto.BoxQuality.Epic;
+                    cparse = AllInfoProto.BoxQuality.PREFECT;
                     break;
                 }
             default:
@@ -388,72 +388,72 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case AllInfoProto.BoxStyle.None:
+            case AllInfoProto.BoxStyle.Free_box:
                 {
                     ProtoWriter.WriteInt32(0, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Life:
+            case AllInfoProto.BoxStyle.Win_box:
                 {
                     ProtoWriter.WriteInt32(1, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Atk:
+            case AllInfoProto.BoxStyle.Fight_Sbox:
                 {
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Def:
+            case AllInfoProto.BoxStyle.Fight_Mbox:
                 {
                     ProtoWriter.WriteInt32(3, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Cri:
+            case AllInfoProto.BoxStyle.Fight_Lbox:
                 {
                     ProtoWriter.WriteInt32(4, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Blank:
+            case AllInfoProto.BoxStyle.Weapon_box:
                 {
                     ProtoWriter.WriteInt32(5, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Life_Per:
+            case AllInfoProto.BoxStyle.MagicItem_box:
                 {
                     ProtoWriter.WriteInt32(6, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Atk_Per:
+            case AllInfoProto.BoxStyle.Skin_box:
                 {
                     ProtoWriter.WriteInt32(7, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Def_Per:
+            case AllInfoProto.BoxStyle.Random_box:
                 {
                     ProtoWriter.WriteInt32(8, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Cri_Per:
+            case AllInfoProto.BoxStyle.Shop_Sbox:
                 {
                     ProtoWriter.WriteInt32(9, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Reply:
+            case AllInfoProto.BoxStyle.Shop_Mbox:
                 {
                     ProtoWriter.WriteInt32(10, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.CriAttack:
+            case AllInfoProto.BoxStyle.Shop_Lbox:
                 {
                     ProtoWriter.WriteInt32(11, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.NormalAttackReply:
+            case AllInfoProto.BoxStyle.Shop_XLbox:
                 {
                     ProtoWriter.WriteInt32(12, writer);
                     break;
                 }
-            case AllInfoProto.BoxStyle.Cure:
+            case AllInfoProto.BoxStyle.Fame_box:
                 {
                     ProtoWriter.WriteInt32(13, writer);
                     break;
@@ -478,72 +478,72 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
         {
             case 0:
                 {
-                    cparse = AllInfoProto.BoxStyle.None;
+                    cparse = AllInfoProto.BoxStyle.Free_box;
                     break;
                 }
             case 1:
                 {
-                    cparse = AllInfoProto.BoxStyle.Life;
+                    cparse = AllInfoProto.BoxStyle.Win_box;
                     break;
                 }
             case 2:
                 {
-                    cparse = AllInfoProto.BoxStyle.Atk;
+                    cparse = AllInfoProto.BoxStyle.Fight_Sbox;
                     break;
                 }
             case 3:
                 {
-                    cparse = AllInfoProto.BoxStyle.Def;
+                    cparse = AllInfoProto.BoxStyle.Fight_Mbox;
                     break;
                 }
             case 4:
                 {
-                    cparse = AllInfoProto.BoxStyle.Cri;
+                    cparse = AllInfoProto.BoxStyle.Fight_Lbox;
                     break;
                 }
             case 5:
                 {
-                    cparse = AllInfoProto.BoxStyle.Blank;
+                    cparse = AllInfoProto.BoxStyle.Weapon_box;
                     break;
                 }
             case 6:
                 {
-                    cparse = AllInfoProto.BoxStyle.Life_Per;
+                    cparse = AllInfoProto.BoxStyle.MagicItem_box;
                     break;
                 }
             case 7:
                 {
-                    cparse = AllInfoProto.BoxStyle.Atk_Per;
+                    cparse = AllInfoProto.BoxStyle.Skin_box;
                     break;
                 }
             case 8:
                 {
-                    cparse = AllInfoProto.BoxStyle.Def_Per;
+                    cparse = AllInfoProto.BoxStyle.Random_box;
                     break;
                 }
             case 9:
                 {
-                    cparse = AllInfoProto.BoxStyle.Cri_Per;
+                    cparse = AllInfoProto.BoxStyle.Shop_Sbox;
                     break;
                 }
             case 10:
                 {
-                    cparse = AllInfoProto.BoxStyle.Reply;
+                    cparse = AllInfoProto.BoxStyle.Shop_Mbox;
                     break;
                 }
             case 11:
                 {
-                    cparse = AllInfoProto.BoxStyle.CriAttack;
+                    cparse = AllInfoProto.BoxStyle.Shop_Lbox;
                     break;
                 }
             case 12:
                 {
-                    cparse = AllInfoProto.BoxStyle.NormalAttackReply;
+                    cparse = AllInfoProto.BoxStyle.Shop_XLbox;
                     break;
                 }
             case 13:
                 {
-                    cparse = AllInfoProto.BoxStyle.Cure;
+                    cparse = AllInfoProto.BoxStyle.Fame_box;
                     break;
                 }
             default:
@@ -617,7 +617,7 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 // Each entry is read into a new StartTimesEntry, so entries never
                                 // overwrite each other.
-                                AllInfoProto.CountTimer.StartTimesEntry startTimesEntry = Read(null, reader);
+                                AllInfoProto.CountTimer.StartTimesEntry startTimesEntry = Read((AllInfoProto.CountTimer.StartTimesEntry)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 AllInfoProto.CountTimer.StartTimesEntry item = startTimesEntry;
                                 startTimes2.Add(item);
@@ -826,7 +826,7 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                             {
                                 List<AllInfoProto.LinearValue> linears2 = linears;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                AllInfoProto.LinearValue linearValue = Read(null, reader);
+                                AllInfoProto.LinearValue linearValue = Read((AllInfoProto.LinearValue)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 AllInfoProto.LinearValue item = linearValue;
                                 linears2.Add(item);
@@ -880,52 +880,52 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                     // Read(FigthConfig).
                     switch (z)
                     {
-                        case AllInfoProto.HeroType.Normal:
+                        case AllInfoProto.HeroType.Sniper:
                             {
                                 ProtoWriter.WriteInt32(0, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Sun:
+                        case AllInfoProto.HeroType.Revolver:
                             {
                                 ProtoWriter.WriteInt32(1, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Fire:
+                        case AllInfoProto.HeroType.Bazooka:
                             {
                                 ProtoWriter.WriteInt32(2, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Rock:
+                        case AllInfoProto.HeroType.Ninjia:
                             {
                                 ProtoWriter.WriteInt32(3, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Water:
+                        case AllInfoProto.HeroType.Firemagic:
                             {
                                 ProtoWriter.WriteInt32(4, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Wind:
+                        case AllInfoProto.HeroType.Bowman:
                             {
                                 ProtoWriter.WriteInt32(5, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Light:
+                        case AllInfoProto.HeroType.Police:
                             {
                                 ProtoWriter.WriteInt32(6, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Thunder:
+                        case AllInfoProto.HeroType.Blackman:
                             {
                                 ProtoWriter.WriteInt32(7, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Ice:
+                        case AllInfoProto.HeroType.Clown:
                             {
                                 ProtoWriter.WriteInt32(8, writer);
                                 break;
                             }
-                        case AllInfoProto.HeroType.Dark:
+                        case AllInfoProto.HeroType.Qigong:
                             {
                                 ProtoWriter.WriteInt32(9, writer);
                                 break;
@@ -998,52 +998,52 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                                 {
                                     case 0:
                                         {
-                                            cparse = AllInfoProto.HeroType.Normal;
+                                            cparse = AllInfoProto.HeroType.Sniper;
                                             break;
                                         }
                                     case 1:
                                         {
-                                            cparse = AllInfoProto.HeroType.Sun;
+                                            cparse = AllInfoProto.HeroType.Revolver;
                                             break;
                                         }
                                     case 2:
                                         {
-                                            cparse = AllInfoProto.HeroType.Fire;
+                                            cparse = AllInfoProto.HeroType.Bazooka;
                                             break;
                                         }
                                     case 3:
                                         {
-                                            cparse = AllInfoProto.HeroType.Rock;
+                                            cparse = AllInfoProto.HeroType.Ninjia;
                                             break;
                                         }
                                     case 4:
                                         {
-                                            cparse = AllInfoProto.HeroType.Water;
+                                            cparse = AllInfoProto.HeroType.Firemagic;
                                             break;
                                         }
                                     case 5:
                                         {
-                                            cparse = AllInfoProto.HeroType.Wind;
+                                            cparse = AllInfoProto.HeroType.Bowman;
                                             break;
                                         }
                                     case 6:
                                         {
-                                            cparse = AllInfoProto.HeroType.Light;
+                                            cparse = AllInfoProto.HeroType.Police;
                                             break;
                                         }
                                     case 7:
                                         {
-                                            cparse = AllInfoProto.HeroType.Thunder;
+                                            cparse = AllInfoProto.HeroType.Blackman;
                                             break;
                                         }
                                     case 8:
                                         {
-                                            cparse = AllInfoProto.HeroType.Ice;
+                                            cparse = AllInfoProto.HeroType.Clown;
                                             break;
                                         }
                                     case 9:
                                         {
-                                            cparse = AllInfoProto.HeroType.Dark;
+                                            cparse = AllInfoProto.HeroType.Qigong;
                                             break;
                                         }
                                     default:
@@ -1072,52 +1072,52 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
                                 {
                                     case 0:
                                         {
-                                            cparse = AllInfoProto.HeroType.Normal;
+                                            cparse = AllInfoProto.HeroType.Sniper;
                                             break;
                                         }
                                     case 1:
                                         {
-                                            cparse = AllInfoProto.HeroType.Sun;
+                                            cparse = AllInfoProto.HeroType.Revolver;
                                             break;
                                         }
                                     case 2:
                                         {
-                                            cparse = AllInfoProto.HeroType.Fire;
+                                            cparse = AllInfoProto.HeroType.Bazooka;
                                             break;
                                         }
                                     case 3:
                                         {
-                                            cparse = AllInfoProto.HeroType.Rock;
+                                            cparse = AllInfoProto.HeroType.Ninjia;
                                             break;
                                         }
                                     case 4:
                                         {
-                                            cparse = AllInfoProto.HeroType.Water;
+                                            cparse = AllInfoProto.HeroType.Firemagic;
                                             break;
                                         }
                                     case 5:
                                         {
-                                            cparse = AllInfoProto.HeroType.Wind;
+                                            cparse = AllInfoProto.HeroType.Bowman;
                                             break;
                                         }
                                     case 6:
                                         {
-                                            cparse = AllInfoProto.HeroType.Light;
+                                            cparse = AllInfoProto.HeroType.Police;
                                             break;
                                         }
                                     case 7:
                                         {
-                                            cparse = AllInfoProto.HeroType.Thunder;
+                                            cparse = AllInfoProto.HeroType.Blackman;
                                             break;
                                         }
                                     case 8:
                                         {
-                                            cparse = AllInfoProto.HeroType.Ice;
+                                            cparse = AllInfoProto.HeroType.Clown;
                                             break;
                                         }
                                     case 9:
                                         {
-                                            cparse = AllInfoProto.HeroType.Dark;
+                                            cparse = AllInfoProto.HeroType.Qigong;
                                             break;
                                         }
                                     default:

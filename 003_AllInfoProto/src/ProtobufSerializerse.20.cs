@@ -17,18 +17,18 @@ public sealed partial class ProtobufSerializerse : TypeModel
         // Getting is the zero code and is not written, like the zero ints below. A reader that
         // finds no field 1 keeps whatever code the instance already holds.
         var technologyCode = instance.ProtoTechnologyCode;
-        if (technologyCode != DataServerMessage.TechnologyCode.Getting)
+        if (technologyCode != DataServerMessage.TechnologyCode.TechnologyDefault)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (technologyCode)
             {
-                case DataServerMessage.TechnologyCode.Getting:
+                case DataServerMessage.TechnologyCode.TechnologyDefault:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
-                case DataServerMessage.TechnologyCode.Unlocking:
+                case DataServerMessage.TechnologyCode.TechnologyUnLock:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
-                case DataServerMessage.TechnologyCode.Upgrading:
+                case DataServerMessage.TechnologyCode.TechnologySkip:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -81,19 +81,19 @@ public sealed partial class ProtobufSerializerse : TypeModel
                     switch (num)
                     {
                         case 0:
-                            protoTechnologyCode = DataServerMessage.TechnologyCode.Getting;
+                            protoTechnologyCode = DataServerMessage.TechnologyCode.TechnologyDefault;
                             break;
                         case 1:
-                            protoTechnologyCode = DataServerMessage.TechnologyCode.Unlocking;
+                            protoTechnologyCode = DataServerMessage.TechnologyCode.TechnologyUnLock;
                             break;
                         case 2:
-                            protoTechnologyCode = DataServerMessage.TechnologyCode.Upgrading;
+                            protoTechnologyCode = DataServerMessage.TechnologyCode.TechnologySkip;
                             break;
                         default:
                             // ThrowEnumException throws. The assignment after it exists only
                             // because C# requires the local to be assigned on every path.
                             reader.ThrowEnumException(typeof (DataServerMessage.TechnologyCode), num);
-                            protoTechnologyCode = DataServerMessage.TechnologyCode.Getting;
+                            protoTechnologyCode = DataServerMessage.TechnologyCode.TechnologyDefault;
                             break;
                     }
                     instance.ProtoTechnologyCode = protoTechnologyCode;
@@ -154,13 +154,13 @@ public sealed partial class ProtobufSerializerse : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case DataServerMessage.TimerRequestCode.StartTimer:
+            case DataServerMessage.TimerRequestCode.Timer_Default:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case DataServerMessage.TimerRequestCode.CheckTimer:
+            case DataServerMessage.TimerRequestCode.Timer_Start:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case DataServerMessage.TimerRequestCode.StopTimer:
+            case DataServerMessage.TimerRequestCode.Timer_Reduce:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -180,17 +180,17 @@ public sealed partial class ProtobufSerializerse : TypeModel
         switch (num)
         {
             case 0:
-                result = DataServerMessage.TimerRequestCode.StartTimer;
+                result = DataServerMessage.TimerRequestCode.Timer_Default;
                 break;
             case 1:
-                result = DataServerMessage.TimerRequestCode.CheckTimer;
+                result = DataServerMessage.TimerRequestCode.Timer_Start;
                 break;
             case 2:
-                result = DataServerMessage.TimerRequestCode.StopTimer;
+                result = DataServerMessage.TimerRequestCode.Timer_Reduce;
                 break;
             default:
                 reader.ThrowEnumException(typeof (DataServerMessage.TimerRequestCode), num);
-                result = DataServerMessage.TimerRequestCode.StartTimer;
+                result = DataServerMessage.TimerRequestCode.Timer_Default;
                 break;
         }
         return result;
@@ -386,132 +386,132 @@ public sealed partial class ProtobufSerializerse : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         switch (value)
         {
-            case DataServerMessage.Type.content_delete:
+            case DataServerMessage.Type.Type_Default:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case DataServerMessage.Type.content_divide:
+            case DataServerMessage.Type.Total:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case DataServerMessage.Type.content_extra:
+            case DataServerMessage.Type.Win:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case DataServerMessage.Type.content_gacha:
+            case DataServerMessage.Type.NoInjuredWin:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case DataServerMessage.Type.content_productivity:
+            case DataServerMessage.Type.Coin:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case DataServerMessage.Type.content_progress:
+            case DataServerMessage.Type.Time:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case DataServerMessage.Type.content_scratch:
+            case DataServerMessage.Type.Kill:
                 ProtoWriter.WriteInt32(6, writer);
                 break;
-            case DataServerMessage.Type.content_schedule:
+            case DataServerMessage.Type.Type_Dead:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
-            case DataServerMessage.Type.content_shpcraft:
+            case DataServerMessage.Type.Distance:
                 ProtoWriter.WriteInt32(8, writer);
                 break;
-            case DataServerMessage.Type.content_spheres:
+            case DataServerMessage.Type.AimmingTime:
                 ProtoWriter.WriteInt32(9, writer);
                 break;
-            case DataServerMessage.Type.content_status:
+            case DataServerMessage.Type.Fire:
                 ProtoWriter.WriteInt32(10, writer);
                 break;
-            case DataServerMessage.Type.content_techmem:
+            case DataServerMessage.Type.Type_Hit:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
-            case DataServerMessage.Type.content_technical:
+            case DataServerMessage.Type.Damage:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
-            case DataServerMessage.Type.content_timelimites:
+            case DataServerMessage.Type.OverDamage:
                 ProtoWriter.WriteInt32(13, writer);
                 break;
-            case DataServerMessage.Type.content_titles:
+            case DataServerMessage.Type.Injured:
                 ProtoWriter.WriteInt32(14, writer);
                 break;
-            case DataServerMessage.Type.content_training_gacha:
+            case DataServerMessage.Type.Healed:
                 ProtoWriter.WriteInt32(15, writer);
                 break;
-            case DataServerMessage.Type.content_training_rank:
+            case DataServerMessage.Type.DestroyBullet:
                 ProtoWriter.WriteInt32(16, writer);
                 break;
-            case DataServerMessage.Type.content_unlocks:
+            case DataServerMessage.Type.Type_SkillKill:
                 ProtoWriter.WriteInt32(17, writer);
                 break;
-            case DataServerMessage.Type.content_upgrades:
+            case DataServerMessage.Type.Type_LimitKill:
                 ProtoWriter.WriteInt32(18, writer);
                 break;
-            case DataServerMessage.Type.content_battle_scene_image:
+            case DataServerMessage.Type.DistroyBullet:
                 ProtoWriter.WriteInt32(19, writer);
                 break;
-            case DataServerMessage.Type.content_download_battle_scene:
+            case DataServerMessage.Type.Type_Dodge:
                 ProtoWriter.WriteInt32(20, writer);
                 break;
-            case DataServerMessage.Type.content_manifest_image:
+            case DataServerMessage.Type.HeadShot:
                 ProtoWriter.WriteInt32(21, writer);
                 break;
-            case DataServerMessage.Type.content_manifest_sound:
+            case DataServerMessage.Type.HeadShot_2:
                 ProtoWriter.WriteInt32(22, writer);
                 break;
-            case DataServerMessage.Type.content_manifest_movie:
+            case DataServerMessage.Type.HeadShot_3:
                 ProtoWriter.WriteInt32(23, writer);
                 break;
-            case DataServerMessage.Type.content_manifest_table:
+            case DataServerMessage.Type.MultiHit:
                 ProtoWriter.WriteInt32(24, writer);
                 break;
-            case DataServerMessage.Type.content_ap:
+            case DataServerMessage.Type.MultiHitCount:
                 ProtoWriter.WriteInt32(25, writer);
                 break;
-            case DataServerMessage.Type.content_import_card:
+            case DataServerMessage.Type.MultiHit_3:
                 ProtoWriter.WriteInt32(26, writer);
                 break;
-            case DataServerMessage.Type.content_option:
+            case DataServerMessage.Type.MultiHit_4:
                 ProtoWriter.WriteInt32(27, writer);
                 break;
-            case DataServerMessage.Type.content_adv_card:
+            case DataServerMessage.Type.MultiHit_5:
                 ProtoWriter.WriteInt32(28, writer);
                 break;
-            case DataServerMessage.Type.content_adv_talk:
+            case DataServerMessage.Type.MoveHitBody:
                 ProtoWriter.WriteInt32(29, writer);
                 break;
-            case DataServerMessage.Type.content_adv_talkpage:
+            case DataServerMessage.Type.MoveHitHead:
                 ProtoWriter.WriteInt32(30, writer);
                 break;
-            case DataServerMessage.Type.content_fbconnect:
+            case DataServerMessage.Type.Taunt:
                 ProtoWriter.WriteInt32(31, writer);
                 break;
-            case DataServerMessage.Type.content_cipherkey:
+            case DataServerMessage.Type.HitHat:
                 ProtoWriter.WriteInt32(32, writer);
                 break;
-            case DataServerMessage.Type.content_bannerlink:
+            case DataServerMessage.Type.Taunted:
                 ProtoWriter.WriteInt32(33, writer);
                 break;
-            case DataServerMessage.Type.content_achievement:
+            case DataServerMessage.Type.HatFall:
                 ProtoWriter.WriteInt32(34, writer);
                 break;
-            case DataServerMessage.Type.content_unlockAll:
+            case DataServerMessage.Type.TripleKill:
                 ProtoWriter.WriteInt32(35, writer);
                 break;
             // The numbering jumps here. Values 36 to 100 map to no member and are rejected on
             // read.
-            case DataServerMessage.Type.content_download_movie_manifest:
+            case DataServerMessage.Type.LifeTime:
                 ProtoWriter.WriteInt32(101, writer);
                 break;
-            case DataServerMessage.Type.content_download_movie:
+            case DataServerMessage.Type.MaxMuiltiHit:
                 ProtoWriter.WriteInt32(102, writer);
                 break;
-            case DataServerMessage.Type.content_download:
+            case DataServerMessage.Type.MaxHeadShot:
                 ProtoWriter.WriteInt32(103, writer);
                 break;
-            case DataServerMessage.Type.content_delete_movie_manifest:
+            case DataServerMessage.Type.MaxWin:
                 ProtoWriter.WriteInt32(104, writer);
                 break;
-            case DataServerMessage.Type.content_delete_movie:
+            case DataServerMessage.Type.IsWin:
                 ProtoWriter.WriteInt32(105, writer);
                 break;
-            case DataServerMessage.Type.content_delete_download:
+            case DataServerMessage.Type.WeaponExp:
                 ProtoWriter.WriteInt32(106, writer);
                 break;
             default:
@@ -531,134 +531,134 @@ public sealed partial class ProtobufSerializerse : TypeModel
         switch (num)
         {
             case 0:
-                result = DataServerMessage.Type.content_delete;
+                result = DataServerMessage.Type.Type_Default;
                 break;
             case 1:
-                result = DataServerMessage.Type.content_divide;
+                result = DataServerMessage.Type.Total;
                 break;
             case 2:
-                result = DataServerMessage.Type.content_extra;
+                result = DataServerMessage.Type.Win;
                 break;
             case 3:
-                result = DataServerMessage.Type.content_gacha;
+                result = DataServerMessage.Type.NoInjuredWin;
                 break;
             case 4:
-                result = DataServerMessage.Type.content_productivity;
+                result = DataServerMessage.Type.Coin;
                 break;
             case 5:
-                result = DataServerMessage.Type.content_progress;
+                result = DataServerMessage.Type.Time;
                 break;
             case 6:
-                result = DataServerMessage.Type.content_scratch;
+                result = DataServerMessage.Type.Kill;
                 break;
             case 7:
-                result = DataServerMessage.Type.content_schedule;
+                result = DataServerMessage.Type.Type_Dead;
                 break;
             case 8:
-                result = DataServerMessage.Type.content_shpcraft;
+                result = DataServerMessage.Type.Distance;
                 break;
             case 9:
-                result = DataServerMessage.Type.content_spheres;
+                result = DataServerMessage.Type.AimmingTime;
                 break;
             case 10:
-                result = DataServerMessage.Type.content_status;
+                result = DataServerMessage.Type.Fire;
                 break;
             case 11:
-                result = DataServerMessage.Type.content_techmem;
+                result = DataServerMessage.Type.Type_Hit;
                 break;
             case 12:
-                result = DataServerMessage.Type.content_technical;
+                result = DataServerMessage.Type.Damage;
                 break;
             case 13:
-                result = DataServerMessage.Type.content_timelimites;
+                result = DataServerMessage.Type.OverDamage;
                 break;
             case 14:
-                result = DataServerMessage.Type.content_titles;
+                result = DataServerMessage.Type.Injured;
                 break;
             case 15:
-                result = DataServerMessage.Type.content_training_gacha;
+                result = DataServerMessage.Type.Healed;
                 break;
             case 16:
-                result = DataServerMessage.Type.content_training_rank;
+                result = DataServerMessage.Type.DestroyBullet;
                 break;
             case 17:
-                result = DataServerMessage.Type.content_unlocks;
+                result = DataServerMessage.Type.Type_SkillKill;
                 break;
             case 18:
-                result = DataServerMessage.Type.content_upgrades;
+                result = DataServerMessage.Type.Type_LimitKill;
                 break;
             case 19:
-                result = DataServerMessage.Type.content_battle_scene_image;
+                result = DataServerMessage.Type.DistroyBullet;
                 break;
             case 20:
-                result = DataServerMessage.Type.content_download_battle_scene;
+                result = DataServerMessage.Type.Type_Dodge;
                 break;
             case 21:
-                result = DataServerMessage.Type.content_manifest_image;
+                result = DataServerMessage.Type.HeadShot;
                 break;
             case 22:
-                result = DataServerMessage.Type.content_manifest_sound;
+                result = DataServerMessage.Type.HeadShot_2;
                 break;
             case 23:
-                result = DataServerMessage.Type.content_manifest_movie;
+                result = DataServerMessage.Type.HeadShot_3;
                 break;
             case 24:
-                result = DataServerMessage.Type.content_manifest_table;
+                result = DataServerMessage.Type.MultiHit;
                 break;
             case 25:
-                result = DataServerMessage.Type.content_ap;
+                result = DataServerMessage.Type.MultiHitCount;
                 break;
             case 26:
-                result = DataServerMessage.Type.content_import_card;
+                result = DataServerMessage.Type.MultiHit_3;
                 break;
             case 27:
-                result = DataServerMessage.Type.content_option;
+                result = DataServerMessage.Type.MultiHit_4;
                 break;
             case 28:
-                result = DataServerMessage.Type.content_adv_card;
+                result = DataServerMessage.Type.MultiHit_5;
                 break;
             case 29:
-                result = DataServerMessage.Type.content_adv_talk;
+                result = DataServerMessage.Type.MoveHitBody;
                 break;
             case 30:
-                result = DataServerMessage.Type.content_adv_talkpage;
+                result = DataServerMessage.Type.MoveHitHead;
                 break;
             case 31:
-                result = DataServerMessage.Type.content_fbconnect;
+                result = DataServerMessage.Type.Taunt;
                 break;
             case 32:
-                result = DataServerMessage.Type.content_cipherkey;
+                result = DataServerMessage.Type.HitHat;
                 break;
             case 33:
-                result = DataServerMessage.Type.content_bannerlink;
+                result = DataServerMessage.Type.Taunted;
                 break;
             case 34:
-                result = DataServerMessage.Type.content_achievement;
+                result = DataServerMessage.Type.HatFall;
                 break;
             case 35:
-                result = DataServerMessage.Type.content_unlockAll;
+                result = DataServerMessage.Type.TripleKill;
                 break;
             case 101:
-                result = DataServerMessage.Type.content_download_movie_manifest;
+                result = DataServerMessage.Type.LifeTime;
                 break;
             case 102:
-                result = DataServerMessage.Type.content_download_movie;
+                result = DataServerMessage.Type.MaxMuiltiHit;
                 break;
             case 103:
-                result = DataServerMessage.Type.content_download;
+                result = DataServerMessage.Type.MaxHeadShot;
                 break;
             case 104:
-                result = DataServerMessage.Type.content_delete_movie_manifest;
+                result = DataServerMessage.Type.MaxWin;
                 break;
             case 105:
-                result = DataServerMessage.Type.content_delete_movie;
+                result = DataServerMessage.Type.IsWin;
                 break;
             case 106:
-                result = DataServerMessage.Type.content_delete_download;
+                result = DataServerMessage.Type.WeaponExp;
                 break;
             default:
                 reader.ThrowEnumException(typeof (DataServerMessage.Type), num);
-                result = DataServerMessage.Type.content_delete;
+                result = DataServerMessage.Type.Type_Default;
                 break;
         }
         return result;

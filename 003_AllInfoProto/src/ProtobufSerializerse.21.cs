@@ -174,31 +174,31 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 	private static void Write(global::DataServerMessage.UpWay value, global::ProtoBuf.ProtoWriter writer)
 	{
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-		if (value == global::DataServerMessage.UpWay.Atk)
+		if (value == global::DataServerMessage.UpWay.UpIron)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 		}
-		else if (value == global::DataServerMessage.UpWay.Def)
+		else if (value == global::DataServerMessage.UpWay.UpWeapon)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 		}
-		else if (value == global::DataServerMessage.UpWay.Life)
+		else if (value == global::DataServerMessage.UpWay.UpFight)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 		}
-		else if (value == global::DataServerMessage.UpWay.QA)
+		else if (value == global::DataServerMessage.UpWay.UpMagic_Stone)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 		}
-		else if (value == global::DataServerMessage.UpWay.QD)
+		else if (value == global::DataServerMessage.UpWay.UpSuper_Cube)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 		}
-		else if (value == global::DataServerMessage.UpWay.QL)
+		else if (value == global::DataServerMessage.UpWay.UpReset_Crystal)
 		{
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 		}
-		else if (value != global::DataServerMessage.UpWay.WeaponEnough)
+		else if (value != global::DataServerMessage.UpWay.UpChip)
 		{
 			// A value outside the seven named members cannot be encoded, so writing stops with an
 			// exception instead of sending an unknown number.
@@ -219,37 +219,37 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 		int num = reader.ReadInt32();
 		if (num == 0)
 		{
-			result = global::DataServerMessage.UpWay.Atk;
+			result = global::DataServerMessage.UpWay.UpIron;
 		}
 		else
 		{
 			if (num == 1)
 			{
-				result = global::DataServerMessage.UpWay.Def;
+				result = global::DataServerMessage.UpWay.UpWeapon;
 			}
 			else
 			{
 				if (num == 2)
 				{
-					result = global::DataServerMessage.UpWay.Life;
+					result = global::DataServerMessage.UpWay.UpFight;
 				}
 				else
 				{
 					if (num == 3)
 					{
-						result = global::DataServerMessage.UpWay.QA;
+						result = global::DataServerMessage.UpWay.UpMagic_Stone;
 					}
 					else
 					{
 						if (num == 4)
 						{
-							result = global::DataServerMessage.UpWay.QD;
+							result = global::DataServerMessage.UpWay.UpSuper_Cube;
 						}
 						else
 						{
 							if (num == 5)
 							{
-								result = global::DataServerMessage.UpWay.QL;
+								result = global::DataServerMessage.UpWay.UpReset_Crystal;
 							}
 							else
 							{
@@ -259,7 +259,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 								}
 								else
 								{
-									result = global::DataServerMessage.UpWay.WeaponEnough;
+									result = global::DataServerMessage.UpWay.UpChip;
 								}
 							}
 						}
@@ -295,47 +295,47 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 		global::DataServerMessage.HeroType protoHero = message.ProtoHero;
 		// umasi maps to wire 0, the protobuf default, so it is never written. Any other hero costs
 		// a header byte 0x18 (field 3, Variant) plus one value byte.
-		if (protoHero != global::DataServerMessage.HeroType.umasi)
+		if (protoHero != global::DataServerMessage.HeroType.Sniper)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			global::DataServerMessage.HeroType hero = protoHero;
-			if (hero == global::DataServerMessage.HeroType.umasi)
+			if (hero == global::DataServerMessage.HeroType.Sniper)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.gelasima)
+			else if (hero == global::DataServerMessage.HeroType.Revolver)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.bulaisiji)
+			else if (hero == global::DataServerMessage.HeroType.Bazooka)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.gulin)
+			else if (hero == global::DataServerMessage.HeroType.Ninjia)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.anjiela)
+			else if (hero == global::DataServerMessage.HeroType.Firemagic)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.jiute)
+			else if (hero == global::DataServerMessage.HeroType.Bowman)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.bakaila)
+			else if (hero == global::DataServerMessage.HeroType.Police)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.bieerbailuis)
+			else if (hero == global::DataServerMessage.HeroType.Blackman)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			}
-			else if (hero == global::DataServerMessage.HeroType.keyiya)
+			else if (hero == global::DataServerMessage.HeroType.Clown)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			}
-			else if (hero != global::DataServerMessage.HeroType.mengsikao)
+			else if (hero != global::DataServerMessage.HeroType.Qigong)
 			{
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, hero);
 			}
@@ -445,55 +445,55 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 						int num = reader.ReadInt32();
 						if (num == 0)
 						{
-							heroType = global::DataServerMessage.HeroType.umasi;
+							heroType = global::DataServerMessage.HeroType.Sniper;
 						}
 						else
 						{
 							if (num == 1)
 							{
-								heroType = global::DataServerMessage.HeroType.gelasima;
+								heroType = global::DataServerMessage.HeroType.Revolver;
 							}
 							else
 							{
 								if (num == 2)
 								{
-									heroType = global::DataServerMessage.HeroType.bulaisiji;
+									heroType = global::DataServerMessage.HeroType.Bazooka;
 								}
 								else
 								{
 									if (num == 3)
 									{
-										heroType = global::DataServerMessage.HeroType.gulin;
+										heroType = global::DataServerMessage.HeroType.Ninjia;
 									}
 									else
 									{
 										if (num == 4)
 										{
-											heroType = global::DataServerMessage.HeroType.anjiela;
+											heroType = global::DataServerMessage.HeroType.Firemagic;
 										}
 										else
 										{
 											if (num == 5)
 											{
-												heroType = global::DataServerMessage.HeroType.jiute;
+												heroType = global::DataServerMessage.HeroType.Bowman;
 											}
 											else
 											{
 												if (num == 6)
 												{
-													heroType = global::DataServerMessage.HeroType.bakaila;
+													heroType = global::DataServerMessage.HeroType.Police;
 												}
 												else
 												{
 													if (num == 7)
 													{
-														heroType = global::DataServerMessage.HeroType.bieerbailuis;
+														heroType = global::DataServerMessage.HeroType.Blackman;
 													}
 													else
 													{
 														if (num == 8)
 														{
-															heroType = global::DataServerMessage.HeroType.keyiya;
+															heroType = global::DataServerMessage.HeroType.Clown;
 														}
 														else
 														{
@@ -506,7 +506,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 															}
 															else
 															{
-																heroType = global::DataServerMessage.HeroType.mengsikao;
+																heroType = global::DataServerMessage.HeroType.Qigong;
 															}
 														}
 													}
@@ -679,23 +679,23 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::DataServerMessage.WeaponRequest), message.GetType());
 		}
 		global::DataServerMessage.WeaponRequestCode code = message.Code;
-		if (code != global::DataServerMessage.WeaponRequestCode.Up)
+		if (code != global::DataServerMessage.WeaponRequestCode.Weapon_Default)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::DataServerMessage.WeaponRequestCode requestCode = code;
-			if (requestCode == global::DataServerMessage.WeaponRequestCode.Up)
+			if (requestCode == global::DataServerMessage.WeaponRequestCode.Weapon_Default)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (requestCode == global::DataServerMessage.WeaponRequestCode.Wash)
+			else if (requestCode == global::DataServerMessage.WeaponRequestCode.Weapon_Sell)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (requestCode == global::DataServerMessage.WeaponRequestCode.Replace)
+			else if (requestCode == global::DataServerMessage.WeaponRequestCode.Weapon_Update)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (requestCode != global::DataServerMessage.WeaponRequestCode.Use)
+			else if (requestCode != global::DataServerMessage.WeaponRequestCode.Weapon_Thawing)
 			{
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, requestCode);
 			}
@@ -722,47 +722,47 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 			}
 		}
 		global::DataServerMessage.HeroType hero = message.Hero;
-		if (hero != global::DataServerMessage.HeroType.umasi)
+		if (hero != global::DataServerMessage.HeroType.Sniper)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::DataServerMessage.HeroType heroType = hero;
-			if (heroType == global::DataServerMessage.HeroType.umasi)
+			if (heroType == global::DataServerMessage.HeroType.Sniper)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.gelasima)
+			else if (heroType == global::DataServerMessage.HeroType.Revolver)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.bulaisiji)
+			else if (heroType == global::DataServerMessage.HeroType.Bazooka)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.gulin)
+			else if (heroType == global::DataServerMessage.HeroType.Ninjia)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.anjiela)
+			else if (heroType == global::DataServerMessage.HeroType.Firemagic)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.jiute)
+			else if (heroType == global::DataServerMessage.HeroType.Bowman)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.bakaila)
+			else if (heroType == global::DataServerMessage.HeroType.Police)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.bieerbailuis)
+			else if (heroType == global::DataServerMessage.HeroType.Blackman)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			}
-			else if (heroType == global::DataServerMessage.HeroType.keyiya)
+			else if (heroType == global::DataServerMessage.HeroType.Clown)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			}
-			else if (heroType != global::DataServerMessage.HeroType.mengsikao)
+			else if (heroType != global::DataServerMessage.HeroType.Qigong)
 			{
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, heroType);
 			}
@@ -774,35 +774,35 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
 		global::DataServerMessage.UpWay way = message.Way;
 		// The UpWay mapping repeats the standalone UpWay writer. If one changes, both must change,
 		// or requests and standalone values will disagree on the wire.
-		if (way != global::DataServerMessage.UpWay.Atk)
+		if (way != global::DataServerMessage.UpWay.UpIron)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::DataServerMessage.UpWay upWay = way;
-			if (upWay == global::DataServerMessage.UpWay.Atk)
+			if (upWay == global::DataServerMessage.UpWay.UpIron)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (upWay == global::DataServerMessage.UpWay.Def)
+			else if (upWay == global::DataServerMessage.UpWay.UpWeapon)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (upWay == global::DataServerMessage.UpWay.Life)
+			else if (upWay == global::DataServerMessage.UpWay.UpFight)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (upWay == global::DataServerMessage.UpWay.QA)
+			else if (upWay == global::DataServerMessage.UpWay.UpMagic_Stone)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			}
-			else if (upWay == global::DataServerMessage.UpWay.QD)
+			else if (upWay == global::DataServerMessage.UpWay.UpSuper_Cube)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			}
-			else if (upWay == global::DataServerMessage.UpWay.QL)
+			else if (upWay == global::DataServerMessage.UpWay.UpReset_Crystal)
 			{
 				global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			}
-			else if (upWay != global::DataServerMessage.UpWay.WeaponEnough)
+			else if (upWay != global::DataServerMessage.UpWay.UpChip)
 			{
 				global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, upWay);
 			}

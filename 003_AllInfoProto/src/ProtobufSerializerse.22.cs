@@ -119,10 +119,10 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
         // header is already in the output.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value) {
-            case DataServerMessage.WeaponRequestCode.Nomal:
-            case DataServerMessage.WeaponRequestCode.More:
-            case DataServerMessage.WeaponRequestCode.Block:
-            case DataServerMessage.WeaponRequestCode.Useless:
+            case DataServerMessage.WeaponRequestCode.Weapon_Default:
+            case DataServerMessage.WeaponRequestCode.Weapon_Sell:
+            case DataServerMessage.WeaponRequestCode.Weapon_Update:
+            case DataServerMessage.WeaponRequestCode.Weapon_Thawing:
                 global::ProtoBuf.ProtoWriter.WriteInt32((int)value, writer);
                 break;
             default:

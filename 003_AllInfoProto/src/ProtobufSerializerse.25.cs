@@ -74,7 +74,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                                 SubItemToken token1 = ProtoReader.StartSubItem(reader1);
                                 // Each element is read into a fresh Order (null target) inside its
                                 // own length window.
-                                global::Proto.Order item = Read(null, reader1);
+                                global::Proto.Order item = Read((global::Proto.Order)null, reader1);
                                 ProtoReader.EndSubItem(token1, reader1);
                                 list3.Add(item);
                             }
@@ -190,7 +190,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                             {
                                 global::System.Collections.Generic.List<global::Proto.RoleInfo> list6 = values2;
                                 SubItemToken token2 = ProtoReader.StartSubItem(reader1);
-                                global::Proto.RoleInfo item = Read(null, reader1);
+                                global::Proto.RoleInfo item = Read((global::Proto.RoleInfo)null, reader1);
                                 ProtoReader.EndSubItem(token2, reader1);
                                 list6.Add(item);
                             }

@@ -183,34 +183,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch (obj)
         {
-            case AllInfoProto.HeroType.Hero_None:
+            case AllInfoProto.HeroType.Sniper:
                 ProtoWriter.WriteInt32(0, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Marines:
+            case AllInfoProto.HeroType.Revolver:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Engineer:
+            case AllInfoProto.HeroType.Bazooka:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Flamethrower:
+            case AllInfoProto.HeroType.Ninjia:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_medic:
+            case AllInfoProto.HeroType.Firemagic:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Doctor:
+            case AllInfoProto.HeroType.Bowman:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Captain:
+            case AllInfoProto.HeroType.Police:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Forklift:
+            case AllInfoProto.HeroType.Blackman:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Alien:
+            case AllInfoProto.HeroType.Clown:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
-            case AllInfoProto.HeroType.Hero_Detroy:
+            case AllInfoProto.HeroType.Qigong:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
             default:
@@ -230,34 +230,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
         switch (value)
         {
             case 0:
-                nullable1 = AllInfoProto.HeroType.Hero_None;
+                nullable1 = AllInfoProto.HeroType.Sniper;
                 break;
             case 1:
-                nullable1 = AllInfoProto.HeroType.Hero_Marines;
+                nullable1 = AllInfoProto.HeroType.Revolver;
                 break;
             case 2:
-                nullable1 = AllInfoProto.HeroType.Hero_Engineer;
+                nullable1 = AllInfoProto.HeroType.Bazooka;
                 break;
             case 3:
-                nullable1 = AllInfoProto.HeroType.Hero_Flamethrower;
+                nullable1 = AllInfoProto.HeroType.Ninjia;
                 break;
             case 4:
-                nullable1 = AllInfoProto.HeroType.Hero_medic;
+                nullable1 = AllInfoProto.HeroType.Firemagic;
                 break;
             case 5:
-                nullable1 = AllInfoProto.HeroType.Hero_Doctor;
+                nullable1 = AllInfoProto.HeroType.Bowman;
                 break;
             case 6:
-                nullable1 = AllInfoProto.HeroType.Hero_Captain;
+                nullable1 = AllInfoProto.HeroType.Police;
                 break;
             case 7:
-                nullable1 = AllInfoProto.HeroType.Hero_Forklift;
+                nullable1 = AllInfoProto.HeroType.Blackman;
                 break;
             case 8:
-                nullable1 = AllInfoProto.HeroType.Hero_Alien;
+                nullable1 = AllInfoProto.HeroType.Clown;
                 break;
             case 9:
-                nullable1 = AllInfoProto.HeroType.Hero_Detroy;
+                nullable1 = AllInfoProto.HeroType.Qigong;
                 break;
             default:
                 reader.ThrowEnumException(typeof(AllInfoProto.HeroType), value);
@@ -273,40 +273,40 @@ public sealed partial class ProtobufSerializerse : TypeModel
         var hero = obj.Hero;
         // Hero_None is never written. On read the field is then absent, and Hero keeps whatever a
         // new HeroZip holds.
-        if (hero != AllInfoProto.HeroType.Hero_None)
+        if (hero != AllInfoProto.HeroType.Sniper)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             var nullable = hero;
             switch (nullable)
             {
-                case AllInfoProto.HeroType.Hero_None:
+                case AllInfoProto.HeroType.Sniper:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Marines:
+                case AllInfoProto.HeroType.Revolver:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Engineer:
+                case AllInfoProto.HeroType.Bazooka:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Flamethrower:
+                case AllInfoProto.HeroType.Ninjia:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_medic:
+                case AllInfoProto.HeroType.Firemagic:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Doctor:
+                case AllInfoProto.HeroType.Bowman:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Captain:
+                case AllInfoProto.HeroType.Police:
                     ProtoWriter.WriteInt32(6, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Forklift:
+                case AllInfoProto.HeroType.Blackman:
                     ProtoWriter.WriteInt32(7, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Alien:
+                case AllInfoProto.HeroType.Clown:
                     ProtoWriter.WriteInt32(8, dest);
                     break;
-                case AllInfoProto.HeroType.Hero_Detroy:
+                case AllInfoProto.HeroType.Qigong:
                     ProtoWriter.WriteInt32(9, dest);
                     break;
                 default:
@@ -362,34 +362,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
                     switch (value)
                     {
                         case 0:
-                            nullable = AllInfoProto.HeroType.Hero_None;
+                            nullable = AllInfoProto.HeroType.Sniper;
                             break;
                         case 1:
-                            nullable = AllInfoProto.HeroType.Hero_Marines;
+                            nullable = AllInfoProto.HeroType.Revolver;
                             break;
                         case 2:
-                            nullable = AllInfoProto.HeroType.Hero_Engineer;
+                            nullable = AllInfoProto.HeroType.Bazooka;
                             break;
                         case 3:
-                            nullable = AllInfoProto.HeroType.Hero_Flamethrower;
+                            nullable = AllInfoProto.HeroType.Ninjia;
                             break;
                         case 4:
-                            nullable = AllInfoProto.HeroType.Hero_medic;
+                            nullable = AllInfoProto.HeroType.Firemagic;
                             break;
                         case 5:
-                            nullable = AllInfoProto.HeroType.Hero_Doctor;
+                            nullable = AllInfoProto.HeroType.Bowman;
                             break;
                         case 6:
-                            nullable = AllInfoProto.HeroType.Hero_Captain;
+                            nullable = AllInfoProto.HeroType.Police;
                             break;
                         case 7:
-                            nullable = AllInfoProto.HeroType.Hero_Forklift;
+                            nullable = AllInfoProto.HeroType.Blackman;
                             break;
                         case 8:
-                            nullable = AllInfoProto.HeroType.Hero_Alien;
+                            nullable = AllInfoProto.HeroType.Clown;
                             break;
                         case 9:
-                            nullable = AllInfoProto.HeroType.Hero_Detroy;
+                            nullable = AllInfoProto.HeroType.Qigong;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(AllInfoProto.HeroType), value);
@@ -449,34 +449,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 switch (nullable)
                 {
-                    case AllInfoProto.HeroType.Hero_None:
+                    case AllInfoProto.HeroType.Sniper:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Marines:
+                    case AllInfoProto.HeroType.Revolver:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Engineer:
+                    case AllInfoProto.HeroType.Bazooka:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Flamethrower:
+                    case AllInfoProto.HeroType.Ninjia:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_medic:
+                    case AllInfoProto.HeroType.Firemagic:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Doctor:
+                    case AllInfoProto.HeroType.Bowman:
                         ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Captain:
+                    case AllInfoProto.HeroType.Police:
                         ProtoWriter.WriteInt32(6, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Forklift:
+                    case AllInfoProto.HeroType.Blackman:
                         ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Alien:
+                    case AllInfoProto.HeroType.Clown:
                         ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case AllInfoProto.HeroType.Hero_Detroy:
+                    case AllInfoProto.HeroType.Qigong:
                         ProtoWriter.WriteInt32(9, dest);
                         break;
                     default:
@@ -516,34 +516,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
                                 switch (value)
                                 {
                                     case 0:
-                                        nullable1 = AllInfoProto.HeroType.Hero_None;
+                                        nullable1 = AllInfoProto.HeroType.Sniper;
                                         break;
                                     case 1:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Marines;
+                                        nullable1 = AllInfoProto.HeroType.Revolver;
                                         break;
                                     case 2:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Engineer;
+                                        nullable1 = AllInfoProto.HeroType.Bazooka;
                                         break;
                                     case 3:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Flamethrower;
+                                        nullable1 = AllInfoProto.HeroType.Ninjia;
                                         break;
                                     case 4:
-                                        nullable1 = AllInfoProto.HeroType.Hero_medic;
+                                        nullable1 = AllInfoProto.HeroType.Firemagic;
                                         break;
                                     case 5:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Doctor;
+                                        nullable1 = AllInfoProto.HeroType.Bowman;
                                         break;
                                     case 6:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Captain;
+                                        nullable1 = AllInfoProto.HeroType.Police;
                                         break;
                                     case 7:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Forklift;
+                                        nullable1 = AllInfoProto.HeroType.Blackman;
                                         break;
                                     case 8:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Alien;
+                                        nullable1 = AllInfoProto.HeroType.Clown;
                                         break;
                                     case 9:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Detroy;
+                                        nullable1 = AllInfoProto.HeroType.Qigong;
                                         break;
                                     default:
                                         reader.ThrowEnumException(typeof(AllInfoProto.HeroType), value);
@@ -563,34 +563,34 @@ public sealed partial class ProtobufSerializerse : TypeModel
                                 switch (value)
                                 {
                                     case 0:
-                                        nullable1 = AllInfoProto.HeroType.Hero_None;
+                                        nullable1 = AllInfoProto.HeroType.Sniper;
                                         break;
                                     case 1:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Marines;
+                                        nullable1 = AllInfoProto.HeroType.Revolver;
                                         break;
                                     case 2:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Engineer;
+                                        nullable1 = AllInfoProto.HeroType.Bazooka;
                                         break;
                                     case 3:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Flamethrower;
+                                        nullable1 = AllInfoProto.HeroType.Ninjia;
                                         break;
                                     case 4:
-                                        nullable1 = AllInfoProto.HeroType.Hero_medic;
+                                        nullable1 = AllInfoProto.HeroType.Firemagic;
                                         break;
                                     case 5:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Doctor;
+                                        nullable1 = AllInfoProto.HeroType.Bowman;
                                         break;
                                     case 6:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Captain;
+                                        nullable1 = AllInfoProto.HeroType.Police;
                                         break;
                                     case 7:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Forklift;
+                                        nullable1 = AllInfoProto.HeroType.Blackman;
                                         break;
                                     case 8:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Alien;
+                                        nullable1 = AllInfoProto.HeroType.Clown;
                                         break;
                                     case 9:
-                                        nullable1 = AllInfoProto.HeroType.Hero_Detroy;
+                                        nullable1 = AllInfoProto.HeroType.Qigong;
                                         break;
                                     default:
                                         reader.ThrowEnumException(typeof(AllInfoProto.HeroType), value);

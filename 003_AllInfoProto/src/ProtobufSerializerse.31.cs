@@ -480,7 +480,7 @@ public sealed partial class ProtobufSerializerse: ProtoBuf.Meta.TypeModel
             if (Heros != null)
             {
                 // Heroes are nested messages, each length-prefixed under field 6.
-                foreach (Hero item in Heros)
+                foreach (Zip.Hero item in Heros)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, writer);

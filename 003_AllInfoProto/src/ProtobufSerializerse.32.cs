@@ -13,7 +13,7 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
     /// key and the object disagree, the cast in that case throws InvalidCastException before
     /// anything is written to dest.
     /// </summary>
-    protected internal void Serialize(int key, object stype, ProtoWriter dest)
+    protected override void Serialize(int key, object stype, ProtoWriter dest)
     {
         // The keys run without gaps from 0 to 249. They follow the namespaces in this order:
         // AllInfoProto, DataServerMessage, Proto, S2S, Zip. Within each namespace the types are

@@ -8,7 +8,7 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 	/// passed through so the reader can merge fields into it; a value of the wrong type throws
 	/// InvalidCastException from the cast rather than returning null.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+	protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
 	{
 		// Keys fall into contiguous ranges by namespace: 0 to 58 are AllInfoProto, 59 to 147
 		// DataServerMessage, 148 to 240 Proto, 241 to 246 S2S and 247 to 249 Zip. Same-named types

@@ -125,7 +125,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     // leaves key at its existing value.
     if (key != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(key, dest);
     }
     global::AllInfoProto.LimitInfo obj = instance.value;
@@ -251,7 +251,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     long key = instance.key;
     if (key != 0L)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt64(key, dest);
     }
     global::AllInfoProto.LimitKind obj = instance.value;
@@ -307,7 +307,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     // A BSP of 0 is omitted, like the other scalar defaults.
     if (bsp != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(bsp, dest);
     }
     global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) instance, dest);
@@ -342,39 +342,39 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     // The code that maps to wire value 0 is left out entirely, as protobuf does for default
     // values. A request carrying it writes no field 1, and a reader keeps whatever Code the
     // instance already held. Every other code always writes the field.
-    if (code != global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLogicPosMessage_CS)
+    if (code != global::AllInfoProto.LogicRequestCode.Logic_Default)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       // Members go through an explicit switch rather than a numeric cast, so the wire numbers are
       // fixed here: 0 to 7, then 200. A new member must be added here, in the LogicRequest reader
       // and in both standalone LogicRequestCode methods, or writing it throws.
       switch (code)
       {
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLogicPosMessage_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_Default:
           global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqEvictOtherPlayer_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_Name:
           global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqDelGuildFBCard_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_ReName:
           global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqAddGuildFBTimes_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_FightConfig:
           global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqGetPVPCopy_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_HeroConfig:
           global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqCupResetTimes_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_UnlockHero:
           global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_wreqEditNameReward_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_TitleChange:
           global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqTowerAutoFightNum_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_RankList:
           global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
           break;
-        case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLoopChargeRewardTimes_CS:
+        case global::AllInfoProto.LogicRequestCode.Logic_SyncInfo:
           // 200 encodes as the two varint bytes 0xC8 0x01, while codes 0 to 7 take one byte each.
           global::ProtoBuf.ProtoWriter.WriteInt32(200, dest);
           break;
@@ -409,31 +409,31 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
           switch (raw)
           {
             case 0:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLogicPosMessage_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_Default;
               break;
             case 1:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqEvictOtherPlayer_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_Name;
               break;
             case 2:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqDelGuildFBCard_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_ReName;
               break;
             case 3:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqAddGuildFBTimes_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_FightConfig;
               break;
             case 4:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqGetPVPCopy_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_HeroConfig;
               break;
             case 5:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqCupResetTimes_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_UnlockHero;
               break;
             case 6:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_wreqEditNameReward_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_TitleChange;
               break;
             case 7:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqTowerAutoFightNum_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_RankList;
               break;
             case 200:
-              code = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLoopChargeRewardTimes_CS;
+              code = global::AllInfoProto.LogicRequestCode.Logic_SyncInfo;
               break;
             default:
               source.ThrowEnumException(typeof (global::AllInfoProto.LogicRequestCode), raw);
@@ -466,34 +466,34 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
   /// a value of its own.
   /// </summary>
   private static void Write(global::AllInfoProto.LogicRequestCode value, global::ProtoBuf.ProtoWriter dest) {
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value)
     {
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLogicPosMessage_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_Default:
         global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqEvictOtherPlayer_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_Name:
         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqDelGuildFBCard_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_ReName:
         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqAddGuildFBTimes_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_FightConfig:
         global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqGetPVPCopy_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_HeroConfig:
         global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqCupResetTimes_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_UnlockHero:
         global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_wreqEditNameReward_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_TitleChange:
         global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqTowerAutoFightNum_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_RankList:
         global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
         break;
-      case global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLoopChargeRewardTimes_CS:
+      case global::AllInfoProto.LogicRequestCode.Logic_SyncInfo:
         global::ProtoBuf.ProtoWriter.WriteInt32(200, dest);
         break;
       default:
@@ -513,31 +513,31 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     switch (num)
     {
       case 0:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLogicPosMessage_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_Default;
         break;
       case 1:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqEvictOtherPlayer_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_Name;
         break;
       case 2:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqDelGuildFBCard_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_ReName;
         break;
       case 3:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqAddGuildFBTimes_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_FightConfig;
         break;
       case 4:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqGetPVPCopy_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_HeroConfig;
         break;
       case 5:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqCupResetTimes_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_UnlockHero;
         break;
       case 6:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_wreqEditNameReward_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_TitleChange;
         break;
       case 7:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_ReqTowerAutoFightNum_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_RankList;
         break;
       case 200:
-        result = global::AllInfoProto.LogicRequestCode.eLogicRequestCode_GetLoopChargeRewardTimes_CS;
+        result = global::AllInfoProto.LogicRequestCode.Logic_SyncInfo;
         break;
       default:
         source.ThrowEnumException(typeof (global::AllInfoProto.LogicRequestCode), num);
@@ -547,21 +547,21 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
   }
 
   private static void Write(global::AllInfoProto.Page value, global::ProtoBuf.ProtoWriter dest) {
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
     switch (value)
     {
-      case global::AllInfoProto.Page.ePage_RaidScore:
+      case global::AllInfoProto.Page.SHOP:
         global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
         break;
-      case global::AllInfoProto.Page.ePage_RaidDamageScore:
+      case global::AllInfoProto.Page.SUPPLYPAGE:
         global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
         break;
-      case global::AllInfoProto.Page.ePage_RaidPower:
+      case global::AllInfoProto.Page.GOLDCOINPAGE:
         global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         break;
       // ePage_Max is a real wire value (3) and round-trips like the others. It is not rejected as
       // a sentinel.
-      case global::AllInfoProto.Page.ePage_Max:
+      case global::AllInfoProto.Page.PAYPAGE:
         global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         break;
       default:
@@ -577,16 +577,16 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     switch (num)
     {
       case 0:
-        result = global::AllInfoProto.Page.ePage_RaidScore;
+        result = global::AllInfoProto.Page.SHOP;
         break;
       case 1:
-        result = global::AllInfoProto.Page.ePage_RaidDamageScore;
+        result = global::AllInfoProto.Page.SUPPLYPAGE;
         break;
       case 2:
-        result = global::AllInfoProto.Page.ePage_RaidPower;
+        result = global::AllInfoProto.Page.GOLDCOINPAGE;
         break;
       case 3:
-        result = global::AllInfoProto.Page.ePage_Max;
+        result = global::AllInfoProto.Page.PAYPAGE;
         break;
       default:
         source.ThrowEnumException(typeof (global::AllInfoProto.Page), num);
@@ -661,7 +661,7 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
     int key = instance.key;
     if (key != 0)
     {
-      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       global::ProtoBuf.ProtoWriter.WriteInt32(key, dest);
     }
     global::AllInfoProto.RoleInfo obj = instance.value;

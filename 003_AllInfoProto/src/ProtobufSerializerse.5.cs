@@ -17,14 +17,14 @@ public sealed partial class ProtobufSerializerse : TypeModel
     // followed by the varint bytes 0xAC 0x02.
     if (num1 != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       // A negative value is sign-extended to 64 bits by the varint encoding and takes ten bytes.
       ProtoWriter.WriteInt32(num1, dest);
     }
     int num2 = objectValue.Num;
     if (num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(num2, dest);
     }
     // Re-emits fields that Read captured as unknown. It runs last, so they follow the known fields
@@ -181,7 +181,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int key = objectValue.key;
     if (key != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(key, dest);
     }
     global::AllInfoProto.Prop prop = objectValue.value;
@@ -261,42 +261,42 @@ public sealed partial class ProtobufSerializerse : TypeModel
     // Unlike the message fields, an enum value is always written, including PK_MonBuy as 0. Each
     // member maps to a fixed wire number from 0 to 17, and renumbering would misread data already
     // written.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-    if (objectValue == global::AllInfoProto.PropKind.PK_MonBuy)
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+    if (objectValue == global::AllInfoProto.PropKind.PROP)
       ProtoWriter.WriteInt32(0, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_Monster)
+    else if (objectValue == global::AllInfoProto.PropKind.FAME)
       ProtoWriter.WriteInt32(1, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_GB)
+    else if (objectValue == global::AllInfoProto.PropKind.BOX)
       ProtoWriter.WriteInt32(2, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_FCM)
+    else if (objectValue == global::AllInfoProto.PropKind.HERO)
       ProtoWriter.WriteInt32(3, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_Level)
+    else if (objectValue == global::AllInfoProto.PropKind.TOWER)
       ProtoWriter.WriteInt32(4, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_OBM)
+    else if (objectValue == global::AllInfoProto.PropKind.SUPPLY)
       ProtoWriter.WriteInt32(5, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_IgnoreDefense)
+    else if (objectValue == global::AllInfoProto.PropKind.COLORING)
       ProtoWriter.WriteInt32(6, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_IgnoreBuff)
+    else if (objectValue == global::AllInfoProto.PropKind.SKIN)
       ProtoWriter.WriteInt32(7, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_NoDizzy)
+    else if (objectValue == global::AllInfoProto.PropKind.WEAPON)
       ProtoWriter.WriteInt32(8, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_ReSpawn)
+    else if (objectValue == global::AllInfoProto.PropKind.TITLE)
       ProtoWriter.WriteInt32(9, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_MagicCrystalCnt)
+    else if (objectValue == global::AllInfoProto.PropKind.SHOPLIST)
       ProtoWriter.WriteInt32(10, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_StarCnt)
+    else if (objectValue == global::AllInfoProto.PropKind.GOLDCOIN)
       ProtoWriter.WriteInt32(11, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_IgnoreHolyShield)
+    else if (objectValue == global::AllInfoProto.PropKind.AD)
       ProtoWriter.WriteInt32(12, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_IgnoreMR)
+    else if (objectValue == global::AllInfoProto.PropKind.HONOR)
       ProtoWriter.WriteInt32(13, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_DoubleTower)
+    else if (objectValue == global::AllInfoProto.PropKind.SUPPLY_BOX)
       ProtoWriter.WriteInt32(14, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_StarTower)
+    else if (objectValue == global::AllInfoProto.PropKind.TALENT)
       ProtoWriter.WriteInt32(15, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_ThunderTower)
+    else if (objectValue == global::AllInfoProto.PropKind.ENERGY)
       ProtoWriter.WriteInt32(16, dest);
-    else if (objectValue == global::AllInfoProto.PropKind.PK_Armorbreak)
+    else if (objectValue == global::AllInfoProto.PropKind.RUBY)
       ProtoWriter.WriteInt32(17, dest);
     else
       ProtoWriter.ThrowEnumException(dest, (object) objectValue);
@@ -310,41 +310,41 @@ public sealed partial class ProtobufSerializerse : TypeModel
     // undefined member.
     int num = source.ReadInt32();
     if (num == 0)
-      return global::AllInfoProto.PropKind.PK_MonBuy;
+      return global::AllInfoProto.PropKind.PROP;
     if (num == 1)
-      return global::AllInfoProto.PropKind.PK_Monster;
+      return global::AllInfoProto.PropKind.FAME;
     if (num == 2)
-      return global::AllInfoProto.PropKind.PK_GB;
+      return global::AllInfoProto.PropKind.BOX;
     if (num == 3)
-      return global::AllInfoProto.PropKind.PK_FCM;
+      return global::AllInfoProto.PropKind.HERO;
     if (num == 4)
-      return global::AllInfoProto.PropKind.PK_Level;
+      return global::AllInfoProto.PropKind.TOWER;
     if (num == 5)
-      return global::AllInfoProto.PropKind.PK_OBM;
+      return global::AllInfoProto.PropKind.SUPPLY;
     if (num == 6)
-      return global::AllInfoProto.PropKind.PK_IgnoreDefense;
+      return global::AllInfoProto.PropKind.COLORING;
     if (num == 7)
-      return global::AllInfoProto.PropKind.PK_IgnoreBuff;
+      return global::AllInfoProto.PropKind.SKIN;
     if (num == 8)
-      return global::AllInfoProto.PropKind.PK_NoDizzy;
+      return global::AllInfoProto.PropKind.WEAPON;
     if (num == 9)
-      return global::AllInfoProto.PropKind.PK_ReSpawn;
+      return global::AllInfoProto.PropKind.TITLE;
     if (num == 10)
-      return global::AllInfoProto.PropKind.PK_MagicCrystalCnt;
+      return global::AllInfoProto.PropKind.SHOPLIST;
     if (num == 11)
-      return global::AllInfoProto.PropKind.PK_StarCnt;
+      return global::AllInfoProto.PropKind.GOLDCOIN;
     if (num == 12)
-      return global::AllInfoProto.PropKind.PK_IgnoreHolyShield;
+      return global::AllInfoProto.PropKind.AD;
     if (num == 13)
-      return global::AllInfoProto.PropKind.PK_IgnoreMR;
+      return global::AllInfoProto.PropKind.HONOR;
     if (num == 14)
-      return global::AllInfoProto.PropKind.PK_DoubleTower;
+      return global::AllInfoProto.PropKind.SUPPLY_BOX;
     if (num == 15)
-      return global::AllInfoProto.PropKind.PK_StarTower;
+      return global::AllInfoProto.PropKind.TALENT;
     if (num == 16)
-      return global::AllInfoProto.PropKind.PK_ThunderTower;
+      return global::AllInfoProto.PropKind.ENERGY;
     if (num == 17)
-      return global::AllInfoProto.PropKind.PK_Armorbreak;
+      return global::AllInfoProto.PropKind.RUBY;
     source.ThrowEnumException(typeof (global::AllInfoProto.PropKind), num);
     // This only satisfies the compiler's need for a return path after the throwing call above.
     return default (global::AllInfoProto.PropKind);
@@ -425,7 +425,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int engery = objectValue.Engery;
     if (engery != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(engery, dest);
     }
     List<global::AllInfoProto.PVEMessage.TechnologyMapEntry> technologyMap = objectValue.TechnologyMap;
@@ -446,13 +446,13 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int targetLevel = objectValue.Target_Level;
     if (targetLevel != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt32(targetLevel, dest);
     }
     int maxEngery = objectValue.Max_Engery;
     if (maxEngery != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
       ProtoWriter.WriteInt32(maxEngery, dest);
     }
     ProtoWriter.AppendExtensionData((IExtensible) objectValue, dest);
@@ -550,7 +550,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int key = objectValue.key;
     if (key != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(key, dest);
     }
     global::AllInfoProto.Technology technology = objectValue.value;
@@ -630,28 +630,28 @@ public sealed partial class ProtobufSerializerse : TypeModel
     global::AllInfoProto.HeroType id = objectValue.ID;
     // The hero with wire value 0 is the default and is not written; a missing field 1 reads back
     // as that hero. The other members map to 1 to 9, and an undefined value throws.
-    if (id != global::AllInfoProto.HeroType.ehero_Huanyun)
+    if (id != global::AllInfoProto.HeroType.Sniper)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
-      if (id == global::AllInfoProto.HeroType.ehero_Huanyun)
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+      if (id == global::AllInfoProto.HeroType.Sniper)
         ProtoWriter.WriteInt32(0, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Shoujitong)
+      else if (id == global::AllInfoProto.HeroType.Revolver)
         ProtoWriter.WriteInt32(1, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Faluoshi)
+      else if (id == global::AllInfoProto.HeroType.Bazooka)
         ProtoWriter.WriteInt32(2, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Caili)
+      else if (id == global::AllInfoProto.HeroType.Ninjia)
         ProtoWriter.WriteInt32(3, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Shenlongbao)
+      else if (id == global::AllInfoProto.HeroType.Firemagic)
         ProtoWriter.WriteInt32(4, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Kawulier)
+      else if (id == global::AllInfoProto.HeroType.Bowman)
         ProtoWriter.WriteInt32(5, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Queisi)
+      else if (id == global::AllInfoProto.HeroType.Police)
         ProtoWriter.WriteInt32(6, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Keweisen)
+      else if (id == global::AllInfoProto.HeroType.Blackman)
         ProtoWriter.WriteInt32(7, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_Max)
+      else if (id == global::AllInfoProto.HeroType.Clown)
         ProtoWriter.WriteInt32(8, dest);
-      else if (id == global::AllInfoProto.HeroType.ehero_EmptyHeroType)
+      else if (id == global::AllInfoProto.HeroType.Qigong)
         ProtoWriter.WriteInt32(9, dest);
       else
         ProtoWriter.ThrowEnumException(dest, (object) id);
@@ -659,14 +659,14 @@ public sealed partial class ProtobufSerializerse : TypeModel
     int currentSkin = objectValue.CurrentSkin;
     if (currentSkin != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(currentSkin, dest);
     }
     // Written as a 64-bit varint, so a negative value takes ten bytes.
     long currentWeapon = objectValue.CurrentWeapon;
     if (currentWeapon != 0L)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt64(currentWeapon, dest);
     }
     List<int> skinInfo = objectValue.SkinInfo;
@@ -677,7 +677,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
       // give the bytes 0x20 0x03 0x20 0x05.
       foreach (int num in skinInfo)
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(num, dest);
       }
     }
@@ -685,7 +685,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
     // false.
     if (objectValue.IsLock)
     {
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(true, dest);
     }
     List<global::AllInfoProto.RoleInfo.WeaponInfoEntry> weaponInfo = objectValue.WeaponInfo;

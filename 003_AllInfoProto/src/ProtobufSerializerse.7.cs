@@ -17,7 +17,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             if (value != default(int))
             {
                 // A varint header for field 1 encodes as the single byte (1 << 3) | 0 = 0x08.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -103,7 +103,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 // for example -1 is the header 0x08 followed by ten bytes.
                 foreach (int item in value)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -113,7 +113,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             // An IsRandom of 0 is omitted. Read then leaves the instance's current value in place.
             if (value != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -137,7 +137,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token_value = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 value.Add(source.ReadInt32());
                             }
@@ -189,7 +189,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             {
                 foreach (int item in value)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -213,7 +213,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                             global::ProtoBuf.SubItemToken token_value = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Values are read until the packed block's length is used up. A block
                             // with zero length adds nothing.
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 value.Add(source.ReadInt32());
                             }
@@ -252,7 +252,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             {
                 foreach (int item in value)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -274,7 +274,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token_value = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 value.Add(source.ReadInt32());
                             }
@@ -313,7 +313,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             {
                 foreach (int item in value)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -337,7 +337,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                             global::ProtoBuf.SubItemToken token_value = global::ProtoBuf.ProtoReader.StartSubItem(source);
                             // Values are read until the packed block's length is used up. A block
                             // with zero length adds nothing.
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 value.Add(source.ReadInt32());
                             }
@@ -376,7 +376,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             long value = typedObj.Key;
             if (value != default(long))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(value, dest);
             }
         }
@@ -384,7 +384,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             int value = typedObj.Name;
             if (value != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -394,32 +394,32 @@ public sealed partial class ProtobufSerializerse : TypeModel
             // leaves Hero at whatever the instance already holds.
             if (value != default(global::AllInfoProto.HeroType))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 // Wire numbers come from this switch, not from the enum's underlying values.
                 // Reordering or renumbering HeroType members leaves the stored format as it is,
                 // but changing a case here changes it, and the matching case in Read must change
                 // with it.
                 switch (value)
                 {
-                    case global::AllInfoProto.HeroType.ElLazyDD: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+                    case global::AllInfoProto.HeroType.Sniper: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case global::AllInfoProto.HeroType.JimmyGleeParticipant: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+                    case global::AllInfoProto.HeroType.Revolver: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case global::AllInfoProto.HeroType.ReggieHolywaterParticipant: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+                    case global::AllInfoProto.HeroType.Bazooka: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case global::AllInfoProto.HeroType.ScottSpeed: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+                    case global::AllInfoProto.HeroType.Ninjia: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case global::AllInfoProto.HeroType.TerryGrin: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+                    case global::AllInfoProto.HeroType.Firemagic: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case global::AllInfoProto.HeroType.EverTheAlwaysSmiling: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+                    case global::AllInfoProto.HeroType.Bowman: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case global::AllInfoProto.HeroType.GrouchoSlowly: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+                    case global::AllInfoProto.HeroType.Police: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                         break;
-                    case global::AllInfoProto.HeroType.LilyUprise: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
+                    case global::AllInfoProto.HeroType.Blackman: global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case global::AllInfoProto.HeroType.PuddlesSprite: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
+                    case global::AllInfoProto.HeroType.Clown: global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case global::AllInfoProto.HeroType.ScoopsAhoy: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
+                    case global::AllInfoProto.HeroType.Qigong: global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                         break;
                     // Any value outside the ten listed members, such as an integer cast to
                     // HeroType, throws instead of writing a number that Read would reject.
@@ -434,7 +434,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             // therefore not stored, and reading into an existing instance keeps its old number.
             if (value != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -442,7 +442,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             int value = typedObj.Rank;
             if (value != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -450,7 +450,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             int value = typedObj.Exp;
             if (value != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -458,7 +458,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
             int value = typedObj.Star;
             if (value != default(int))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(value, dest);
             }
         }
@@ -470,7 +470,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 {
                     // Magic properties are written unpacked with header byte 0x40 ((8 << 3) | 0)
                     // for each item. Read also accepts the packed form.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -520,25 +520,25 @@ public sealed partial class ProtobufSerializerse : TypeModel
                         // version.
                         switch (value)
                         {
-                            case 0: obj.Hero = global::AllInfoProto.HeroType.ElLazyDD;
+                            case 0: obj.Hero = global::AllInfoProto.HeroType.Sniper;
                                 break;
-                            case 1: obj.Hero = global::AllInfoProto.HeroType.JimmyGleeParticipant;
+                            case 1: obj.Hero = global::AllInfoProto.HeroType.Revolver;
                                 break;
-                            case 2: obj.Hero = global::AllInfoProto.HeroType.ReggieHolywaterParticipant;
+                            case 2: obj.Hero = global::AllInfoProto.HeroType.Bazooka;
                                 break;
-                            case 3: obj.Hero = global::AllInfoProto.HeroType.ScottSpeed;
+                            case 3: obj.Hero = global::AllInfoProto.HeroType.Ninjia;
                                 break;
-                            case 4: obj.Hero = global::AllInfoProto.HeroType.TerryGrin;
+                            case 4: obj.Hero = global::AllInfoProto.HeroType.Firemagic;
                                 break;
-                            case 5: obj.Hero = global::AllInfoProto.HeroType.EverTheAlwaysSmiling;
+                            case 5: obj.Hero = global::AllInfoProto.HeroType.Bowman;
                                 break;
-                            case 6: obj.Hero = global::AllInfoProto.HeroType.GrouchoSlowly;
+                            case 6: obj.Hero = global::AllInfoProto.HeroType.Police;
                                 break;
-                            case 7: obj.Hero = global::AllInfoProto.HeroType.LilyUprise;
+                            case 7: obj.Hero = global::AllInfoProto.HeroType.Blackman;
                                 break;
-                            case 8: obj.Hero = global::AllInfoProto.HeroType.PuddlesSprite;
+                            case 8: obj.Hero = global::AllInfoProto.HeroType.Clown;
                                 break;
-                            case 9: obj.Hero = global::AllInfoProto.HeroType.ScoopsAhoy;
+                            case 9: obj.Hero = global::AllInfoProto.HeroType.Qigong;
                                 break;
                             default: source.ThrowEnumException(typeof(global::AllInfoProto.HeroType), value);
                                 break;
@@ -581,7 +581,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token_value = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             {
                                 value.Add(source.ReadInt32());
                             }

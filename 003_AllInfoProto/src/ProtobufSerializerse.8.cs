@@ -827,7 +827,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
         global::DataServerMessage.BoxStyle style = a.Style;
         // Normal is the default and is left off the wire. A Box read without field 1 therefore
         // keeps whatever Style the target object already had.
-        if (style != global::DataServerMessage.BoxStyle.Normal)
+        if (style != global::DataServerMessage.BoxStyle.FREEBOX)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
             // The explicit mapping ties the wire numbers 0 to 12 to the member names, independent
@@ -835,43 +835,43 @@ public sealed partial class ProtobufSerializerse : TypeModel
             // matching case in Read(Box); otherwise writing it throws.
             switch ((style))
             {
-                case global::DataServerMessage.BoxStyle.Normal:
+                case global::DataServerMessage.BoxStyle.FREEBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 0, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Advance:
+                case global::DataServerMessage.BoxStyle.FIGHTBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 1, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Elite:
+                case global::DataServerMessage.BoxStyle.WEAPONBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 2, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Speed:
+                case global::DataServerMessage.BoxStyle.SUPERBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 3, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Workshop:
+                case global::DataServerMessage.BoxStyle.HEROBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 4, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Spell_Archer:
+                case global::DataServerMessage.BoxStyle.SHOPBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 5, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Spell_Swardman:
+                case global::DataServerMessage.BoxStyle.WINBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 6, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Spell_Mage:
+                case global::DataServerMessage.BoxStyle.ACHIEVEMENTBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 7, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Frock_Archer:
+                case global::DataServerMessage.BoxStyle.SMALLSUPPLY:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 8, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Frock_Swardman:
+                case global::DataServerMessage.BoxStyle.MIDDLESUPPLY:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 9, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Frock_Mage:
+                case global::DataServerMessage.BoxStyle.BIGSUPPLY:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 10, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Achievement_Potrait:
+                case global::DataServerMessage.BoxStyle.SUPERSUPPLY:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 11, b);
                     break;
-                case global::DataServerMessage.BoxStyle.Train_Potrait:
+                case global::DataServerMessage.BoxStyle.FAMEBOX:
                     ProtoBuf.ProtoWriter.WriteInt32((int) 12, b);
                     break;
                 default:
@@ -943,7 +943,7 @@ public sealed partial class ProtobufSerializerse : TypeModel
         // This holds the decoded style between the switch and the assignment. Every case either
         // sets it or throws, so a value left from an earlier field-1 entry never carries over into
         // a later one. When field 1 appears twice, the last entry wins.
-        global::DataServerMessage.BoxStyle normal = global::DataServerMessage.BoxStyle.Normal;
+        global::DataServerMessage.BoxStyle normal = global::DataServerMessage.BoxStyle.FREEBOX;
         int num;
         while ((num = b.ReadFieldHeader()) > 0)
         {
@@ -1025,55 +1025,55 @@ public sealed partial class ProtobufSerializerse : TypeModel
                 switch (style)
                 {
                     case 0:
-                        normal = global::DataServerMessage.BoxStyle.Normal;
+                        normal = global::DataServerMessage.BoxStyle.FREEBOX;
                         break;
 
                     case 1:
-                        normal = global::DataServerMessage.BoxStyle.Advance;
+                        normal = global::DataServerMessage.BoxStyle.FIGHTBOX;
                         break;
 
                     case 2:
-                        normal = global::DataServerMessage.BoxStyle.Elite;
+                        normal = global::DataServerMessage.BoxStyle.WEAPONBOX;
                         break;
 
                     case 3:
-                        normal = global::DataServerMessage.BoxStyle.Speed;
+                        normal = global::DataServerMessage.BoxStyle.SUPERBOX;
                         break;
 
                     case 4:
-                        normal = global::DataServerMessage.BoxStyle.Workshop;
+                        normal = global::DataServerMessage.BoxStyle.HEROBOX;
                         break;
 
                     case 5:
-                        normal = global::DataServerMessage.BoxStyle.Spell_Archer;
+                        normal = global::DataServerMessage.BoxStyle.SHOPBOX;
                         break;
 
                     case 6:
-                        normal = global::DataServerMessage.BoxStyle.Spell_Swardman;
+                        normal = global::DataServerMessage.BoxStyle.WINBOX;
                         break;
 
                     case 7:
-                        normal = global::DataServerMessage.BoxStyle.Spell_Mage;
+                        normal = global::DataServerMessage.BoxStyle.ACHIEVEMENTBOX;
                         break;
 
                     case 8:
-                        normal = global::DataServerMessage.BoxStyle.Frock_Archer;
+                        normal = global::DataServerMessage.BoxStyle.SMALLSUPPLY;
                         break;
 
                     case 9:
-                        normal = global::DataServerMessage.BoxStyle.Frock_Swardman;
+                        normal = global::DataServerMessage.BoxStyle.MIDDLESUPPLY;
                         break;
 
                     case 10:
-                        normal = global::DataServerMessage.BoxStyle.Frock_Mage;
+                        normal = global::DataServerMessage.BoxStyle.BIGSUPPLY;
                         break;
 
                     case 11:
-                        normal = global::DataServerMessage.BoxStyle.Achievement_Potrait;
+                        normal = global::DataServerMessage.BoxStyle.SUPERSUPPLY;
                         break;
 
                     case 12:
-                        normal = global::DataServerMessage.BoxStyle.Train_Potrait;
+                        normal = global::DataServerMessage.BoxStyle.FAMEBOX;
                         break;
 
                     default:

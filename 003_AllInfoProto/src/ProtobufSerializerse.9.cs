@@ -28,19 +28,19 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)code);
 				break;
-			case DataServerMessage.BoxRequestCode.NEW:
+			case DataServerMessage.BoxRequestCode.Box_Default:
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case DataServerMessage.BoxRequestCode.UPDATE:
+			case DataServerMessage.BoxRequestCode.Box_Start:
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case DataServerMessage.BoxRequestCode.DELETE:
+			case DataServerMessage.BoxRequestCode.Box_GoldOpen:
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case DataServerMessage.BoxRequestCode.PUSH:
+			case DataServerMessage.BoxRequestCode.Box_TimeOpen:
 				ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
-			case DataServerMessage.BoxRequestCode.CONNECT:
+			case DataServerMessage.BoxRequestCode.Box_AdOpen:
 				ProtoBuf.ProtoWriter.WriteInt32(4, b);
 				break;
 			}
@@ -112,19 +112,19 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 				switch (value)
 				{
 				case 0:
-					code = DataServerMessage.BoxRequestCode.NEW;
+					code = DataServerMessage.BoxRequestCode.Box_Default;
 					break;
 				case 1:
-					code = DataServerMessage.BoxRequestCode.UPDATE;
+					code = DataServerMessage.BoxRequestCode.Box_Start;
 					break;
 				case 2:
-					code = DataServerMessage.BoxRequestCode.DELETE;
+					code = DataServerMessage.BoxRequestCode.Box_GoldOpen;
 					break;
 				case 3:
-					code = DataServerMessage.BoxRequestCode.PUSH;
+					code = DataServerMessage.BoxRequestCode.Box_TimeOpen;
 					break;
 				case 4:
-					code = DataServerMessage.BoxRequestCode.CONNECT;
+					code = DataServerMessage.BoxRequestCode.Box_AdOpen;
 					break;
 				default:
 					b.ThrowEnumException(typeof(DataServerMessage.BoxRequestCode), value);
@@ -154,19 +154,19 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 		default:
 			ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)a);
 			break;
-		case DataServerMessage.BoxRequestCode.NEW:
+		case DataServerMessage.BoxRequestCode.Box_Default:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case DataServerMessage.BoxRequestCode.UPDATE:
+		case DataServerMessage.BoxRequestCode.Box_Start:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case DataServerMessage.BoxRequestCode.DELETE:
+		case DataServerMessage.BoxRequestCode.Box_GoldOpen:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case DataServerMessage.BoxRequestCode.PUSH:
+		case DataServerMessage.BoxRequestCode.Box_TimeOpen:
 			ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
-		case DataServerMessage.BoxRequestCode.CONNECT:
+		case DataServerMessage.BoxRequestCode.Box_AdOpen:
 			ProtoBuf.ProtoWriter.WriteInt32(4, b);
 			break;
 		}
@@ -183,19 +183,19 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 		case 0:
-			result = DataServerMessage.BoxRequestCode.NEW;
+			result = DataServerMessage.BoxRequestCode.Box_Default;
 			break;
 		case 1:
-			result = DataServerMessage.BoxRequestCode.UPDATE;
+			result = DataServerMessage.BoxRequestCode.Box_Start;
 			break;
 		case 2:
-			result = DataServerMessage.BoxRequestCode.DELETE;
+			result = DataServerMessage.BoxRequestCode.Box_GoldOpen;
 			break;
 		case 3:
-			result = DataServerMessage.BoxRequestCode.PUSH;
+			result = DataServerMessage.BoxRequestCode.Box_TimeOpen;
 			break;
 		case 4:
-			result = DataServerMessage.BoxRequestCode.CONNECT;
+			result = DataServerMessage.BoxRequestCode.Box_AdOpen;
 			break;
 		default:
 			b.ThrowEnumException(typeof(DataServerMessage.BoxRequestCode), value);
@@ -216,43 +216,43 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 		default:
 			ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)a);
 			break;
-		case DataServerMessage.BoxStyle.VAULT:
+		case DataServerMessage.BoxStyle.FREEBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(0, b);
 			break;
-		case DataServerMessage.BoxStyle.PLOT:
+		case DataServerMessage.BoxStyle.FIGHTBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(1, b);
 			break;
-		case DataServerMessage.BoxStyle.WALL:
+		case DataServerMessage.BoxStyle.WEAPONBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(2, b);
 			break;
-		case DataServerMessage.BoxStyle.FLOORPLACE:
+		case DataServerMessage.BoxStyle.SUPERBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(3, b);
 			break;
-		case DataServerMessage.BoxStyle.HEIGHTMAP:
+		case DataServerMessage.BoxStyle.HEROBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(4, b);
 			break;
-		case DataServerMessage.BoxStyle.SPRAY:
+		case DataServerMessage.BoxStyle.SHOPBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(5, b);
 			break;
-		case DataServerMessage.BoxStyle.TERRAIN:
+		case DataServerMessage.BoxStyle.WINBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(6, b);
 			break;
-		case DataServerMessage.BoxStyle.WATER:
+		case DataServerMessage.BoxStyle.ACHIEVEMENTBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(7, b);
 			break;
-		case DataServerMessage.BoxStyle.TEMPERATURE:
+		case DataServerMessage.BoxStyle.SMALLSUPPLY:
 			ProtoBuf.ProtoWriter.WriteInt32(8, b);
 			break;
-		case DataServerMessage.BoxStyle.MOISTURE:
+		case DataServerMessage.BoxStyle.MIDDLESUPPLY:
 			ProtoBuf.ProtoWriter.WriteInt32(9, b);
 			break;
-		case DataServerMessage.BoxStyle.ZONEINFO:
+		case DataServerMessage.BoxStyle.BIGSUPPLY:
 			ProtoBuf.ProtoWriter.WriteInt32(10, b);
 			break;
-		case DataServerMessage.BoxStyle.TERRAINALPHA:
+		case DataServerMessage.BoxStyle.SUPERSUPPLY:
 			ProtoBuf.ProtoWriter.WriteInt32(11, b);
 			break;
-		case DataServerMessage.BoxStyle.RIVER:
+		case DataServerMessage.BoxStyle.FAMEBOX:
 			ProtoBuf.ProtoWriter.WriteInt32(12, b);
 			break;
 		}
@@ -268,43 +268,43 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 		switch (value)
 		{
 		case 0:
-			result = DataServerMessage.BoxStyle.VAULT;
+			result = DataServerMessage.BoxStyle.FREEBOX;
 			break;
 		case 1:
-			result = DataServerMessage.BoxStyle.PLOT;
+			result = DataServerMessage.BoxStyle.FIGHTBOX;
 			break;
 		case 2:
-			result = DataServerMessage.BoxStyle.WALL;
+			result = DataServerMessage.BoxStyle.WEAPONBOX;
 			break;
 		case 3:
-			result = DataServerMessage.BoxStyle.FLOORPLACE;
+			result = DataServerMessage.BoxStyle.SUPERBOX;
 			break;
 		case 4:
-			result = DataServerMessage.BoxStyle.HEIGHTMAP;
+			result = DataServerMessage.BoxStyle.HEROBOX;
 			break;
 		case 5:
-			result = DataServerMessage.BoxStyle.SPRAY;
+			result = DataServerMessage.BoxStyle.SHOPBOX;
 			break;
 		case 6:
-			result = DataServerMessage.BoxStyle.TERRAIN;
+			result = DataServerMessage.BoxStyle.WINBOX;
 			break;
 		case 7:
-			result = DataServerMessage.BoxStyle.WATER;
+			result = DataServerMessage.BoxStyle.ACHIEVEMENTBOX;
 			break;
 		case 8:
-			result = DataServerMessage.BoxStyle.TEMPERATURE;
+			result = DataServerMessage.BoxStyle.SMALLSUPPLY;
 			break;
 		case 9:
-			result = DataServerMessage.BoxStyle.MOISTURE;
+			result = DataServerMessage.BoxStyle.MIDDLESUPPLY;
 			break;
 		case 10:
-			result = DataServerMessage.BoxStyle.ZONEINFO;
+			result = DataServerMessage.BoxStyle.BIGSUPPLY;
 			break;
 		case 11:
-			result = DataServerMessage.BoxStyle.TERRAINALPHA;
+			result = DataServerMessage.BoxStyle.SUPERSUPPLY;
 			break;
 		case 12:
-			result = DataServerMessage.BoxStyle.RIVER;
+			result = DataServerMessage.BoxStyle.FAMEBOX;
 			break;
 		default:
 			b.ThrowEnumException(typeof(DataServerMessage.BoxStyle), value);
@@ -354,16 +354,16 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)state);
 				break;
-			case DataServerMessage.NowState.ON_NORMAL:
+			case DataServerMessage.NowState.Normal:
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case DataServerMessage.NowState.ON_BUSY:
+			case DataServerMessage.NowState.Crowd:
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case DataServerMessage.NowState.OFF:
+			case DataServerMessage.NowState.Hot:
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case DataServerMessage.NowState.CLOSE:
+			case DataServerMessage.NowState.Offline:
 				ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
 			}
@@ -460,16 +460,16 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 				switch (value)
 				{
 				case 0:
-					state = DataServerMessage.NowState.ON_NORMAL;
+					state = DataServerMessage.NowState.Normal;
 					break;
 				case 1:
-					state = DataServerMessage.NowState.ON_BUSY;
+					state = DataServerMessage.NowState.Crowd;
 					break;
 				case 2:
-					state = DataServerMessage.NowState.OFF;
+					state = DataServerMessage.NowState.Hot;
 					break;
 				case 3:
-					state = DataServerMessage.NowState.CLOSE;
+					state = DataServerMessage.NowState.Offline;
 					break;
 				default:
 					b.ThrowEnumException(typeof(DataServerMessage.NowState), value);
@@ -823,34 +823,34 @@ public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
 				default:
 					ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)heroType);
 					break;
-				case DataServerMessage.HeroType.ARCHER_TYPE:
+				case DataServerMessage.HeroType.Sniper:
 					ProtoBuf.ProtoWriter.WriteInt32(0, b);
 					break;
-				case DataServerMessage.HeroType.WARRIOR_TYPE:
+				case DataServerMessage.HeroType.Revolver:
 					ProtoBuf.ProtoWriter.WriteInt32(1, b);
 					break;
-				case DataServerMessage.HeroType.PRIEST_TYPE:
+				case DataServerMessage.HeroType.Bazooka:
 					ProtoBuf.ProtoWriter.WriteInt32(2, b);
 					break;
-				case DataServerMessage.HeroType.MAGE_TYPE:
+				case DataServerMessage.HeroType.Ninjia:
 					ProtoBuf.ProtoWriter.WriteInt32(3, b);
 					break;
-				case DataServerMessage.HeroType.EXPLORER_TYPE:
+				case DataServerMessage.HeroType.Firemagic:
 					ProtoBuf.ProtoWriter.WriteInt32(4, b);
 					break;
-				case DataServerMessage.HeroType.ARCHER_TYPE2:
+				case DataServerMessage.HeroType.Bowman:
 					ProtoBuf.ProtoWriter.WriteInt32(5, b);
 					break;
-				case DataServerMessage.HeroType.WARRIOR_TYPE2:
+				case DataServerMessage.HeroType.Police:
 					ProtoBuf.ProtoWriter.WriteInt32(6, b);
 					break;
-				case DataServerMessage.HeroType.PRIEST_TYPE2:
+				case DataServerMessage.HeroType.Blackman:
 					ProtoBuf.ProtoWriter.WriteInt32(7, b);
 					break;
-				case DataServerMessage.HeroType.MAGE_TYPE2:
+				case DataServerMessage.HeroType.Clown:
 					ProtoBuf.ProtoWriter.WriteInt32(8, b);
 					break;
-				case DataServerMessage.HeroType.EXPLORER_TYPE2:
+				case DataServerMessage.HeroType.Qigong:
 					ProtoBuf.ProtoWriter.WriteInt32(9, b);
 					break;
 				}

@@ -2,9 +2,8 @@ using System;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System.Collections.Generic;
+using AllInfoProto;
 
-namespace AllInfoProto
-{
     public sealed partial class ProtobufSerializerse : TypeModel
     {
         /// <summary>
@@ -31,16 +30,16 @@ namespace AllInfoProto
                         // hero needs a case here.
                         switch (heroId)
                         {
-                            case 0: instance.ID = HeroType.Pipi; break;
-                            case 1: instance.ID = HeroType.Shadow; break;
-                            case 2: instance.ID = HeroType.Brain; break;
-                            case 3: instance.ID = HeroType.Super; break;
-                            case 4: instance.ID = HeroType.Woods; break;
-                            case 5: instance.ID = HeroType.Rambo; break;
-                            case 6: instance.ID = HeroType.Mech; break;
-                            case 7: instance.ID = HeroType.Clay; break;
-                            case 8: instance.ID = HeroType.Env; break;
-                            case 9: instance.ID = HeroType.Cow; break;
+                            case 0: instance.ID = HeroType.Sniper; break;
+                            case 1: instance.ID = HeroType.Revolver; break;
+                            case 2: instance.ID = HeroType.Bazooka; break;
+                            case 3: instance.ID = HeroType.Ninjia; break;
+                            case 4: instance.ID = HeroType.Firemagic; break;
+                            case 5: instance.ID = HeroType.Bowman; break;
+                            case 6: instance.ID = HeroType.Police; break;
+                            case 7: instance.ID = HeroType.Blackman; break;
+                            case 8: instance.ID = HeroType.Clown; break;
+                            case 9: instance.ID = HeroType.Qigong; break;
                             // An out-of-range number throws instead of being stored. A hero number
                             // this build does not know makes the whole record unreadable.
                             default: source.ThrowEnumException(typeof (HeroType), heroId); break;
@@ -387,65 +386,65 @@ namespace AllInfoProto
             PropKind k = instance.Kind;
             // Life is the zero member and is not written. An item of kind Life therefore carries
             // no field 2.
-            if (k != PropKind.Life)
+            if (k != PropKind.PROP)
             {
                 ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 // Wire numbers are spelled out per member so that they stay fixed if PropKind is
                 // reordered. They must match the read switch exactly.
                 switch (k)
                 {
-                    case PropKind.Life:
+                    case PropKind.PROP:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case PropKind.Defence:
+                    case PropKind.FAME:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case PropKind.ColdAttack:
+                    case PropKind.BOX:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case PropKind.FireAttack:
+                    case PropKind.HERO:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
-                    case PropKind.AddSpeed:
+                    case PropKind.TOWER:
                         ProtoWriter.WriteInt32(4, dest);
                         break;
-                    case PropKind.ColdDefence:
+                    case PropKind.SUPPLY:
                         ProtoWriter.WriteInt32(5, dest);
                         break;
-                    case PropKind.FireDefence:
+                    case PropKind.COLORING:
                         ProtoWriter.WriteInt32(6, dest);
                         break;
-                    case PropKind.LifeHeal:
+                    case PropKind.SKIN:
                         ProtoWriter.WriteInt32(7, dest);
                         break;
-                    case PropKind.DefenceHeal:
+                    case PropKind.WEAPON:
                         ProtoWriter.WriteInt32(8, dest);
                         break;
-                    case PropKind.CriticalDamage:
+                    case PropKind.TITLE:
                         ProtoWriter.WriteInt32(9, dest);
                         break;
-                    case PropKind.ReViveCount:
+                    case PropKind.SHOPLIST:
                         ProtoWriter.WriteInt32(10, dest);
                         break;
-                    case PropKind.CoinPlus:
+                    case PropKind.GOLDCOIN:
                         ProtoWriter.WriteInt32(11, dest);
                         break;
-                    case PropKind.CoinReturn:
+                    case PropKind.AD:
                         ProtoWriter.WriteInt32(12, dest);
                         break;
-                    case PropKind.TrapHurt:
+                    case PropKind.HONOR:
                         ProtoWriter.WriteInt32(13, dest);
                         break;
-                    case PropKind.EleDuration:
+                    case PropKind.SUPPLY_BOX:
                         ProtoWriter.WriteInt32(14, dest);
                         break;
-                    case PropKind.FreeTransf:
+                    case PropKind.TALENT:
                         ProtoWriter.WriteInt32(15, dest);
                         break;
-                    case PropKind.BloodStone:
+                    case PropKind.ENERGY:
                         ProtoWriter.WriteInt32(16, dest);
                         break;
-                    case PropKind.EleHurt:
+                    case PropKind.RUBY:
                         ProtoWriter.WriteInt32(17, dest);
                         break;
                     default:
@@ -475,21 +474,21 @@ namespace AllInfoProto
             }
             Page p = instance.Page;
             // castle is the zero page and is omitted, like Kind.
-            if (p != Page.castle)
+            if (p != Page.SHOP)
             {
                 ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 switch (p)
                 {
-                    case Page.castle:
+                    case Page.SHOP:
                         ProtoWriter.WriteInt32(0, dest);
                         break;
-                    case Page.clay:
+                    case Page.SUPPLYPAGE:
                         ProtoWriter.WriteInt32(1, dest);
                         break;
-                    case Page.wisdom_tree:
+                    case Page.GOLDCOINPAGE:
                         ProtoWriter.WriteInt32(2, dest);
                         break;
-                    case Page.luminous_tree:
+                    case Page.PAYPAGE:
                         ProtoWriter.WriteInt32(3, dest);
                         break;
                     default:
@@ -534,58 +533,58 @@ namespace AllInfoProto
                         switch (kindValue)
                         {
                             case 0:
-                                instance.Kind = PropKind.Life;
+                                instance.Kind = PropKind.PROP;
                                 break;
                             case 1:
-                                instance.Kind = PropKind.Defence;
+                                instance.Kind = PropKind.FAME;
                                 break;
                             case 2:
-                                instance.Kind = PropKind.ColdAttack;
+                                instance.Kind = PropKind.BOX;
                                 break;
                             case 3:
-                                instance.Kind = PropKind.FireAttack;
+                                instance.Kind = PropKind.HERO;
                                 break;
                             case 4:
-                                instance.Kind = PropKind.AddSpeed;
+                                instance.Kind = PropKind.TOWER;
                                 break;
                             case 5:
-                                instance.Kind = PropKind.ColdDefence;
+                                instance.Kind = PropKind.SUPPLY;
                                 break;
                             case 6:
-                                instance.Kind = PropKind.FireDefence;
+                                instance.Kind = PropKind.COLORING;
                                 break;
                             case 7:
-                                instance.Kind = PropKind.LifeHeal;
+                                instance.Kind = PropKind.SKIN;
                                 break;
                             case 8:
-                                instance.Kind = PropKind.DefenceHeal;
+                                instance.Kind = PropKind.WEAPON;
                                 break;
                             case 9:
-                                instance.Kind = PropKind.CriticalDamage;
+                                instance.Kind = PropKind.TITLE;
                                 break;
                             case 10:
-                                instance.Kind = PropKind.ReViveCount;
+                                instance.Kind = PropKind.SHOPLIST;
                                 break;
                             case 11:
-                                instance.Kind = PropKind.CoinPlus;
+                                instance.Kind = PropKind.GOLDCOIN;
                                 break;
                             case 12:
-                                instance.Kind = PropKind.CoinReturn;
+                                instance.Kind = PropKind.AD;
                                 break;
                             case 13:
-                                instance.Kind = PropKind.TrapHurt;
+                                instance.Kind = PropKind.HONOR;
                                 break;
                             case 14:
-                                instance.Kind = PropKind.EleDuration;
+                                instance.Kind = PropKind.SUPPLY_BOX;
                                 break;
                             case 15:
-                                instance.Kind = PropKind.FreeTransf;
+                                instance.Kind = PropKind.TALENT;
                                 break;
                             case 16:
-                                instance.Kind = PropKind.BloodStone;
+                                instance.Kind = PropKind.ENERGY;
                                 break;
                             case 17:
-                                instance.Kind = PropKind.EleHurt;
+                                instance.Kind = PropKind.RUBY;
                                 break;
                             default:
                                 // A kind number this build does not know makes the item, and with
@@ -616,16 +615,16 @@ namespace AllInfoProto
                         switch (pageValue)
                         {
                             case 0:
-                                instance.Page = Page.castle;
+                                instance.Page = Page.SHOP;
                                 break;
                             case 1:
-                                instance.Page = Page.clay;
+                                instance.Page = Page.SUPPLYPAGE;
                                 break;
                             case 2:
-                                instance.Page = Page.wisdom_tree;
+                                instance.Page = Page.GOLDCOINPAGE;
                                 break;
                             case 3:
-                                instance.Page = Page.luminous_tree;
+                                instance.Page = Page.PAYPAGE;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof (Page), pageValue);
@@ -714,4 +713,3 @@ namespace AllInfoProto
             return instance;
         }
     }
-}

@@ -4,8 +4,6 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 
 #pragma warning disable 675, 612, 1591
-namespace MelvoVo
-{
     public sealed partial class ProtobufSerializerse : TypeModel
     {
         /// <summary>
@@ -1172,5 +1170,4 @@ namespace MelvoVo
             ProtoWriter.AppendExtensionData((IExtensible)value, writer);
         }
     }
-}
 #pragma warning restore 675, 612, 1591

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
+using Proto;
 
-namespace Proto
-{
     public sealed partial class ProtobufSerializerse : ProtoBuf.Meta.TypeModel
     {
         
@@ -54,7 +53,7 @@ namespace Proto
                         // Write. The token lets EndSubItem settle the body's length prefix once
                         // the nested fields are known.
                         ProtoBuf.SubItemToken heroToken = ProtoBuf.ProtoWriter.StartSubItem(hero, writer);
-                        Proto.ProtobufSerializerse.Write(hero, writer);
+                        ProtobufSerializerse.Write(hero, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(heroToken, writer);
                     }
                 }
@@ -73,7 +72,7 @@ namespace Proto
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken towerToken = ProtoBuf.ProtoWriter.StartSubItem(tower, writer);
-                Proto.ProtobufSerializerse.Write(tower, writer);
+                ProtobufSerializerse.Write(tower, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(towerToken, writer);
             }
             Proto.Energy energy = obj.energy;
@@ -84,7 +83,7 @@ namespace Proto
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken energyToken = ProtoBuf.ProtoWriter.StartSubItem(energy, writer);
-                Proto.ProtobufSerializerse.Write(energy, writer);
+                ProtobufSerializerse.Write(energy, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(energyToken, writer);
             }
             Proto.Wrath wrath = obj.wrath;
@@ -95,7 +94,7 @@ namespace Proto
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken wrathToken = ProtoBuf.ProtoWriter.StartSubItem(wrath, writer);
-                Proto.ProtobufSerializerse.Write(wrath, writer);
+                ProtobufSerializerse.Write(wrath, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(wrathToken, writer);
             }
             Proto.State state = obj.state;
@@ -106,7 +105,7 @@ namespace Proto
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken stateToken = ProtoBuf.ProtoWriter.StartSubItem(state, writer);
-                Proto.ProtobufSerializerse.Write(state, writer);
+                ProtobufSerializerse.Write(state, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(stateToken, writer);
             }
             // Unknown fields kept by an earlier Read are written last, after all known fields.
@@ -170,7 +169,7 @@ namespace Proto
                         ProtoBuf.SubItemToken heroToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Passing null makes every element a new instance instead of merging into
                         // an existing one.
-                        Proto.Shero hero = Proto.ProtobufSerializerse.Read(((Proto.Shero)(null)), reader);
+                        Proto.Shero hero = ProtobufSerializerse.Read(((Proto.Shero)(null)), reader);
                         ProtoBuf.ProtoReader.EndSubItem(heroToken, reader);
                         heroes.Add(hero);
                     }
@@ -193,7 +192,7 @@ namespace Proto
                     // Tower.
                     Proto.Tower tower = obj.tower;
                     ProtoBuf.SubItemToken towerToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    tower = Proto.ProtobufSerializerse.Read(tower, reader);
+                    tower = ProtobufSerializerse.Read(tower, reader);
                     ProtoBuf.ProtoReader.EndSubItem(towerToken, reader);
                     Proto.Tower readTower = tower;
                     // The property is assigned only when an object came back, so a null result
@@ -218,7 +217,7 @@ namespace Proto
                     // As with the tower, field 4 merges into any Energy already present.
                     Proto.Energy energy = obj.energy;
                     ProtoBuf.SubItemToken energyToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    energy = Proto.ProtobufSerializerse.Read(energy, reader);
+                    energy = ProtobufSerializerse.Read(energy, reader);
                     ProtoBuf.ProtoReader.EndSubItem(energyToken, reader);
                     Proto.Energy readEnergy = energy;
                     if ((readEnergy != null))
@@ -241,7 +240,7 @@ namespace Proto
                     // Field 5 merges into any Wrath already present instead of replacing it.
                     Proto.Wrath wrath = obj.wrath;
                     ProtoBuf.SubItemToken wrathToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    wrath = Proto.ProtobufSerializerse.Read(wrath, reader);
+                    wrath = ProtobufSerializerse.Read(wrath, reader);
                     ProtoBuf.ProtoReader.EndSubItem(wrathToken, reader);
                     Proto.Wrath readWrath = wrath;
                     if ((readWrath != null))
@@ -264,7 +263,7 @@ namespace Proto
                     // Field 6 merges into any State already present instead of replacing it.
                     Proto.State state = obj.state;
                     ProtoBuf.SubItemToken stateToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    state = Proto.ProtobufSerializerse.Read(state, reader);
+                    state = ProtobufSerializerse.Read(state, reader);
                     ProtoBuf.ProtoReader.EndSubItem(stateToken, reader);
                     Proto.State readState = state;
                     if ((readState != null))
@@ -466,7 +465,7 @@ namespace Proto
                         // 2, header byte 0x12.
                         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
                         ProtoBuf.SubItemToken infoToken = ProtoBuf.ProtoWriter.StartSubItem(info, writer);
-                        Proto.ProtobufSerializerse.Write(info, writer);
+                        ProtobufSerializerse.Write(info, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(infoToken, writer);
                     }
                 }
@@ -540,7 +539,7 @@ namespace Proto
                         System.Collections.Generic.List<Proto.ServerMatchInfo> infos = infoList;
                         ProtoBuf.SubItemToken infoToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Each entry is read into a new ServerMatchInfo, never merged into one.
-                        Proto.ServerMatchInfo info = Proto.ProtobufSerializerse.Read(((Proto.ServerMatchInfo)(null)), reader);
+                        Proto.ServerMatchInfo info = ProtobufSerializerse.Read(((Proto.ServerMatchInfo)(null)), reader);
                         ProtoBuf.ProtoReader.EndSubItem(infoToken, reader);
                         infos.Add(info);
                     }
@@ -798,7 +797,7 @@ namespace Proto
                         Proto.Box box = boxEnumerator.Current;
                         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
                         ProtoBuf.SubItemToken boxToken = ProtoBuf.ProtoWriter.StartSubItem(box, writer);
-                        Proto.ProtobufSerializerse.Write(box, writer);
+                        ProtobufSerializerse.Write(box, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(boxToken, writer);
                     }
                 }
@@ -840,7 +839,7 @@ namespace Proto
                         ProtoBuf.SubItemToken boxToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Each box is read into a new instance, so boxes keep their wire order and
                         // never merge.
-                        Proto.Box box = Proto.ProtobufSerializerse.Read(((Proto.Box)(null)), reader);
+                        Proto.Box box = ProtobufSerializerse.Read(((Proto.Box)(null)), reader);
                         ProtoBuf.ProtoReader.EndSubItem(boxToken, reader);
                         boxes.Add(box);
                     }
@@ -932,7 +931,7 @@ namespace Proto
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
                 ProtoBuf.SubItemToken moveToken = ProtoBuf.ProtoWriter.StartSubItem(move, writer);
-                Proto.ProtobufSerializerse.Write(move, writer);
+                ProtobufSerializerse.Write(move, writer);
                 ProtoBuf.ProtoWriter.EndSubItem(moveToken, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -1033,7 +1032,7 @@ namespace Proto
                     // replacing it.
                     Proto.BuffBallMove move = obj.Move;
                     ProtoBuf.SubItemToken moveToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-                    move = Proto.ProtobufSerializerse.Read(move, reader);
+                    move = ProtobufSerializerse.Read(move, reader);
                     ProtoBuf.ProtoReader.EndSubItem(moveToken, reader);
                     Proto.BuffBallMove readMove = move;
                     if ((readMove != null))
@@ -1274,7 +1273,7 @@ namespace Proto
                         Proto.BuffBall ball = createEnumerator.Current;
                         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
                         ProtoBuf.SubItemToken ballToken = ProtoBuf.ProtoWriter.StartSubItem(ball, writer);
-                        Proto.ProtobufSerializerse.Write(ball, writer);
+                        ProtobufSerializerse.Write(ball, writer);
                         ProtoBuf.ProtoWriter.EndSubItem(ballToken, writer);
                     }
                 }
@@ -1286,4 +1285,3 @@ namespace Proto
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}

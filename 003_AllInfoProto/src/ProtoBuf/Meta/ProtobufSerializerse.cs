@@ -1,5 +1,5 @@
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
     using System;
 
     public sealed partial class ProtobufSerializerse : TypeModel
@@ -20,80 +20,80 @@ namespace ProtoBuf.Meta
             // The hello code is never put on the wire, which keeps the message shorter. A reader
             // that sees no field 1 leaves Code as the object was constructed, so the receiving
             // side's default must stay in step with this choice.
-            if (instance.Code != global::DataServerMessage.LogicRequestCode.hello)
+            if (instance.Code != global::DataServerMessage.LogicRequestCode.Logic_Default)
             {
                 // Field 1 uses the varint wire type, so small codes take one byte. The value 200
                 // (bye) takes two bytes: 0xC8 0x01.
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (instance.Code)
                 {
-                    case global::DataServerMessage.LogicRequestCode.hello:
+                    case global::DataServerMessage.LogicRequestCode.Logic_Default:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.gotoMapStart:
+                    case global::DataServerMessage.LogicRequestCode.Logic_Name:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.gotoMapSucc:
+                    case global::DataServerMessage.LogicRequestCode.Logic_ReName:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.gotoMapErr:
+                    case global::DataServerMessage.LogicRequestCode.Logic_FightConfig:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.leaveMapStart:
+                    case global::DataServerMessage.LogicRequestCode.Logic_HeroConfig:
                         ProtoWriter.WriteInt32(4, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.leaveMapSucc:
+                    case global::DataServerMessage.LogicRequestCode.Logic_UnlockHero:
                         ProtoWriter.WriteInt32(5, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.leaveMapErr:
+                    case global::DataServerMessage.LogicRequestCode.Logic_TitleChange:
                         ProtoWriter.WriteInt32(6, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.addPlayer:
+                    case global::DataServerMessage.LogicRequestCode.Logic_RankList:
                         ProtoWriter.WriteInt32(7, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.removePlayer:
+                    case global::DataServerMessage.LogicRequestCode.Logic_PlayerIcon:
                         ProtoWriter.WriteInt32(8, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.playerMove:
+                    case global::DataServerMessage.LogicRequestCode.Logic_NewPlayer:
                         ProtoWriter.WriteInt32(9, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.playerSkill:
+                    case global::DataServerMessage.LogicRequestCode.Logic_DeleteTitle:
                         ProtoWriter.WriteInt32(10, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.changeTarget:
+                    case global::DataServerMessage.LogicRequestCode.Logic_SettlementGame:
                         ProtoWriter.WriteInt32(11, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.monsterMove:
+                    case global::DataServerMessage.LogicRequestCode.Logic_Logic_SettlementBox:
                         ProtoWriter.WriteInt32(12, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.monsterSkill:
+                    case global::DataServerMessage.LogicRequestCode.Logic_Technology:
                         ProtoWriter.WriteInt32(13, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.monsterHurt:
+                    case global::DataServerMessage.LogicRequestCode.Logic_Timer:
                         ProtoWriter.WriteInt32(14, writer);
                         break;
 
-                    case global::DataServerMessage.LogicRequestCode.monsterHurtPlayer:
+                    case global::DataServerMessage.LogicRequestCode.Logic_Timer_Finished:
                         ProtoWriter.WriteInt32(15, writer);
                         break;
 
                     // bye uses 200, not 16, so the wire values are not contiguous. The pairing of
                     // name and number is the wire contract and must not be renumbered.
-                    case global::DataServerMessage.LogicRequestCode.bye:
+                    case global::DataServerMessage.LogicRequestCode.Logic_SyncInfo:
                         ProtoWriter.WriteInt32(200, writer);
                         break;
 
@@ -146,55 +146,55 @@ namespace ProtoBuf.Meta
                         switch (num)
                         {
                             case 0:
-                                code = global::DataServerMessage.LogicRequestCode.hello;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_Default;
                                 break;
                             case 1:
-                                code = global::DataServerMessage.LogicRequestCode.gotoMapStart;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_Name;
                                 break;
                             case 2:
-                                code = global::DataServerMessage.LogicRequestCode.gotoMapSucc;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_ReName;
                                 break;
                             case 3:
-                                code = global::DataServerMessage.LogicRequestCode.gotoMapErr;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_FightConfig;
                                 break;
                             case 4:
-                                code = global::DataServerMessage.LogicRequestCode.leaveMapStart;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_HeroConfig;
                                 break;
                             case 5:
-                                code = global::DataServerMessage.LogicRequestCode.leaveMapSucc;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_UnlockHero;
                                 break;
                             case 6:
-                                code = global::DataServerMessage.LogicRequestCode.leaveMapErr;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_TitleChange;
                                 break;
                             case 7:
-                                code = global::DataServerMessage.LogicRequestCode.addPlayer;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_RankList;
                                 break;
                             case 8:
-                                code = global::DataServerMessage.LogicRequestCode.removePlayer;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_PlayerIcon;
                                 break;
                             case 9:
-                                code = global::DataServerMessage.LogicRequestCode.playerMove;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_NewPlayer;
                                 break;
                             case 10:
-                                code = global::DataServerMessage.LogicRequestCode.playerSkill;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_DeleteTitle;
                                 break;
                             case 11:
-                                code = global::DataServerMessage.LogicRequestCode.changeTarget;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_SettlementGame;
                                 break;
                             case 12:
-                                code = global::DataServerMessage.LogicRequestCode.monsterMove;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_Logic_SettlementBox;
                                 break;
                             case 13:
-                                code = global::DataServerMessage.LogicRequestCode.monsterSkill;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_Technology;
                                 break;
                             case 14:
-                                code = global::DataServerMessage.LogicRequestCode.monsterHurt;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_Timer;
                                 break;
                             case 15:
-                                code = global::DataServerMessage.LogicRequestCode.monsterHurtPlayer;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_Timer_Finished;
                                 break;
                             case 200:
-                                code = global::DataServerMessage.LogicRequestCode.bye;
+                                code = global::DataServerMessage.LogicRequestCode.Logic_SyncInfo;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(DataServerMessage.LogicRequestCode), num);
@@ -250,71 +250,71 @@ namespace ProtoBuf.Meta
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (obj)
             {
-                case global::DataServerMessage.LogicRequestCode.hello:
+                case global::DataServerMessage.LogicRequestCode.Logic_Default:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.gotoMapStart:
+                case global::DataServerMessage.LogicRequestCode.Logic_Name:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.gotoMapSucc:
+                case global::DataServerMessage.LogicRequestCode.Logic_ReName:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.gotoMapErr:
+                case global::DataServerMessage.LogicRequestCode.Logic_FightConfig:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.leaveMapStart:
+                case global::DataServerMessage.LogicRequestCode.Logic_HeroConfig:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.leaveMapSucc:
+                case global::DataServerMessage.LogicRequestCode.Logic_UnlockHero:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.leaveMapErr:
+                case global::DataServerMessage.LogicRequestCode.Logic_TitleChange:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.addPlayer:
+                case global::DataServerMessage.LogicRequestCode.Logic_RankList:
                     ProtoWriter.WriteInt32(7, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.removePlayer:
+                case global::DataServerMessage.LogicRequestCode.Logic_PlayerIcon:
                     ProtoWriter.WriteInt32(8, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.playerMove:
+                case global::DataServerMessage.LogicRequestCode.Logic_NewPlayer:
                     ProtoWriter.WriteInt32(9, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.playerSkill:
+                case global::DataServerMessage.LogicRequestCode.Logic_DeleteTitle:
                     ProtoWriter.WriteInt32(10, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.changeTarget:
+                case global::DataServerMessage.LogicRequestCode.Logic_SettlementGame:
                     ProtoWriter.WriteInt32(11, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.monsterMove:
+                case global::DataServerMessage.LogicRequestCode.Logic_Logic_SettlementBox:
                     ProtoWriter.WriteInt32(12, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.monsterSkill:
+                case global::DataServerMessage.LogicRequestCode.Logic_Technology:
                     ProtoWriter.WriteInt32(13, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.monsterHurt:
+                case global::DataServerMessage.LogicRequestCode.Logic_Timer:
                     ProtoWriter.WriteInt32(14, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.monsterHurtPlayer:
+                case global::DataServerMessage.LogicRequestCode.Logic_Timer_Finished:
                     ProtoWriter.WriteInt32(15, writer);
                     break;
 
-                case global::DataServerMessage.LogicRequestCode.bye:
+                case global::DataServerMessage.LogicRequestCode.Logic_SyncInfo:
                     ProtoWriter.WriteInt32(200, writer);
                     break;
 
@@ -335,55 +335,55 @@ namespace ProtoBuf.Meta
             switch (num)
             {
                 case 0:
-                    return global::DataServerMessage.LogicRequestCode.hello;
+                    return global::DataServerMessage.LogicRequestCode.Logic_Default;
 
                 case 1:
-                    return global::DataServerMessage.LogicRequestCode.gotoMapStart;
+                    return global::DataServerMessage.LogicRequestCode.Logic_Name;
 
                 case 2:
-                    return global::DataServerMessage.LogicRequestCode.gotoMapSucc;
+                    return global::DataServerMessage.LogicRequestCode.Logic_ReName;
 
                 case 3:
-                    return global::DataServerMessage.LogicRequestCode.gotoMapErr;
+                    return global::DataServerMessage.LogicRequestCode.Logic_FightConfig;
 
                 case 4:
-                    return global::DataServerMessage.LogicRequestCode.leaveMapStart;
+                    return global::DataServerMessage.LogicRequestCode.Logic_HeroConfig;
 
                 case 5:
-                    return global::DataServerMessage.LogicRequestCode.leaveMapSucc;
+                    return global::DataServerMessage.LogicRequestCode.Logic_UnlockHero;
 
                 case 6:
-                    return global::DataServerMessage.LogicRequestCode.leaveMapErr;
+                    return global::DataServerMessage.LogicRequestCode.Logic_TitleChange;
 
                 case 7:
-                    return global::DataServerMessage.LogicRequestCode.addPlayer;
+                    return global::DataServerMessage.LogicRequestCode.Logic_RankList;
 
                 case 8:
-                    return global::DataServerMessage.LogicRequestCode.removePlayer;
+                    return global::DataServerMessage.LogicRequestCode.Logic_PlayerIcon;
 
                 case 9:
-                    return global::DataServerMessage.LogicRequestCode.playerMove;
+                    return global::DataServerMessage.LogicRequestCode.Logic_NewPlayer;
 
                 case 10:
-                    return global::DataServerMessage.LogicRequestCode.playerSkill;
+                    return global::DataServerMessage.LogicRequestCode.Logic_DeleteTitle;
 
                 case 11:
-                    return global::DataServerMessage.LogicRequestCode.changeTarget;
+                    return global::DataServerMessage.LogicRequestCode.Logic_SettlementGame;
 
                 case 12:
-                    return global::DataServerMessage.LogicRequestCode.monsterMove;
+                    return global::DataServerMessage.LogicRequestCode.Logic_Logic_SettlementBox;
 
                 case 13:
-                    return global::DataServerMessage.LogicRequestCode.monsterSkill;
+                    return global::DataServerMessage.LogicRequestCode.Logic_Technology;
 
                 case 14:
-                    return global::DataServerMessage.LogicRequestCode.monsterHurt;
+                    return global::DataServerMessage.LogicRequestCode.Logic_Timer;
 
                 case 15:
-                    return global::DataServerMessage.LogicRequestCode.monsterHurtPlayer;
+                    return global::DataServerMessage.LogicRequestCode.Logic_Timer_Finished;
 
                 case 200:
-                    return global::DataServerMessage.LogicRequestCode.bye;
+                    return global::DataServerMessage.LogicRequestCode.Logic_SyncInfo;
             }
             // ThrowEnumException throws, so the return below only satisfies the compiler.
             reader.ThrowEnumException(typeof(DataServerMessage.LogicRequestCode), num);
@@ -401,35 +401,35 @@ namespace ProtoBuf.Meta
 
             // loginResponseSucc is the value left off the wire. A successful reply with no payload
             // therefore takes zero bytes before any extension data.
-            if (instance.LoginResponseCode != global::DataServerMessage.LoginResponseCode.loginResponseSucc)
+            if (instance.LoginResponseCode != global::DataServerMessage.LoginResponseCode.LOGIN_DEFAULT)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (instance.LoginResponseCode)
                 {
-                    case global::DataServerMessage.LoginResponseCode.loginResponseSucc:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_DEFAULT:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
 
-                    case global::DataServerMessage.LoginResponseCode.loginResponseBusy:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_SUCCESS:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
 
-                    case global::DataServerMessage.LoginResponseCode.loginResponseExistReale:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_NOEXIST:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
 
-                    case global::DataServerMessage.LoginResponseCode.loginResponseErrHandle:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_PASSWORD_ERROR:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
 
-                    case global::DataServerMessage.LoginResponseCode.loginResponseErrAddress:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_ONLINE:
                         ProtoWriter.WriteInt32(4, writer);
                         break;
 
-                    case global::DataServerMessage.LoginResponseCode.loginResponseErrAccount:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_UNACTIVE:
                         ProtoWriter.WriteInt32(5, writer);
                         break;
-                    case global::DataServerMessage.LoginResponseCode.loginResponseErrVersion:
+                    case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_DATAEXCEPTION:
                         ProtoWriter.WriteInt32(6, writer);
                         break;
 
@@ -471,25 +471,25 @@ namespace ProtoBuf.Meta
                         switch (num)
                         {
                             case 0:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseSucc;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_DEFAULT;
                                 break;
                             case 1:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseBusy;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_SUCCESS;
                                 break;
                             case 2:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseExistReale;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_NOEXIST;
                                 break;
                             case 3:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseErrHandle;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_PASSWORD_ERROR;
                                 break;
                             case 4:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseErrAddress;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_ONLINE;
                                 break;
                             case 5:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseErrAccount;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_UNACTIVE;
                                 break;
                             case 6:
-                                loginResponseCode = global::DataServerMessage.LoginResponseCode.loginResponseErrVersion;
+                                loginResponseCode = global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_DATAEXCEPTION;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(DataServerMessage.LoginResponseCode), num);
@@ -538,30 +538,30 @@ namespace ProtoBuf.Meta
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (obj)
             {
-                case global::DataServerMessage.LoginResponseCode.loginResponseSucc:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_DEFAULT:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
 
-                case global::DataServerMessage.LoginResponseCode.loginResponseBusy:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_SUCCESS:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case global::DataServerMessage.LoginResponseCode.loginResponseExistReale:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_NOEXIST:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case global::DataServerMessage.LoginResponseCode.loginResponseErrHandle:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_PASSWORD_ERROR:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
 
-                case global::DataServerMessage.LoginResponseCode.loginResponseErrAddress:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_ONLINE:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
 
-                case global::DataServerMessage.LoginResponseCode.loginResponseErrAccount:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_UNACTIVE:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::DataServerMessage.LoginResponseCode.loginResponseErrVersion:
+                case global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_DATAEXCEPTION:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
 
@@ -578,25 +578,25 @@ namespace ProtoBuf.Meta
             switch (num)
             {
                 case 0:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseSucc;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_DEFAULT;
 
                 case 1:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseBusy;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_SUCCESS;
 
                 case 2:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseExistReale;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_NOEXIST;
 
                 case 3:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseErrHandle;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_PASSWORD_ERROR;
 
                 case 4:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseErrAddress;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_ONLINE;
 
                 case 5:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseErrAccount;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_UNACTIVE;
 
                 case 6:
-                    return global::DataServerMessage.LoginResponseCode.loginResponseErrVersion;
+                    return global::DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_DATAEXCEPTION;
             }
             // Reached only for numbers outside 0 to 6. ThrowEnumException throws, so code2 is
             // never actually returned.
@@ -613,41 +613,41 @@ namespace ProtoBuf.Meta
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (obj)
             {
-                case global::DataServerMessage.ManagerCode.getAllMaps:
+                case global::DataServerMessage.ManagerCode.Manager_Default:
                     ProtoWriter.WriteInt32(0, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.getMapDetail:
+                case global::DataServerMessage.ManagerCode.Manager_Link_Data:
                     ProtoWriter.WriteInt32(1, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.getModelDetail:
+                case global::DataServerMessage.ManagerCode.Manager_Link_Match:
                     ProtoWriter.WriteInt32(2, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.getNews:
+                case global::DataServerMessage.ManagerCode.Manager_Link_Fight:
                     ProtoWriter.WriteInt32(3, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.getArmor:
+                case global::DataServerMessage.ManagerCode.Manager_Link_Log:
                     ProtoWriter.WriteInt32(4, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.getPlayer:
+                case global::DataServerMessage.ManagerCode.Manager_Link_LogCore:
                     ProtoWriter.WriteInt32(5, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.getEquip:
+                case global::DataServerMessage.ManagerCode.Manager_Link_Login:
                     ProtoWriter.WriteInt32(6, writer);
                     break;
 
                 // login is 10 and logout is 99. These numbers are fixed on the wire and are
                 // independent of each name's place in the list.
-                case global::DataServerMessage.ManagerCode.login:
+                case global::DataServerMessage.ManagerCode.Manager_Match_Heartbeat:
                     ProtoWriter.WriteInt32(10, writer);
                     break;
 
-                case global::DataServerMessage.ManagerCode.logout:
+                case global::DataServerMessage.ManagerCode.Manager_HeartBeat:
                     ProtoWriter.WriteInt32(99, writer);
                     break;
 
@@ -664,31 +664,31 @@ namespace ProtoBuf.Meta
             switch (num)
             {
                 case 0:
-                    return global::DataServerMessage.ManagerCode.getAllMaps;
+                    return global::DataServerMessage.ManagerCode.Manager_Default;
 
                 case 1:
-                    return global::DataServerMessage.ManagerCode.getMapDetail;
+                    return global::DataServerMessage.ManagerCode.Manager_Link_Data;
 
                 case 2:
-                    return global::DataServerMessage.ManagerCode.getModelDetail;
+                    return global::DataServerMessage.ManagerCode.Manager_Link_Match;
 
                 case 3:
-                    return global::DataServerMessage.ManagerCode.getNews;
+                    return global::DataServerMessage.ManagerCode.Manager_Link_Fight;
 
                 case 4:
-                    return global::DataServerMessage.ManagerCode.getArmor;
+                    return global::DataServerMessage.ManagerCode.Manager_Link_Log;
 
                 case 5:
-                    return global::DataServerMessage.ManagerCode.getPlayer;
+                    return global::DataServerMessage.ManagerCode.Manager_Link_LogCore;
 
                 case 6:
-                    return global::DataServerMessage.ManagerCode.getEquip;
+                    return global::DataServerMessage.ManagerCode.Manager_Link_Login;
 
                 case 10:
-                    return global::DataServerMessage.ManagerCode.login;
+                    return global::DataServerMessage.ManagerCode.Manager_Match_Heartbeat;
 
                 case 99:
-                    return global::DataServerMessage.ManagerCode.logout;
+                    return global::DataServerMessage.ManagerCode.Manager_HeartBeat;
             }
             // Any number other than 0 to 6, 10 or 99 ends up here and throws.
             reader.ThrowEnumException(typeof(DataServerMessage.ManagerCode), num);
@@ -706,44 +706,44 @@ namespace ProtoBuf.Meta
 
             // getAllMaps is the value left unwritten. A request with no field 1 means whatever
             // default Code the receiving object holds.
-            if (instance.Code != global::DataServerMessage.ManagerCode.getAllMaps)
+            if (instance.Code != global::DataServerMessage.ManagerCode.Manager_Default)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (instance.Code)
                 {
-                    case global::DataServerMessage.ManagerCode.getAllMaps:
+                    case global::DataServerMessage.ManagerCode.Manager_Default:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.getMapDetail:
+                    case global::DataServerMessage.ManagerCode.Manager_Link_Data:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.getModelDetail:
+                    case global::DataServerMessage.ManagerCode.Manager_Link_Match:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.getNews:
+                    case global::DataServerMessage.ManagerCode.Manager_Link_Fight:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.getArmor:
+                    case global::DataServerMessage.ManagerCode.Manager_Link_Log:
                         ProtoWriter.WriteInt32(4, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.getPlayer:
+                    case global::DataServerMessage.ManagerCode.Manager_Link_LogCore:
                         ProtoWriter.WriteInt32(5, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.getEquip:
+                    case global::DataServerMessage.ManagerCode.Manager_Link_Login:
                         ProtoWriter.WriteInt32(6, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.login:
+                    case global::DataServerMessage.ManagerCode.Manager_Match_Heartbeat:
                         ProtoWriter.WriteInt32(10, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerCode.logout:
+                    case global::DataServerMessage.ManagerCode.Manager_HeartBeat:
                         ProtoWriter.WriteInt32(99, writer);
                         break;
 
@@ -787,31 +787,31 @@ namespace ProtoBuf.Meta
                         switch (num)
                         {
                             case 0:
-                                code = global::DataServerMessage.ManagerCode.getAllMaps;
+                                code = global::DataServerMessage.ManagerCode.Manager_Default;
                                 break;
                             case 1:
-                                code = global::DataServerMessage.ManagerCode.getMapDetail;
+                                code = global::DataServerMessage.ManagerCode.Manager_Link_Data;
                                 break;
                             case 2:
-                                code = global::DataServerMessage.ManagerCode.getModelDetail;
+                                code = global::DataServerMessage.ManagerCode.Manager_Link_Match;
                                 break;
                             case 3:
-                                code = global::DataServerMessage.ManagerCode.getNews;
+                                code = global::DataServerMessage.ManagerCode.Manager_Link_Fight;
                                 break;
                             case 4:
-                                code = global::DataServerMessage.ManagerCode.getArmor;
+                                code = global::DataServerMessage.ManagerCode.Manager_Link_Log;
                                 break;
                             case 5:
-                                code = global::DataServerMessage.ManagerCode.getPlayer;
+                                code = global::DataServerMessage.ManagerCode.Manager_Link_LogCore;
                                 break;
                             case 6:
-                                code = global::DataServerMessage.ManagerCode.getEquip;
+                                code = global::DataServerMessage.ManagerCode.Manager_Link_Login;
                                 break;
                             case 10:
-                                code = global::DataServerMessage.ManagerCode.login;
+                                code = global::DataServerMessage.ManagerCode.Manager_Match_Heartbeat;
                                 break;
                             case 99:
-                                code = global::DataServerMessage.ManagerCode.logout;
+                                code = global::DataServerMessage.ManagerCode.Manager_HeartBeat;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(DataServerMessage.ManagerCode), num);
@@ -862,41 +862,41 @@ namespace ProtoBuf.Meta
 
             // mrspSucc is the value left off the wire, as with the other success and default
             // codes.
-            if (instance.Code != global::DataServerMessage.ManagerResponseCode.mrspSucc)
+            if (instance.Code != global::DataServerMessage.ManagerResponseCode.Manager_Response_Default)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 switch (instance.Code)
                 {
-                    case global::DataServerMessage.ManagerResponseCode.mrspSucc:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_Default:
                         ProtoWriter.WriteInt32(0, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerResponseCode.mrspErrHandle:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_Link_Success:
                         ProtoWriter.WriteInt32(1, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerResponseCode.mrspMapNotMatching:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_Link_Failed:
                         ProtoWriter.WriteInt32(2, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerResponseCode.mrspModelNotMatching:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_Lock:
                         ProtoWriter.WriteInt32(3, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerResponseCode.mrspEquipErrId:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_HeadExsit:
                         ProtoWriter.WriteInt32(4, writer);
                         break;
 
-                    case global::DataServerMessage.ManagerResponseCode.mrspEquipErrPar:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_Success:
                         ProtoWriter.WriteInt32(5, writer);
                         break;
 
                     // The error codes use 900 and 999, leaving a gap after 5. Each takes two
                     // varint bytes: 900 is 0x84 0x07 and 999 is 0xE7 0x07.
-                    case global::DataServerMessage.ManagerResponseCode.mrspErrLogin:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_FirstHeartBeat:
                         ProtoWriter.WriteInt32(900, writer);
                         break;
-                    case global::DataServerMessage.ManagerResponseCode.mrspTimeOut:
+                    case global::DataServerMessage.ManagerResponseCode.Manager_Response_HeartBeat:
                         ProtoWriter.WriteInt32(999, writer);
                         break;
                     default:
@@ -913,4 +913,3 @@ namespace ProtoBuf.Meta
             ProtoWriter.AppendExtensionData((IExtensible)instance, writer);
         }
     }
-}

@@ -1,11 +1,8 @@
 using System;
-using Quaroren.Serializer;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
-namespace Quaroren.Serializer
-{
     public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeModel
     {
         private static DataServerMessage.HeroDic Read(DataServerMessage.HeroDic message, ProtoBuf.ProtoReader source)
@@ -62,7 +59,7 @@ namespace Quaroren.Serializer
             // still round-trips.
             if (value_key != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(value_key, dest);
             }
             DataServerMessage.KindDic value_value = message.value;
@@ -189,37 +186,37 @@ namespace Quaroren.Serializer
             // The wire numbers here are literals, while the reader matches on the enum members
             // cast to int. The two stay in step only while CommonSoldier through OrcCommon keep
             // the underlying values 0 through 9.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case DataServerMessage.HeroType.CommonSoldier:
+                case DataServerMessage.HeroType.Sniper:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case DataServerMessage.HeroType.StrongSoldier:
+                case DataServerMessage.HeroType.Revolver:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case DataServerMessage.HeroType.MeiXi:
+                case DataServerMessage.HeroType.Bazooka:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case DataServerMessage.HeroType.HangXing:
+                case DataServerMessage.HeroType.Ninjia:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case DataServerMessage.HeroType.PaLa:
+                case DataServerMessage.HeroType.Firemagic:
                     ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case DataServerMessage.HeroType.WuQi:
+                case DataServerMessage.HeroType.Bowman:
                     ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case DataServerMessage.HeroType.JianQi:
+                case DataServerMessage.HeroType.Police:
                     ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case DataServerMessage.HeroType.EMo:
+                case DataServerMessage.HeroType.Blackman:
                     ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
-                case DataServerMessage.HeroType.FuHuo:
+                case DataServerMessage.HeroType.Clown:
                     ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     break;
-                case DataServerMessage.HeroType.OrcCommon:
+                case DataServerMessage.HeroType.Qigong:
                     ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     break;
                 default:
@@ -237,16 +234,16 @@ namespace Quaroren.Serializer
             int value = source.ReadInt32();
             switch (value)
             {
-                case (int)DataServerMessage.HeroType.CommonSoldier: _result = DataServerMessage.HeroType.CommonSoldier; break;
-                case (int)DataServerMessage.HeroType.StrongSoldier: _result = DataServerMessage.HeroType.StrongSoldier; break;
-                case (int)DataServerMessage.HeroType.MeiXi: _result = DataServerMessage.HeroType.MeiXi; break;
-                case (int)DataServerMessage.HeroType.HangXing: _result = DataServerMessage.HeroType.HangXing; break;
-                case (int)DataServerMessage.HeroType.PaLa: _result = DataServerMessage.HeroType.PaLa; break;
-                case (int)DataServerMessage.HeroType.WuQi: _result = DataServerMessage.HeroType.WuQi; break;
-                case (int)DataServerMessage.HeroType.JianQi: _result = DataServerMessage.HeroType.JianQi; break;
-                case (int)DataServerMessage.HeroType.EMo: _result = DataServerMessage.HeroType.EMo; break;
-                case (int)DataServerMessage.HeroType.FuHuo: _result = DataServerMessage.HeroType.FuHuo; break;
-                case (int)DataServerMessage.HeroType.OrcCommon: _result = DataServerMessage.HeroType.OrcCommon; break;
+                case (int)DataServerMessage.HeroType.Sniper: _result = DataServerMessage.HeroType.Sniper; break;
+                case (int)DataServerMessage.HeroType.Revolver: _result = DataServerMessage.HeroType.Revolver; break;
+                case (int)DataServerMessage.HeroType.Bazooka: _result = DataServerMessage.HeroType.Bazooka; break;
+                case (int)DataServerMessage.HeroType.Ninjia: _result = DataServerMessage.HeroType.Ninjia; break;
+                case (int)DataServerMessage.HeroType.Firemagic: _result = DataServerMessage.HeroType.Firemagic; break;
+                case (int)DataServerMessage.HeroType.Bowman: _result = DataServerMessage.HeroType.Bowman; break;
+                case (int)DataServerMessage.HeroType.Police: _result = DataServerMessage.HeroType.Police; break;
+                case (int)DataServerMessage.HeroType.Blackman: _result = DataServerMessage.HeroType.Blackman; break;
+                case (int)DataServerMessage.HeroType.Clown: _result = DataServerMessage.HeroType.Clown; break;
+                case (int)DataServerMessage.HeroType.Qigong: _result = DataServerMessage.HeroType.Qigong; break;
                 default: source.ThrowEnumException(typeof(DataServerMessage.HeroType), value); break;
             }
             return _result;
@@ -267,7 +264,7 @@ namespace Quaroren.Serializer
                         int coin = enumerator.Current;
                         // Coins are written unpacked, with one header per value. A null list
                         // writes nothing, and so does an empty one.
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                         ProtoBuf.ProtoWriter.WriteInt32(coin, dest);
                     }
                 }
@@ -308,7 +305,7 @@ namespace Quaroren.Serializer
                         // In packed form, values are read until the sub-item's length runs out. A
                         // zero-length block adds nothing and leaves the list empty.
                         SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             list.Add(source.ReadInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
@@ -331,19 +328,19 @@ namespace Quaroren.Serializer
         /// </summary>
         private static void Write(DataServerMessage.IconControlCode value, ProtoBuf.ProtoWriter dest)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case DataServerMessage.IconControlCode.Normal:
+                case DataServerMessage.IconControlCode.Icon_Default:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case DataServerMessage.IconControlCode.Banlance:
+                case DataServerMessage.IconControlCode.Icon_Download:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case DataServerMessage.IconControlCode.Hide:
+                case DataServerMessage.IconControlCode.Icon_Upload:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case DataServerMessage.IconControlCode.Free:
+                case DataServerMessage.IconControlCode.Icon_Change:
                     ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
                 default:
@@ -360,10 +357,10 @@ namespace Quaroren.Serializer
             int value = source.ReadInt32();
             switch (value)
             {
-                case (int)DataServerMessage.IconControlCode.Normal: _result = DataServerMessage.IconControlCode.Normal; break;
-                case (int)DataServerMessage.IconControlCode.Banlance: _result = DataServerMessage.IconControlCode.Banlance; break;
-                case (int)DataServerMessage.IconControlCode.Hide: _result = DataServerMessage.IconControlCode.Hide; break;
-                case (int)DataServerMessage.IconControlCode.Free: _result = DataServerMessage.IconControlCode.Free; break;
+                case (int)DataServerMessage.IconControlCode.Icon_Default: _result = DataServerMessage.IconControlCode.Icon_Default; break;
+                case (int)DataServerMessage.IconControlCode.Icon_Download: _result = DataServerMessage.IconControlCode.Icon_Download; break;
+                case (int)DataServerMessage.IconControlCode.Icon_Upload: _result = DataServerMessage.IconControlCode.Icon_Upload; break;
+                case (int)DataServerMessage.IconControlCode.Icon_Change: _result = DataServerMessage.IconControlCode.Icon_Change; break;
                 default: source.ThrowEnumException(typeof(DataServerMessage.IconControlCode), value); break;
             }
             return _result;
@@ -374,16 +371,16 @@ namespace Quaroren.Serializer
         /// </summary>
         private static void Write(DataServerMessage.Kind value, ProtoBuf.ProtoWriter dest)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             switch (value)
             {
-                case DataServerMessage.Kind.k1:
+                case DataServerMessage.Kind.Add:
                     ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
-                case DataServerMessage.Kind.k2:
+                case DataServerMessage.Kind.Max:
                     ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case DataServerMessage.Kind.k3:
+                case DataServerMessage.Kind.Min:
                     ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
                 default:
@@ -401,9 +398,9 @@ namespace Quaroren.Serializer
             int value = source.ReadInt32();
             switch (value)
             {
-                case (int)DataServerMessage.Kind.k1: _result = DataServerMessage.Kind.k1; break;
-                case (int)DataServerMessage.Kind.k2: _result = DataServerMessage.Kind.k2; break;
-                case (int)DataServerMessage.Kind.k3: _result = DataServerMessage.Kind.k3; break;
+                case (int)DataServerMessage.Kind.Add: _result = DataServerMessage.Kind.Add; break;
+                case (int)DataServerMessage.Kind.Max: _result = DataServerMessage.Kind.Max; break;
+                case (int)DataServerMessage.Kind.Min: _result = DataServerMessage.Kind.Min; break;
                 default: source.ThrowEnumException(typeof(DataServerMessage.Kind), value); break;
             }
             return _result;
@@ -482,7 +479,7 @@ namespace Quaroren.Serializer
             // gives the same value back.
             if (value_key != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(value_key, dest);
             }
             DataServerMessage.TypeDic value_value = message.value;
@@ -547,38 +544,38 @@ namespace Quaroren.Serializer
                         // The field header is written before the switch. An undefined hero type
                         // therefore throws part-way through a record, and the writer's output
                         // cannot be used after that.
-                        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                         DataServerMessage.HeroType heroType = enumerator.Current;
                         switch (heroType)
                         {
-                            case DataServerMessage.HeroType.CommonSoldier:
+                            case DataServerMessage.HeroType.Sniper:
                                 ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                                 break;
-                            case DataServerMessage.HeroType.StrongSoldier:
+                            case DataServerMessage.HeroType.Revolver:
                                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                                 break;
-                            case DataServerMessage.HeroType.MeiXi:
+                            case DataServerMessage.HeroType.Bazooka:
                                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                                 break;
-                            case DataServerMessage.HeroType.HangXing:
+                            case DataServerMessage.HeroType.Ninjia:
                                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                                 break;
-                            case DataServerMessage.HeroType.PaLa:
+                            case DataServerMessage.HeroType.Firemagic:
                                 ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                                 break;
-                            case DataServerMessage.HeroType.WuQi:
+                            case DataServerMessage.HeroType.Bowman:
                                 ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                                 break;
-                            case DataServerMessage.HeroType.JianQi:
+                            case DataServerMessage.HeroType.Police:
                                 ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                                 break;
-                            case DataServerMessage.HeroType.EMo:
+                            case DataServerMessage.HeroType.Blackman:
                                 ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                                 break;
-                            case DataServerMessage.HeroType.FuHuo:
+                            case DataServerMessage.HeroType.Clown:
                                 ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                                 break;
-                            case DataServerMessage.HeroType.OrcCommon:
+                            case DataServerMessage.HeroType.Qigong:
                                 ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                                 break;
                             default:
@@ -621,16 +618,16 @@ namespace Quaroren.Serializer
                             int value = source.ReadInt32();
                             switch (value)
                             {
-                                case (int)DataServerMessage.HeroType.CommonSoldier: heroType = DataServerMessage.HeroType.CommonSoldier; break;
-                                case (int)DataServerMessage.HeroType.StrongSoldier: heroType = DataServerMessage.HeroType.StrongSoldier; break;
-                                case (int)DataServerMessage.HeroType.MeiXi: heroType = DataServerMessage.HeroType.MeiXi; break;
-                                case (int)DataServerMessage.HeroType.HangXing: heroType = DataServerMessage.HeroType.HangXing; break;
-                                case (int)DataServerMessage.HeroType.PaLa: heroType = DataServerMessage.HeroType.PaLa; break;
-                                case (int)DataServerMessage.HeroType.WuQi: heroType = DataServerMessage.HeroType.WuQi; break;
-                                case (int)DataServerMessage.HeroType.JianQi: heroType = DataServerMessage.HeroType.JianQi; break;
-                                case (int)DataServerMessage.HeroType.EMo: heroType = DataServerMessage.HeroType.EMo; break;
-                                case (int)DataServerMessage.HeroType.FuHuo: heroType = DataServerMessage.HeroType.FuHuo; break;
-                                case (int)DataServerMessage.HeroType.OrcCommon: heroType = DataServerMessage.HeroType.OrcCommon; break;
+                                case (int)DataServerMessage.HeroType.Sniper: heroType = DataServerMessage.HeroType.Sniper; break;
+                                case (int)DataServerMessage.HeroType.Revolver: heroType = DataServerMessage.HeroType.Revolver; break;
+                                case (int)DataServerMessage.HeroType.Bazooka: heroType = DataServerMessage.HeroType.Bazooka; break;
+                                case (int)DataServerMessage.HeroType.Ninjia: heroType = DataServerMessage.HeroType.Ninjia; break;
+                                case (int)DataServerMessage.HeroType.Firemagic: heroType = DataServerMessage.HeroType.Firemagic; break;
+                                case (int)DataServerMessage.HeroType.Bowman: heroType = DataServerMessage.HeroType.Bowman; break;
+                                case (int)DataServerMessage.HeroType.Police: heroType = DataServerMessage.HeroType.Police; break;
+                                case (int)DataServerMessage.HeroType.Blackman: heroType = DataServerMessage.HeroType.Blackman; break;
+                                case (int)DataServerMessage.HeroType.Clown: heroType = DataServerMessage.HeroType.Clown; break;
+                                case (int)DataServerMessage.HeroType.Qigong: heroType = DataServerMessage.HeroType.Qigong; break;
                                 // Only wire values 0 through 9 are accepted. Any other number
                                 // aborts the whole read rather than being kept as an unknown
                                 // field.
@@ -642,21 +639,21 @@ namespace Quaroren.Serializer
                     else
                     {
                         SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                         {
                             int value = source.ReadInt32();
                             switch (value)
                             {
-                                case (int)DataServerMessage.HeroType.CommonSoldier: heroType = DataServerMessage.HeroType.CommonSoldier; break;
-                                case (int)DataServerMessage.HeroType.StrongSoldier: heroType = DataServerMessage.HeroType.StrongSoldier; break;
-                                case (int)DataServerMessage.HeroType.MeiXi: heroType = DataServerMessage.HeroType.MeiXi; break;
-                                case (int)DataServerMessage.HeroType.HangXing: heroType = DataServerMessage.HeroType.HangXing; break;
-                                case (int)DataServerMessage.HeroType.PaLa: heroType = DataServerMessage.HeroType.PaLa; break;
-                                case (int)DataServerMessage.HeroType.WuQi: heroType = DataServerMessage.HeroType.WuQi; break;
-                                case (int)DataServerMessage.HeroType.JianQi: heroType = DataServerMessage.HeroType.JianQi; break;
-                                case (int)DataServerMessage.HeroType.EMo: heroType = DataServerMessage.HeroType.EMo; break;
-                                case (int)DataServerMessage.HeroType.FuHuo: heroType = DataServerMessage.HeroType.FuHuo; break;
-                                case (int)DataServerMessage.HeroType.OrcCommon: heroType = DataServerMessage.HeroType.OrcCommon; break;
+                                case (int)DataServerMessage.HeroType.Sniper: heroType = DataServerMessage.HeroType.Sniper; break;
+                                case (int)DataServerMessage.HeroType.Revolver: heroType = DataServerMessage.HeroType.Revolver; break;
+                                case (int)DataServerMessage.HeroType.Bazooka: heroType = DataServerMessage.HeroType.Bazooka; break;
+                                case (int)DataServerMessage.HeroType.Ninjia: heroType = DataServerMessage.HeroType.Ninjia; break;
+                                case (int)DataServerMessage.HeroType.Firemagic: heroType = DataServerMessage.HeroType.Firemagic; break;
+                                case (int)DataServerMessage.HeroType.Bowman: heroType = DataServerMessage.HeroType.Bowman; break;
+                                case (int)DataServerMessage.HeroType.Police: heroType = DataServerMessage.HeroType.Police; break;
+                                case (int)DataServerMessage.HeroType.Blackman: heroType = DataServerMessage.HeroType.Blackman; break;
+                                case (int)DataServerMessage.HeroType.Clown: heroType = DataServerMessage.HeroType.Clown; break;
+                                case (int)DataServerMessage.HeroType.Qigong: heroType = DataServerMessage.HeroType.Qigong; break;
                                 default: source.ThrowEnumException(typeof(DataServerMessage.HeroType), value); break;
                             }
                             list.Add(heroType);
@@ -685,7 +682,7 @@ namespace Quaroren.Serializer
             // serializes to zero bytes and reads back as a fresh object with BSP 0.
             if (value_BSP != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(value_BSP, dest);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)message, dest);
@@ -715,4 +712,3 @@ namespace Quaroren.Serializer
             return message;
         }
     }
-}
