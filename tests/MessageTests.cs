@@ -1,6 +1,8 @@
 using System.IO;
-using AllInfoProto;
 using Proto;
+using AllInfo = AllInfoProto.AllInfo;
+using PlayerOwn = AllInfoProto.PlayerOwn;
+using RoleInfo = AllInfoProto.RoleInfo;
 using ProtoBuf.Meta;
 using Xunit;
 
