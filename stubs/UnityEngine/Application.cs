@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Application: the paths a player has, laid on this machine's folders.
+// Stand-in for UnityEngine.Application: the paths a player has, laid on this machine's folders, and the player's settings.
 using System;
 using System.IO;
 
@@ -38,6 +38,18 @@ namespace UnityEngine
             get { return cachePath ?? (cachePath = Writable("cache")); }
             set { cachePath = value; Directory.CreateDirectory(value); }
         }
+
+        /// <summary>WindowsEditor unless set (stand-in setter), so the code takes its path for a run outside a device.</summary>
+        public static RuntimePlatform platform { get; set; } = RuntimePlatform.WindowsEditor;
+        /// <summary>Stand-in setter for the language the code reads; English unless set.</summary>
+        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
+        /// <summary>Stand-in setter; a local network unless set.</summary>
+        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        public static int targetFrameRate { get; set; } = -1;
+
+        /// <summary>Sends OnApplicationQuit to every live behaviour and sets Engine.QuitRequested.</summary>
+        public static void Quit() { Engine.Quit(); }
+        public static void OpenURL(string url) { }
 
         static string Writable(string name)
         {

@@ -1,4 +1,6 @@
-// Stand-in for UnityEngine.Resources and TextAsset: assets read from files under Assets/Resources.
+// Stand-in for UnityEngine.Resources and TextAsset: text from files under Assets/Resources, other assets as blank placeholders.
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -10,11 +12,12 @@ namespace UnityEngine
         public TextAsset(byte[] bytes) { this.bytes = bytes; }
         public byte[] bytes { get; private set; }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
-        public override string ToString() { return text; }
     }
 
     public static partial class Resources
     {
+        static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+
         /// <summary>The file for a Resources path, whatever its extension, or null.</summary>
         internal static string FindFile(string root, string path)
         {
@@ -25,10 +28,36 @@ namespace UnityEngine
                 .FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == stem || Path.GetFileName(f) == stem);
         }
 
-        public static Object Load(string path)
+        /// <summary>An asset of the type from a file, or a placeholder kept per key so repeated loads give the same object.</summary>
+        internal static Object LoadFrom(string file, string key, string name, Type type)
         {
-            string file = FindFile(Application.dataPath + "/Resources", path);
-            return file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileNameWithoutExtension(file) };
+            if (type == typeof(TextAsset) || (file != null && type == typeof(Object)))
+                return file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileNameWithoutExtension(file) };
+            Object o;
+            string cacheKey = key + "|" + type.FullName;
+            if (loaded.TryGetValue(cacheKey, out o) && o) return o;
+            if (type == typeof(Object) || type == typeof(GameObject)) o = GameObject.PlaceholderAsset(name);
+            else if (typeof(Component).IsAssignableFrom(type)) o = ((GameObject)LoadFrom(null, key, name, typeof(GameObject))).GetComponent(type);
+            else o = Placeholders.Blank(type, name);
+            return loaded[cacheKey] = o;
         }
+
+        public static Object Load(string path) { return Load(path, typeof(Object)); }
+        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
+        static Object Load(string path, Type systemTypeInstance)
+        {
+            return LoadFrom(FindFile(Application.dataPath + "/Resources", path), "Resources/" + path, Path.GetFileName(path), systemTypeInstance);
+        }
+
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            var op = new AsyncOperation();
+            op.Finish();
+            return op;
+        }
+
+        public static void UnloadAsset(Object assetToUnload) { }
+
+        internal static void Reset() { loaded.Clear(); }
     }
 }
