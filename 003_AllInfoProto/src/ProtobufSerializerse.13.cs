@@ -231,6 +231,14 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
                         global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Reconnection), writer);
                         break;
                     }
+                case global::DataServerMessage.RequestCode.Register: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Register), writer);
+                        break;
+                    }
+                case global::DataServerMessage.RequestCode.LineCheck: {
+                        global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.LineCheck), writer);
+                        break;
+                    }
                 case global::DataServerMessage.RequestCode.HeartBeat: {
                         global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.HeartBeat), writer);
                         break;
@@ -344,6 +352,14 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
                                 }
                             case 17: {
                                     code = global::DataServerMessage.RequestCode.Reconnection;
+                                    break;
+                                }
+                            case 18: {
+                                    code = global::DataServerMessage.RequestCode.Register;
+                                    break;
+                                }
+                            case 19: {
+                                    code = global::DataServerMessage.RequestCode.LineCheck;
                                     break;
                                 }
                             // The only code outside the contiguous range. Both the mapping here
@@ -473,6 +489,14 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
                     global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Reconnection), writer);
                     break;
                 }
+            case global::DataServerMessage.RequestCode.Register: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.Register), writer);
+                    break;
+                }
+            case global::DataServerMessage.RequestCode.LineCheck: {
+                    global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.LineCheck), writer);
+                    break;
+                }
             case global::DataServerMessage.RequestCode.HeartBeat: {
                     global::ProtoBuf.ProtoWriter.WriteInt32(((int)global::DataServerMessage.RequestCode.HeartBeat), writer);
                     break;
@@ -562,6 +586,14 @@ public sealed partial class ProtobufSerializerse : global::ProtoBuf.Meta.TypeMod
                 }
             case 17: {
                     code = global::DataServerMessage.RequestCode.Reconnection;
+                    return code;
+                }
+            case 18: {
+                    code = global::DataServerMessage.RequestCode.Register;
+                    return code;
+                }
+            case 19: {
+                    code = global::DataServerMessage.RequestCode.LineCheck;
                     return code;
                 }
             case 10000: {

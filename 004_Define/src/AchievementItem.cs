@@ -121,43 +121,43 @@ public class AchievementItem : MonoBehaviour
         var rewards = achieveRewards[funcIndex];
         if (rewards.Box != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_BOX, rewards.Box);
+            SetRewardByType(global::AllInfoProto.PropKind.BOX, rewards.Box);
         }
         if (rewards.Title != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_TITLE, rewards.Title);
+            SetRewardByType(global::AllInfoProto.PropKind.TITLE, rewards.Title);
         }
         if (rewards.Tower != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_TOWER, rewards.Tower);
+            SetRewardByType(global::AllInfoProto.PropKind.TOWER, rewards.Tower);
         }
         if (rewards.Skin != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_HEROSKIN, rewards.Skin);
+            SetRewardByType(global::AllInfoProto.PropKind.SKIN, rewards.Skin);
         }
         if (rewards.Weapon != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_WEAPON, rewards.Weapon);
+            SetRewardByType(global::AllInfoProto.PropKind.WEAPON, rewards.Weapon);
         }
         if (rewards.Prop != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_NORMAL, rewards.Prop);
+            SetRewardByType(global::AllInfoProto.PropKind.PROP, rewards.Prop);
         }
         if (rewards.CoinInt != 0)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_COIN, rewards.GoldCoin);
+            SetRewardByType(global::AllInfoProto.PropKind.GOLDCOIN, rewards.GoldCoin);
         }
         if (rewards.RubyInt != 0)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_RUBY, rewards.Ruby);
+            SetRewardByType(global::AllInfoProto.PropKind.RUBY, rewards.Ruby);
         }
         if (rewards.FameInt != 0)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_HONOUR, rewards.Fame);
+            SetRewardByType(global::AllInfoProto.PropKind.HONOR, rewards.Fame);
         }
         if (rewards.Hero != null)
         {
-            SetRewardByType(global::AllInfoProto.PropKind.KIND_HERO, rewards.Hero);
+            SetRewardByType(global::AllInfoProto.PropKind.HERO, rewards.Hero);
         }
 
     }
@@ -168,20 +168,20 @@ public class AchievementItem : MonoBehaviour
         achievementReward.transform.name = achieveFuncs[funcIndex].AchieveID + "_" + kind;
         switch (kind)
         {
-            case AllInfoProto.PropKind.KIND_BOX:
+            case AllInfoProto.PropKind.BOX:
                 achievementReward.transform.Find("Box").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = "x1";
                 break;
-            case AllInfoProto.PropKind.KIND_TITLE:
+            case AllInfoProto.PropKind.TITLE:
                 achievementReward.transform.Find("Title").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = Multilingual.GetLanguage("Title_" + content);
                 break;
-            case AllInfoProto.PropKind.KIND_TOWER:
+            case AllInfoProto.PropKind.TOWER:
                 achievementReward.transform.Find("Tower").GetComponent<Image>().sprite = AssetBundleManager.Instance.LoadAsset("UI", "Common", "UI_Tower_Gather_" + content) as Sprite;
                 achievementReward.transform.Find("Tower").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = Multilingual.GetLanguage("Tower_Name_" + content);
                 break;
-            case AllInfoProto.PropKind.KIND_HEROSKIN:
+            case AllInfoProto.PropKind.SKIN:
                 // Skin ids combine the hero and the skin. Dividing by 1000 gives the hero, so 2005
                 // maps to hero 2.
                 string hname = ((HeroType)(int.Parse(content) / 1000)).ToString();
@@ -189,11 +189,11 @@ public class AchievementItem : MonoBehaviour
                 achievementReward.transform.Find("Skin").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = Multilingual.GetLanguage("Sk_" + hname + "_" + skinname + "_name");
                 break;
-            case AllInfoProto.PropKind.KIND_WEAPON:
+            case AllInfoProto.PropKind.WEAPON:
                 achievementReward.transform.Find("Weapon").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = "x1";
                 break;
-            case AllInfoProto.PropKind.KIND_NORMAL:
+            case AllInfoProto.PropKind.PROP:
                 // Prop content has the form "id|count", as in "12|3", which shows icon prop12 with
                 // "x3".
                 achievementReward.transform.Find("Prop").GetComponent<Image>().sprite = AssetBundleManager.Instance.LoadAsset("UI", "MainUIScene", "prop" + content.Split('|')[0]) as Sprite;
@@ -201,26 +201,26 @@ public class AchievementItem : MonoBehaviour
                 achievementReward.transform.Find("Prop").transform.localScale = Vector3.one;
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = "x" + content.Split('|')[1];
                 break;
-            case AllInfoProto.PropKind.KIND_HONOUR:
+            case AllInfoProto.PropKind.HONOR:
                 achievementReward.transform.Find("Fame").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = "x" + content;
                 break;
-            case AllInfoProto.PropKind.KIND_COIN:
+            case AllInfoProto.PropKind.GOLDCOIN:
                 achievementReward.transform.Find("Coin").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = "x" + content;
                 break;
-            case AllInfoProto.PropKind.KIND_RUBY:
+            case AllInfoProto.PropKind.RUBY:
                 achievementReward.transform.Find("Ruby").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = "x" + content;
                 break;
-            case AllInfoProto.PropKind.KIND_HERO:
+            case AllInfoProto.PropKind.HERO:
                 string heroname = ((HeroType)int.Parse(content)).ToString();
                 achievementReward.transform.Find("Hero").gameObject.SetActive(true);
                 achievementReward.transform.Find("Text").GetComponent<Text>().text = Multilingual.GetLanguage("RI_" + heroname + "_Name");
                 break;
         }
         // Only these kinds open a detail view when tapped.
-        if (kind == AllInfoProto.PropKind.KIND_BOX || kind == AllInfoProto.PropKind.KIND_TOWER || kind == AllInfoProto.PropKind.KIND_HERO || kind == AllInfoProto.PropKind.KIND_HEROSKIN)
+        if (kind == AllInfoProto.PropKind.BOX || kind == AllInfoProto.PropKind.TOWER || kind == AllInfoProto.PropKind.HERO || kind == AllInfoProto.PropKind.SKIN)
         {
             achievementReward.Rewarddetail = AchievementPanel.Instance.Detail;
             achievementReward.content = content;

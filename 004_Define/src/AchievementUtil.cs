@@ -185,7 +185,7 @@ public class AchievementUtil {
                     expression += str;
                 }
                 // The built expression must evaluate to a bool.
-                if((bool)Eval.Result(expression)) {
+                if((bool)Script.Eval.Result(expression)) {
                     achieveFuncs[i].state = AchievementState.FinishedUnreceived;
                 }
             }

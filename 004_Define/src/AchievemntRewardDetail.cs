@@ -43,7 +43,7 @@ public class AchievemntRewardDetail : MonoBehaviour
 
         switch (type)
 		{
-            case AllInfoProto.PropKind.HeroSkin:
+            case AllInfoProto.PropKind.SKIN:
                 // A skin ID divided by 1000 gives the hero type, e.g. 3002 gives HeroType value 3.
                 string heroType = ((HeroType)(int.Parse(content) / 1000)).ToString();
                 string SkinType = PropIndexUtils.GetStringIndex(int.Parse(content), "HeroSkin");
@@ -64,16 +64,16 @@ public class AchievemntRewardDetail : MonoBehaviour
                 Detail.text=Multilingual.GetLanguage("Sk_"+heroType+"_"+SkinType+"_content");
                 
                 break;
-			case AllInfoProto.PropKind.Tower:
+			case AllInfoProto.PropKind.TOWER:
                 // content is the tower ID used in the sprite and text keys.
                 reTower.sprite = AssetBundleManager.Instance.LoadAsset("UI","Common","UI_Tower_Gather_"+content) as Sprite;
                 reTower.gameObject.SetActive(true);
                 RewardName.text=Multilingual.GetLanguage("Tower_Name_"+content);
                 Detail.text=Multilingual.GetLanguage("Tower_Info_"+content);
                 break;
-			case AllInfoProto.PropKind.WeaponKind:
+			case AllInfoProto.PropKind.WEAPON:
 				break;
-			case AllInfoProto.PropKind.Hero:
+			case AllInfoProto.PropKind.HERO:
                 string HeroTypename = ((HeroType)int.Parse(content)).ToString();
                 reHero.SetActive(true);
                 MyAvatar avatarHero = AvatarSystem.Instance.CreateAvatarInPool(HeroTypename);

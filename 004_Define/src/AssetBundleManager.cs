@@ -74,7 +74,7 @@ public class AssetBundleManager {
     /// <summary>
     /// 加载配置参数
     /// </summary>
-    public void LoadConfig(MonoBehaviour mono, Action<float> action) {
+    public void LoadConfig(MonoBehaviour mono, Action<float> action = null) {
         mono.StartCoroutine(this.LoadConfig(action));
     }
 

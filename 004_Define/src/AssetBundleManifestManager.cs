@@ -34,7 +34,7 @@ public class AssetBundleManifestManager
 
     public bool isFinish { get; private set; }
 
-    public void LoadManifest(MonoBehaviour mono, Action<float> action) {
+    public void LoadManifest(MonoBehaviour mono, Action<float> action = null) {
         mono.StartCoroutine(this.Load(action));
     }
 

@@ -249,13 +249,13 @@ public class AwardManager : MonoBehaviour {
                     case AllInfoProto.PropKind.PROP:
                         awardArray[j] = new AwardS(Award.Prop, item.ID-1, -1,-1, -1, string.Empty);
                         break;
-                    case AllInfoProto.PropKind.POWER:
+                    case AllInfoProto.PropKind.ENERGY:
                         awardArray[j] = new AwardS(Award.Energy, -1, -1,-1, -1, string.Empty);
                         break;
-                    case AllInfoProto.PropKind.GOLD:
+                    case AllInfoProto.PropKind.GOLDCOIN:
                         awardArray[j] = new AwardS(Award.Coin, -1, item.Num,-1, -1, string.Empty);
                         break;
-                    case AllInfoProto.PropKind.GEM:
+                    case AllInfoProto.PropKind.RUBY:
                         awardArray[j] = new AwardS(Award.Ruby,-1, item.Num,-1, -1, string.Empty);
                         break;
                     default:
@@ -329,7 +329,7 @@ public class AwardManager : MonoBehaviour {
                 Debug.LogError("FightSettlement is null");
             }
             aU.ShowGameEnd(boxLevel, coins, fame, FightManager.weaponIds, expPlus, allExp, playerExp);
-            DataServerSend.GetSettlementList(DataServerMessage.SettlementCode.Level_Clearance, aU.awardIds);
+            DataServerSend.GetSettlementList(DataServerMessage.SettlementCode.Settlement_Finished, aU.awardIds);
             // Only reached on success, so a failed round end leaves the settlement in place.
             FightManager.settlement = null;
         }

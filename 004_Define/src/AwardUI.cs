@@ -676,7 +676,7 @@ public class AwardUI : MonoBehaviour
         refreshCover.SetActive(false);
 
         //获取新的奖品id
-        DataServerSend.GetSettlementList(DataServerMessage.SettlementCode.None_1, null);
+        DataServerSend.GetSettlementList(DataServerMessage.SettlementCode.Settlement_Default, null);
 
         //限时并显示加载界面
         refreshing = true;

@@ -407,7 +407,7 @@ public class BoxDetail: MonoBehaviour
             } else {
                 BoxPanel.Instance.Showcover();
                 // The cover stays up until the server replies and StartUnlock hides it.
-                BoxControl(DataServerMessage.BoxRequestCode.Unlock, Showingnumber + 1);
+                BoxControl(DataServerMessage.BoxRequestCode.Box_Start, Showingnumber + 1);
                 //开始解锁时清理红点
                 BoxPanel.Instance.ClearRedPoints();
             }
@@ -469,7 +469,7 @@ public class BoxDetail: MonoBehaviour
     void OnRewardFinished()
     {
         BoxPanel.Instance.Showcover();
-        BoxControl(DataServerMessage.BoxRequestCode.Skip, Showingnumber + 1);
+        BoxControl(DataServerMessage.BoxRequestCode.Box_AdOpen, Showingnumber + 1);
     }
     void ClickSkipRuby()
     {
@@ -487,7 +487,7 @@ public class BoxDetail: MonoBehaviour
             UIRoot.Instance.OnChangeRuby(Static.Player.Ruby);
             Debug.Log(Showingnumber + 1);
             BoxPanel.Instance.Showcover();
-            BoxControl(DataServerMessage.BoxRequestCode.SkipForRuby, Showingnumber + 1);
+            BoxControl(DataServerMessage.BoxRequestCode.Box_GoldOpen, Showingnumber + 1);
         }
         else
         {
@@ -509,7 +509,7 @@ public class BoxDetail: MonoBehaviour
                 Debug.LogError(Static.Shop.Boxlist[2].StartTime);
             }
             BoxPanel.Instance.Showcover();
-            BoxControl(DataServerMessage.BoxRequestCode.Open, Showingnumber + 1);
+            BoxControl(DataServerMessage.BoxRequestCode.Box_TimeOpen, Showingnumber + 1);
         }
         else
         {
@@ -543,7 +543,7 @@ public class BoxDetail: MonoBehaviour
         br.Code = control;
         // The box index goes to the server as its decimal text in UTF-8, not as a binary integer.
         br.Bytes = System.Text.Encoding.UTF8.GetBytes(boxID + string.Empty);
-        re.RequestCode = DataServerMessage.RequestCode.Box;
+        re.RequestCode = DataServerMessage.RequestCode.BoxControl;
         re.Requestbys = Define.DataZip.Serialize<BoxRequest>(br);
 
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(re));

@@ -169,14 +169,14 @@ public class BoxOpenPanel : PanelBase
             
             switch (item.Kind)
             {
-                case AllInfoProto.PropKind.MATERIAL:
+                case AllInfoProto.PropKind.PROP:
                     SetProp(item.ID, item.Num);
                     break;
-                case AllInfoProto.PropKind.SCROLL:
+                case AllInfoProto.PropKind.FAME:
                     break;
-                case AllInfoProto.PropKind.FRAGMENT:
+                case AllInfoProto.PropKind.BOX:
                     break;
-                case AllInfoProto.PropKind.CHARACTER:
+                case AllInfoProto.PropKind.HERO:
                     ItemModel.gameObject.SetActive(true);
                     ItemTitle.text = Multilingual.GetLanguage("Boxitem_hero");
                     Sethero((HeroType)item.ID, "Default");
@@ -186,9 +186,9 @@ public class BoxOpenPanel : PanelBase
                     SetTower(item.ID);
 
                     break;
-                case AllInfoProto.PropKind.CARD:
+                case AllInfoProto.PropKind.SUPPLY:
                     break;
-                case AllInfoProto.PropKind.GROWTH:
+                case AllInfoProto.PropKind.COLORING:
                     break;
                 case AllInfoProto.PropKind.SKIN:
                     ItemTitle.text = Multilingual.GetLanguage("Boxitem_skin");
@@ -210,22 +210,22 @@ public class BoxOpenPanel : PanelBase
                     ItemTitle.text = Multilingual.GetLanguage("Boxitem_title");
                     SetTitle(item.ID);
                     break;
-                case AllInfoProto.PropKind.PHYSICAL_POWER:
+                case AllInfoProto.PropKind.SHOPLIST:
                     break;
                 case AllInfoProto.PropKind.GOLDCOIN:
                     ItemTitle.text = Multilingual.GetLanguage("Boxitem_coin");
                     SetGoldCoin(item.Num);
                     break;
-                case AllInfoProto.PropKind.MILITARY_EXPLOITS:
+                case AllInfoProto.PropKind.AD:
                     break;
-                case AllInfoProto.PropKind.TOWER_POINT:
+                case AllInfoProto.PropKind.HONOR:
                     break;
-                case AllInfoProto.PropKind.SKILL_POINT:
+                case AllInfoProto.PropKind.SUPPLY_BOX:
                     break;
-                case AllInfoProto.PropKind.DIAMOND:
+                case AllInfoProto.PropKind.TALENT:
                     ItemTitle.text = string.Empty;
                     break;
-                case AllInfoProto.PropKind.BATTERY:
+                case AllInfoProto.PropKind.ENERGY:
                     ItemTitle.text = Multilingual.GetLanguage("Boxitem_energy");
                     SetBattery(item.Num);
                     break;
@@ -316,9 +316,9 @@ public class BoxOpenPanel : PanelBase
         ItemNumber.text = Multilingual.GetLanguage("Wp_Name_quality_" + weapon.Quality) + Multilingual.GetLanguage("Wp_Name_" + weapon.Hero + "_" + weapon.Name % 1000);
         ItemNumber.color = OverrideClient.WeaponNameColor(weapon.Quality);
         ItemImage.gameObject.SetActive(true);
-        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("UI", (object)"MainUIScene", weapon.Name.ToString()) as Sprite;
+        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("UI", "MainUIScene", weapon.Name.ToString()) as Sprite;
 
-        Level.sprite = AssetBundleManager.Instance.LoadAsset("CommonAssets", (object)"Common", "renown" + weapon.Rank) as Sprite;
+        Level.sprite = AssetBundleManager.Instance.LoadAsset("CommonAssets", "Common", "renown" + weapon.Rank) as Sprite;
         // The rank sprite is still loaded, but the icon stays hidden.
         Level.gameObject.SetActive(false);//去掉武器等级图标
 
@@ -455,7 +455,7 @@ public class BoxOpenPanel : PanelBase
     {
         ItemTitle.text = Multilingual.GetLanguage("Boxitem_tower");
         ItemTower.gameObject.SetActive(true);
-        ItemTower.sprite = AssetBundleManager.Instance.LoadAsset("UI", (object)"Common", "UI_Tower_Gather_"+towername) as Sprite;
+        ItemTower.sprite = AssetBundleManager.Instance.LoadAsset("UI", "Common", "UI_Tower_Gather_"+towername) as Sprite;
         Debug.LogError("UI_Tower_Gather_" + towername);
         ItemNumber.text = Multilingual.GetLanguage("Tower_Name_"+towername);
         ItemNumber.color = Color.white;
@@ -474,7 +474,7 @@ public class BoxOpenPanel : PanelBase
     {
         ItemTitle.text = Multilingual.GetLanguage("Boxitem_energy");
         ItemImage.gameObject.SetActive(true);
-        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("UI", (object)"MainUIScene", "ImageBattery") as Sprite;
+        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("UI", "MainUIScene", "ImageBattery") as Sprite;
         ItemNumber.text = num.ToString();
         ItemNumber.color = Color.white;
     }
@@ -482,7 +482,7 @@ public class BoxOpenPanel : PanelBase
     {
         ItemTitle.text = Multilingual.GetLanguage("Boxitem_coin");
         ItemImage.gameObject.SetActive(true);
-        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("CommonAssets", (object)"Common", "Coin_Shop_01") as Sprite;
+        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("CommonAssets", "Common", "Coin_Shop_01") as Sprite;
         ItemNumber.text = number.ToString();
         ItemNumber.color = Color.white;
     }
@@ -490,7 +490,7 @@ public class BoxOpenPanel : PanelBase
     {
         ItemTitle.text = Multilingual.GetLanguage("Boxitem_ruby");
         ItemImage.gameObject.SetActive(true);
-        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("UI", (object)"MainUIScene", "ruby") as Sprite;
+        ItemImage.sprite = AssetBundleManager.Instance.LoadAsset("UI", "MainUIScene", "ruby") as Sprite;
         ItemNumber.text = number.ToString();
         ItemNumber.color = Color.white;
     }

@@ -81,54 +81,54 @@ public class BoxResultItem : MonoBehaviour
         Info.color = Color.white;
         switch (thing.Kind)
         {
-            case AllInfoProto.PropKind.Tool:
+            case AllInfoProto.PropKind.PROP:
                 CreateProp(thing.ID, thing.Num);
                 break;
-            case AllInfoProto.PropKind.Evacuation:
+            case AllInfoProto.PropKind.FAME:
                 break;
-            case AllInfoProto.PropKind.Calldrone:
+            case AllInfoProto.PropKind.BOX:
                 break;
-            case AllInfoProto.PropKind.Hero:
+            case AllInfoProto.PropKind.HERO:
                 CreateHero((HeroType)thing.ID, "Default");
                 break;
-            case AllInfoProto.PropKind.Tower:
+            case AllInfoProto.PropKind.TOWER:
                 CreateTower(thing.ID.ToString());
                 break;
-            case AllInfoProto.PropKind.Event:
+            case AllInfoProto.PropKind.SUPPLY:
                 break;
-            case AllInfoProto.PropKind.Weapon:
+            case AllInfoProto.PropKind.COLORING:
                 break;
-            case AllInfoProto.PropKind.HeroSkin:
+            case AllInfoProto.PropKind.SKIN:
                 string skin = PropIndexUtils.GetStringIndex(thing.ID, "HeroSkin");
                 // A skin ID carries its hero in the thousands, so ID 3005 would give hero 3.
                 CreateHero((HeroType)(thing.ID / 1000), skin);
                 break;
-            case AllInfoProto.PropKind.SpecialWeapon:
+            case AllInfoProto.PropKind.WEAPON:
                 // A special weapon's details come serialized in Value and are unpacked here, not
                 // read from ID.
                 AllInfoProto.Weapon Weaponinfo = Define.DataZip.DeSerialize<AllInfoProto.Weapon>(thing.Value);
                 SetWeapon(Weaponinfo);
                 break;
-            case AllInfoProto.PropKind.TitleHead:
+            case AllInfoProto.PropKind.TITLE:
                 CreateTitle(thing.ID.ToString());
                 break;
-            case AllInfoProto.PropKind.UserIcon:
+            case AllInfoProto.PropKind.SHOPLIST:
                 break;
-            case AllInfoProto.PropKind.GoldCoin:
+            case AllInfoProto.PropKind.GOLDCOIN:
                 CreateGoldcoin(thing.Num);
                 break;
-            case AllInfoProto.PropKind.Ruby:
+            case AllInfoProto.PropKind.RUBY:
                 CreateRuby(thing.Num);
                 break;
-            case AllInfoProto.PropKind.Title:
+            case AllInfoProto.PropKind.HONOR:
                 break;
-            case AllInfoProto.PropKind.Emoticon:
+            case AllInfoProto.PropKind.SUPPLY_BOX:
                 break;
-            case AllInfoProto.PropKind.Registration:
+            case AllInfoProto.PropKind.TALENT:
                 break;
-            case AllInfoProto.PropKind.Speaker:
+            case AllInfoProto.PropKind.AD:
                 break;
-            case AllInfoProto.PropKind.Battery:
+            case AllInfoProto.PropKind.ENERGY:
                 CreateBattery(thing.Num);
                 break;
         }

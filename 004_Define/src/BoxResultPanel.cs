@@ -112,51 +112,51 @@ public class BoxResultPanel : PanelBase
             AllInfoProto.ShopThing thing = (Msg.things[i]);
             switch (thing.Kind)
             {
-                case AllInfoProto.PropKind.Tool:
+                case AllInfoProto.PropKind.PROP:
                     // A tool's ID is used directly as a slot, so only IDs 1 to 7 fit; any other
                     // gives an index out of range.
                     contantnum[thing.ID-1] += thing.Num;
                     break;
-                case AllInfoProto.PropKind.Evacuation:
+                case AllInfoProto.PropKind.FAME:
                     break;
-                case AllInfoProto.PropKind.Calldrone:
+                case AllInfoProto.PropKind.BOX:
                     break;
-                case AllInfoProto.PropKind.Hero:
+                case AllInfoProto.PropKind.HERO:
                     Things.Add(thing);
                     break;
-                case AllInfoProto.PropKind.Tower:
+                case AllInfoProto.PropKind.TOWER:
                     Things.Add(thing);
                     break;
-                case AllInfoProto.PropKind.Event:
+                case AllInfoProto.PropKind.SUPPLY:
                     break;
-                case AllInfoProto.PropKind.Weapon:
+                case AllInfoProto.PropKind.COLORING:
                     break;
-                case AllInfoProto.PropKind.HeroSkin:
+                case AllInfoProto.PropKind.SKIN:
                     Things.Add(thing);
                     break;
-                case AllInfoProto.PropKind.SpecialWeapon:
+                case AllInfoProto.PropKind.WEAPON:
                     Things.Add(thing);
                     break;
-                case AllInfoProto.PropKind.TitleHead:
+                case AllInfoProto.PropKind.TITLE:
                     Things.Add(thing);
                     break;
-                case AllInfoProto.PropKind.UserIcon:
+                case AllInfoProto.PropKind.SHOPLIST:
                     break;
-                case AllInfoProto.PropKind.GoldCoin:
+                case AllInfoProto.PropKind.GOLDCOIN:
                     contantnum[8] += thing.Num;
                     break;
-                case AllInfoProto.PropKind.Ruby:
+                case AllInfoProto.PropKind.RUBY:
                     contantnum[9] += thing.Num;
                     break;
-                case AllInfoProto.PropKind.Title:
+                case AllInfoProto.PropKind.HONOR:
                     break;
-                case AllInfoProto.PropKind.Emoticon:
+                case AllInfoProto.PropKind.SUPPLY_BOX:
                     break;
-                case AllInfoProto.PropKind.Registration:
+                case AllInfoProto.PropKind.TALENT:
                     break;
-                case AllInfoProto.PropKind.Speaker:
+                case AllInfoProto.PropKind.AD:
                     break;
-                case AllInfoProto.PropKind.Battery:
+                case AllInfoProto.PropKind.ENERGY:
                     contantnum[7] += thing.Num;
                     break;
             }
@@ -169,18 +169,18 @@ public class BoxResultPanel : PanelBase
             {
                 if (i >= 0 & i < 7)
                 {
-                    Things.Add(ContantItems(AllInfoProto.PropKind.Tool, i + 1, contantnum[i]));
+                    Things.Add(ContantItems(AllInfoProto.PropKind.PROP, i + 1, contantnum[i]));
                 }else if(i==7)
                 {
                     // Merged battery, coin and ruby entries get ID 0, since the tile uses only Num
                     // for them.
-                    Things.Add(ContantItems(AllInfoProto.PropKind.Battery, 0, contantnum[i]));
+                    Things.Add(ContantItems(AllInfoProto.PropKind.ENERGY, 0, contantnum[i]));
                 }else if(i==8)
                 {
-                    Things.Add(ContantItems(AllInfoProto.PropKind.GoldCoin, 0, contantnum[i]));
+                    Things.Add(ContantItems(AllInfoProto.PropKind.GOLDCOIN, 0, contantnum[i]));
                 }else if(i==9)
                 {
-                    Things.Add(ContantItems(AllInfoProto.PropKind.Ruby, 0, contantnum[i]));
+                    Things.Add(ContantItems(AllInfoProto.PropKind.RUBY, 0, contantnum[i]));
                 }
             }
         }

@@ -107,7 +107,7 @@ public class BoxresultItem : MonoBehaviour
             }
             titlecontent.text = content;
         }
-        else if (temp == PropType.HEADGEAR)
+        else if (temp == PropType.HERO)
         {
             imagetitle.transform.localScale = Vector3.zero;
             setgo();

@@ -4,6 +4,7 @@ using Proto;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using BuffBallMove = Logic.BuffBallMove;
 
 /// <summary>
 /// A power-up ball that follows a BuffBallMove path and mirrors it in x for the right side. It
@@ -48,7 +49,7 @@ public class BuffBall_ : MonoBehaviour
         // Instantiate.
         col.radius = size;
 
-        var vfxIns = GameObject.Instantiate(fM.p.vFXs[(int)VFX.vfxDropBall], transform.position, Quaternion.identity);
+        var vfxIns = GameObject.Instantiate(fM.p.vFXs[(int)VFX.ballCreate], transform.position, Quaternion.identity);
         vfxIns.transform.SetParent(transform);
         GameObject.Destroy(vfxIns, 2f*0.7f);
 

@@ -10,6 +10,7 @@ using Define;
 using System.Linq;
 using ProtoBuf;
 using Object = UnityEngine.Object;
+using IPEndPoint = System.Net.IPEndPoint;
 
 public static class Client
 {
@@ -81,11 +82,11 @@ public static class Client
 
     /// <summary>
     /// A message counts as an ACK only when it holds exactly one order whose index is
-    /// Corder.Confirm.
+    /// Corder.CheckBack.
     /// </summary>
     public static bool IsACK(List<Order> orders)
     {
-        return orders.Count == 1 && orders[0].Index != null && orders[0].Index.Int == (int) Corder.Confirm;
+        return orders.Count == 1 && orders[0].Index != null && orders[0].Index.Int == (int) Corder.CheckBack;
     }
 
     public static IPEndPoint CurrentPingServer => PingMain ? PingServer : SubPingServer;
@@ -158,7 +159,7 @@ public static class Client
     {
         while (!isQuit)
         {
-            if (Static.Server.Battle != null && Static.Match.GameState > MatchState.Waiting)
+            if (Static.Server.Battle != null && Static.Match.GameState > MatchState.Idle)
             {
                 TimeSync();
                 // The wait grows with the square of XTime.SpanList.Count; for example, 4 samples

@@ -17,6 +17,15 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.Internal;
+using ResponseCode = DataServerMessage.ResponseCode;
+using Response = DataServerMessage.Response;
+using Request = DataServerMessage.Request;
+using PropKind = AllInfoProto.PropKind;
+using AllInfo = AllInfoProto.AllInfo;
+using Box = AllInfoProto.Box;
+using ShopThing = AllInfoProto.ShopThing;
+using Title = AllInfoProto.Title;
+using Unlocked_Achievements = AllInfoProto.Unlocked_Achievements;
 
 public class DontDestroyCanvas : MonoBehaviour
 {
@@ -387,104 +396,104 @@ public class DontDestroyCanvas : MonoBehaviour
         BusinessHandlerDict.Add(ResponseCode.HEART_BEAT, HeartBeat);
 
         //注册失败
-        BusinessHandlerDict.Add(ResponseCode.REGISTER_FAILD, OnBusinessHandler);
+        BusinessHandlerDict.Add(ResponseCode.REGISTER_RESPONSE, OnBusinessHandler);
         //登陆失败
-        BusinessHandlerDict.Add(ResponseCode.LOGIN_FAILD, OnBusinessHandler);
+        BusinessHandlerDict.Add(ResponseCode.LOGIN_RESPONSE_UNKONW_ERROR, OnBusinessHandler);
 
         //战斗结算
-        BusinessHandlerDict.Add(ResponseCode.FIGHT_RESULT, FightSettlement);
+        BusinessHandlerDict.Add(ResponseCode.FIGHT_SETTLEMENT, FightSettlement);
         //战胜率排行版
-        BusinessHandlerDict.Add(ResponseCode.RANK_LIST_WIN, GetWinRank);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_RANK_WIN, GetWinRank);
         //荣誉排行版
-        BusinessHandlerDict.Add(ResponseCode.RANK_LIST_HONOR, GetFameRank);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_RANK_FAME, GetFameRank);
 
         //购买物品
-        BusinessHandlerDict.Add(ResponseCode.SHOPPING, ShopBuyThings);
+        BusinessHandlerDict.Add(ResponseCode.BUSINESS_SUCCESS, ShopBuyThings);
         //更换称号
-        BusinessHandlerDict.Add(ResponseCode.CHANGETITLE_SUCCESS, SetTitle);
-        BusinessHandlerDict.Add(ResponseCode.CHANGETITLE_FAILD, SetTitleFaild);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_SETTITLE, SetTitle);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_SETTITLE_FAILED, SetTitleFaild);
         //宝箱
-        BusinessHandlerDict.Add(ResponseCode.OPENBOX_RESPONSE_SUCCESS, BoxOpen);
-        BusinessHandlerDict.Add(ResponseCode.BOX_RESPONSE_SUCCESS_STARTTIME, BoxStartTime);
-        BusinessHandlerDict.Add(ResponseCode.BOX_FAILD, BoxNotExit);
+        BusinessHandlerDict.Add(ResponseCode.BOX_RESPONSE_OPEN, BoxOpen);
+        BusinessHandlerDict.Add(ResponseCode.BOX_RESPONSE_STARTTIME, BoxStartTime);
+        BusinessHandlerDict.Add(ResponseCode.BOX_RESPONSE_NOT_EXIST, BoxNotExit);
         //商店
-        BusinessHandlerDict.Add(ResponseCode.REQUEST_FLUSHSHOP_SUCCESS, ShopFresh);
+        BusinessHandlerDict.Add(ResponseCode.FRESH_SUCCESS, ShopFresh);
         //服务器列表返回
-        BusinessHandlerDict.Add(ResponseCode.REQUEST_SERVERLIST_SUCCESS, GetFightServer);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_FIGHTSERVER, GetFightServer);
 
 
-        BusinessHandlerDict.Add(ResponseCode.REQUEST_SHOP_LIGHTING, ShopBuyThings);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_BUY_THINGS, ShopBuyThings);
 
-        BusinessHandlerDict.Add(ResponseCode.CHANGEICON_SUCCESS, ChangeIcon);
-        BusinessHandlerDict.Add(ResponseCode.CHANGEICON_FAILD, CantUseIcon);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_ICONCHANGE, ChangeIcon);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_ICONCANTUSER, CantUseIcon);
 
 
-        BusinessHandlerDict.Add(ResponseCode.GETCOIN_SUCCESS, GetHitCoin);
-        BusinessHandlerDict.Add(ResponseCode.GETNEWPLAYERREWARD_SUCCESS, GetNewPlayerReward);
-        BusinessHandlerDict.Add(ResponseCode.GETNEWPLAYERREWARD_FAILD, GetNewPlayerFailed);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER_HIT_COIN, GetHitCoin);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER, GetNewPlayerReward);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER_PASSED, GetNewPlayerFailed);
 
         //名字非法
-        BusinessHandlerDict.Add(ResponseCode.NAME_FAILD, NameFailed);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_RENAME_ILLEGAL, NameFailed);
 
         BusinessHandlerDict.Add(ResponseCode.CHANGENAME_FAILD, OnBusinessHandler);
 
-        BusinessHandlerDict.Add(ResponseCode.UPWEAPON_SUCCESS, UsePropSuccess);
+        BusinessHandlerDict.Add(ResponseCode.WEAPON_UPDATE, UsePropSuccess);
         BusinessHandlerDict.Add(ResponseCode.REPAIR_SUCCESS, UsePropSuccess);
         BusinessHandlerDict.Add(ResponseCode.CHANGEKEY_FAILD, OnBusinessHandler);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_SUCCESS, UsePropSuccess);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_FAILD, UsePropFailed);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_FAILD_LIQUIDNOTENOUGH, UsePropFailed);
-        BusinessHandlerDict.Add(ResponseCode.UPWEAPON_FAILD_LIQUIDNOTENOUGH, UsePropFailed);
+        BusinessHandlerDict.Add(ResponseCode.WEAPON_LIQUID_NOT_ENOUGH, UsePropFailed);
         BusinessHandlerDict.Add(ResponseCode.UPWEAPON_FAILD_JOBILATION, UsePropFailed);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_SUCCESS_JOBILATION, UsePropSuccess);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_FAILD_HASJOBILATION, UsePropFailed);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_FAILD_HASNOJOBILATION, UsePropFailed);
         BusinessHandlerDict.Add(ResponseCode.UPPURITY_FAILD_HASVETERANANDJOBI, UsePropFailed);
 
-        BusinessHandlerDict.Add(ResponseCode.UPGRADE_FAILURE, UsePropFailed);
+        BusinessHandlerDict.Add(ResponseCode.WEAPON_CANT_UPEXP, UsePropFailed);
 
 
-        BusinessHandlerDict.Add(ResponseCode.LOGIN_SUCCESS, OnLOGIN_RESPONSE_SUCCESS);
+        BusinessHandlerDict.Add(ResponseCode.LOGIN_RESPONSE_SUCCESS, OnLOGIN_RESPONSE_SUCCESS);
         BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_NAME, OnGAMECONTROL_RESPONSE_NAME);
 
         // The rename is applied first, and then subscribers are told the code.
-        BusinessHandlerDict.Add(ResponseCode.REQUEST_NAME_HASNAME, response =>
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_RENAME, response =>
         {
             OnGAMECONTROL_RESPONSE_RENAME(response);
             OnBusinessHandler(response);
         });
 
 
-        BusinessHandlerDict.Add(ResponseCode.RESPONSE_FLUSHSHOP_HASBOUGHT, OnBusinessHandler);
-        BusinessHandlerDict.Add(ResponseCode.RESPONSE_FLUSHSHOP_NOMONEY, OnBusinessHandler);
+        BusinessHandlerDict.Add(ResponseCode.BUSINESS_GOOD_SELL_OUT, OnBusinessHandler);
+        BusinessHandlerDict.Add(ResponseCode.GOLDCOIN_NOT_ENOUGHT, OnBusinessHandler);
         BusinessHandlerDict.Add(ResponseCode.RESPONSE_FLUSHSHOP_OVERDUE, OnBusinessHandler);
 
 
       
-        BusinessHandlerDict.Add(ResponseCode.BOX_RESPONSE_SUCCESS, OnBOX_RESPONSE);
+        BusinessHandlerDict.Add(ResponseCode.BOX_RESPONSE, OnBOX_RESPONSE);
 
         BusinessHandlerDict.Add(ResponseCode.UPWEAPON_FAILD_CROWDED, OnBusinessHandler);
 
         BusinessHandlerDict.Add(ResponseCode.SHOP_BUY_CROWDED, OnBusinessHandler);
 
 
-        BusinessHandlerDict.Add(ResponseCode.THAWINGSUCCESS, Thawing);
+        BusinessHandlerDict.Add(ResponseCode.WEAPON_THAWING, Thawing);
 
         BusinessHandlerDict.Add(ResponseCode.CHANGEHERONAME, OnBusinessHandler);
 
-        BusinessHandlerDict.Add(ResponseCode.DISCARDTITLESUCCESS, DeleteTitle);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_DELETETITLE, DeleteTitle);
 
 
-        BusinessHandlerDict.Add(ResponseCode.REWARDSUCCESS, AchieveReward);
-        BusinessHandlerDict.Add(ResponseCode.REACHUNFINISHED, AchieveFinished);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT, AchieveReward);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT_FINISHED, AchieveFinished);
 
-        BusinessHandlerDict.Add(ResponseCode.ACHIEVEMENTSUCCESS, AchieveUnFinished);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT_UNFINISHED, AchieveUnFinished);
 
 
         //服务器即将关闭警告
-        BusinessHandlerDict.Add(ResponseCode.SERVER_WILL_SHUT_DOWN, ServerCloseTip);
+        BusinessHandlerDict.Add(ResponseCode.SERVER_WILL_STOP, ServerCloseTip);
         //服务器超负荷
-        BusinessHandlerDict.Add(ResponseCode.SERVER_WILL_BUISY, ServerOverLoad);
+        BusinessHandlerDict.Add(ResponseCode.SERVER_OVERLOAD, ServerOverLoad);
 
 
         //不允许登录
@@ -492,23 +501,23 @@ public class DontDestroyCanvas : MonoBehaviour
 
 
 
-        BusinessHandlerDict.Add(ResponseCode.LOGIN_ACCOUNT_NOT_LOGIN, LoginResponseAccountUnlogin);
+        BusinessHandlerDict.Add(ResponseCode.LOGIN_RESPONSE_ACCOUNT_UNLOGIN, LoginResponseAccountUnlogin);
 
 
-        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_SUCCESS, SettlementFinished);
-        BusinessHandlerDict.Add(ResponseCode.SHOP_REFRESH_SUCCESS, SettlementInit);
-        BusinessHandlerDict.Add(ResponseCode.REFRESHSHOP_RUBYERROR, SettlementLost);
-        BusinessHandlerDict.Add(ResponseCode.REFRESH_SUCCESS, SettlementFresh);
-        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_BOX_SUCCESS, SettlementBox);
-        BusinessHandlerDict.Add(ResponseCode.UNLOCK_SUCCESS, TechnologyFinished);
-        BusinessHandlerDict.Add(ResponseCode.UNLOCK_POSITION_ERROR, Perposition);
-        BusinessHandlerDict.Add(ResponseCode.UNLOCK_RANK_ERROR, RankNotEnough);
-        BusinessHandlerDict.Add(ResponseCode.TIME_PERIOD_ERROR, TimerNotFinished);
-        BusinessHandlerDict.Add(ResponseCode.CHARGE_RUBY_SUCCESS, TechnologySuccess);
-        BusinessHandlerDict.Add(ResponseCode.CHARGE_RUBY_SUCCESS_TIMER, TimerStart);
+        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_GAME_FINSHED, SettlementFinished);
+        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_GAME_INIT, SettlementInit);
+        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_GAME_LOST, SettlementLost);
+        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_GAME_FRESH, SettlementFresh);
+        BusinessHandlerDict.Add(ResponseCode.SETTLEMENT_GAME_BOXOPEN, SettlementBox);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_FINISHED, TechnologyFinished);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_PERPOSITION, Perposition);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_RANK_NOT_ENOUGH, RankNotEnough);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_NOT_FINISHED, TimerNotFinished);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_FINISHED, TechnologySuccess);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_START, TimerStart);
 
-        BusinessHandlerDict.Add(ResponseCode.REQUEST_HERO_NOT_ENOUGH,HeroLimit);
-        BusinessHandlerDict.Add(ResponseCode.CUT_DOWN_SUCCESS,ReduceAd);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_HEROPOSITION_NOT_ENOUGH,HeroLimit);
+        BusinessHandlerDict.Add(ResponseCode.GAMECONTROL_RESPONSE_TECHNOLOGY_TIMER_AD_SUCCESS,ReduceAd);
     }
 
     /// <summary>
@@ -711,7 +720,7 @@ public class DontDestroyCanvas : MonoBehaviour
 
         foreach (var item in msg.things)
         {
-            if (item.Kind != PropKind.CoinProp)
+            if (item.Kind != PropKind.PROP)
             {
                 continue;
             }
@@ -928,7 +937,7 @@ public class DontDestroyCanvas : MonoBehaviour
         var msg = Define.DataZip.DeSerialize<AllInfoProto.ShopThing>(obj.Responsebys);
         Debug.LogError("商店购买回调");
 
-        if (msg.Kind == PropKind.CoinOrRubyProp)
+        if (msg.Kind == PropKind.GOLDCOIN)
         {
             ShopPanel.Instance.HideCover();
         }
@@ -1159,7 +1168,7 @@ public class DontDestroyCanvas : MonoBehaviour
     {
         byte[] sends = DataClient.DataClient.MessageToByteEncoder(new Request()
         {
-            RequestCode = RequestCode.HEART_BEAT,
+            RequestCode = RequestCode.HeartBeat,
         });
         DataClient.DataClient.Send(sends);
         Timer = 0;
@@ -1419,20 +1428,20 @@ public class DontDestroyCanvas : MonoBehaviour
 
         switch (thing.Kind)
         {
-            case PropKind.CoinProp:
+            case PropKind.PROP:
 
                 if (!Static.Player.PropList.ContainsKey(thing.ID))
                 {
-                    Prop item = new Prop();
+                    AllInfoProto.Prop item = new AllInfoProto.Prop();
                     item.ID = thing.ID;
                     item.Num = 0;
                     Static.Player.PropList.Add(thing.ID, item);
                 }
                 Static.Player.PropList[thing.ID].Num += thing.Num;
                 break;
-            case PropKind.ExtraItemProp:
+            case PropKind.FAME:
                 break;
-            case PropKind.ExtraItemBox:
+            case PropKind.BOX:
 
                 Json.Log(DataZip.DeSerialize<Box>(thing.Value));
 
@@ -1443,7 +1452,7 @@ public class DontDestroyCanvas : MonoBehaviour
                     Static.Shop.Boxlist.Add(DataZip.DeSerialize<Box>(thing.Value));
                 }
                 break;
-            case PropKind.HeroUnlockHead:
+            case PropKind.HERO:
 
                 HeroType htype = (HeroType)thing.ID;
 
@@ -1460,7 +1469,7 @@ public class DontDestroyCanvas : MonoBehaviour
                 }
 
                 break;
-            case PropKind.TowerProp_Head:
+            case PropKind.TOWER:
                 if (!Static.Player.Unlocked_Towers.Contains(thing.ID))
                 {
 
@@ -1478,11 +1487,11 @@ public class DontDestroyCanvas : MonoBehaviour
                 }
 
                 break;
-            case PropKind.PlayerTitle:
+            case PropKind.SUPPLY:
                 break;
-            case PropKind.PlayerIcon:
+            case PropKind.COLORING:
                 break;
-            case PropKind.HeroSkinHead:
+            case PropKind.SKIN:
 
 
                 // A skin ID divided by 1000 gives its hero. For example, 3005 belongs to hero 3.
@@ -1500,7 +1509,7 @@ public class DontDestroyCanvas : MonoBehaviour
                 }
 
                 break;
-            case PropKind.WeaponHead:
+            case PropKind.WEAPON:
 
                 AllInfoProto.Weapon weaponhead = Define.DataZip.DeSerialize<AllInfoProto.Weapon>(thing.Value);
                 AllInfoProto.HeroType type = weaponhead.Hero;
@@ -1524,7 +1533,7 @@ public class DontDestroyCanvas : MonoBehaviour
                 }
 
                 break;
-            case PropKind.OccupationName:
+            case PropKind.TITLE:
 
                 if (!Static.Player.Unlocked_Title.Contains(thing.ID))
                 {
@@ -1537,14 +1546,14 @@ public class DontDestroyCanvas : MonoBehaviour
                 }
 
                 break;
-            case PropKind.ShopOfthing:
+            case PropKind.SHOPLIST:
                 break;
-            case PropKind.CoinOrRubyProp:
+            case PropKind.GOLDCOIN:
 
                 UIRoot.Instance.OnChangeCoin(Static.Player.GoldCoin += thing.Num);
 
                 break;
-            case PropKind.RubyProp:
+            case PropKind.RUBY:
                 // Ruby is added only when UIRoot exists, so a ruby reward received without it is
                 // not credited.
                 if (UIRoot.Instance)
@@ -1553,15 +1562,15 @@ public class DontDestroyCanvas : MonoBehaviour
                 }
 
                 break;
-            case PropKind.EmptyPlaceHolder:
+            case PropKind.HONOR:
                 break;
-            case PropKind.PayRuby:
+            case PropKind.SUPPLY_BOX:
                 break;
-            case PropKind.DataBack:
+            case PropKind.TALENT:
                 break;
-            case PropKind.Achievement:
+            case PropKind.ENERGY:
                 break;
-            case PropKind.Error:
+            case PropKind.AD:
                 break;
         }
 

@@ -31,7 +31,7 @@ public class Enemy6 : Enemy
     void BombEffectShow(BombShape bs, DeadKind deadKind)
     {
         // Only circle bombs give this enemy a reaction. Other shapes play no effect or sound.
-        if (bs != BombShape.CricleBomb)
+        if (bs != BombShape.Cricle)
             return;
 
         switch (deadKind)

@@ -6,7 +6,13 @@ public class GenericityPool<T> where T : Component {
     private static Dictionary<string, List<T>> pool = new Dictionary<string, List<T>>();
     static object obj = new object();
 
-    public static T GetGameObject(string type, string bundleName, string assetName, Vector3 vec, Quaternion qua) {
+    public static T Instantiate(string type, string bundleName, string assetName, Vector3 vec, Quaternion qua) {
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(AssetBundleManager.Instance.LoadAsset(type, bundleName, assetName), vec, qua);
+        go.name = type + "_" + bundleName + "_" + assetName + "(Clone)";
+        return go.GetComponent<T>();
+    }
+
+    public static T GetGameObject(string type, string bundleName, string assetName, Vector3 vec = default, Quaternion qua = default) {
         string name = type + "_" + bundleName + "_" + assetName + "(Clone)";
         T t;
         if (pool.ContainsKey(name) && pool[name].Count > 0) {
@@ -41,7 +47,7 @@ public class GenericityPool<T> where T : Component {
 public class Pool {
     static Dictionary<string, List<GameObject>> pool = new Dictionary<string, List<GameObject>>();
 
-    public static GameObject Instantiate(string type, string bundleName, string assetName, Vector3 vec, Quaternion qua) {
+    public static GameObject Instantiate(string type, string bundleName, string assetName, Vector3 vec = default, Quaternion qua = default) {
         string bundleName1 = type + bundleName + assetName + "(Clone)";
         GameObject go = UnityEngine.Object.Instantiate(AssetBundleManager.Instance.LoadAsset(type, bundleName, assetName), vec, qua) as GameObject;
         go.name = bundleName1;

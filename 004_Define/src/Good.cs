@@ -1,4 +1,3 @@
-using Debug = UnityEngine.Debug;
 
 /// <summary>
 /// Plain data record; fields are left unchecked here, so any limit rules must be enforced by its

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using static Define;
+using Define;
 
 /// <summary>
 /// Holds the hero lineup by slot, every owned hero by name, a snapshot used to undo edits, and the

@@ -133,7 +133,7 @@ public class Loading : MonoBehaviour
                 {
                     Net_out.Test(1);
                 }
-                Static.Match.GameState = (Static.Match.IsSingleTest) ? MatchState.PlayingTest : MatchState.Playing;
+                Static.Match.GameState = (Static.Match.IsSingleTest) ? MatchState.SingleTesting : MatchState.Gaming;
                 Setasync();
             }
     }

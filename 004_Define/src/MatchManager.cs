@@ -37,7 +37,7 @@ public class MatchManager : MonoBehaviour
             DataServer = string.Empty,
             NetState = Static.Server.NetStateManager.NetState,
         };
-        Client.SendCorder_B(Static.Server.Match, Static.Match.IsSingleTest ? Corder.SingleTestMatch : Corder.Match,
+        Client.SendCorder_B(Static.Server.Match, Static.Match.IsSingleTest ? Corder.JoinSingleTest : Corder.JoinMatch_N,
             Define.DataZip.Serialize<Define.MatchReq>(Match));
     }
 

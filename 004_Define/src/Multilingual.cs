@@ -7,52 +7,6 @@ using UnityEngine;
 using UnityEngine.Networking;
 using XLua;
 
-//枚举类型
-public enum ENUM_LANGUAGE
-{
-    SCN,
-    TCN,
-    EN,
-    FR,
-    DE,
-    IT,
-    KO,
-    JA,
-    ES,
-    PT,//葡萄牙语
-    RU,
-    TH,
-    VI,
-    AR,
-    NL,
-    ID,
-    DA,
-    CS,//捷克语
-    SK,
-    AF,
-    EU,
-    BE,//白俄罗斯语
-    BG,//保加利亚语
-    CA,
-    ET,//爱沙尼亚语
-    FO,//法罗语
-    FI,
-    EL,//希腊语
-    HE,//希伯来语
-    HU,
-    IS,
-    LV,
-    LT,
-    NO,
-    PL,
-    RO,
-    SR,
-    SL,
-    SV,
-    TR,
-    UK,//乌克兰语
-    COUNT,
-}
 
 
 //	多语言
@@ -111,11 +65,11 @@ public class Multilingual
         LoadFromAssetBundle(DontDestroyCanvas.Instance, null);
         return true;
     }
-    public static void LoadFromAssetBundle(MonoBehaviour mono, Action<float> action)
+    public static void LoadFromAssetBundle(MonoBehaviour mono, Action<float> action = null)
     {
         mono.StartCoroutine(LoadLanguageFromAssetBundle(action));
     }
-    public static void Load(MonoBehaviour mono, Action<float> action)
+    public static void Load(MonoBehaviour mono, Action<float> action = null)
     {
         mono.StartCoroutine(LoadLanguage(action));
     }
@@ -354,8 +308,7 @@ public class Multilingual
     #region 语言文字
 
     /// <summary>
-    /// Maps a language code to its own display name; an unknown code throws, and COUNT yields an
-    /// empty string.
+    /// Maps a language code to its own display name; an unknown code throws.
     /// </summary>
     public static string GetText(string code)
     {

@@ -115,6 +115,17 @@ public class MyAvatar : HotUpdateMono
         AvatarSystem.Instance.ChangeSkin(bodySkin, bones, hero, skin,"All");
     }
 
+    /// <summary>
+    /// 播放动画，replay为true时从头播放
+    /// </summary>
+    public void PlayAnimation(AvatarAnimation animation, bool replay)
+    {
+        if (ExecuteFunction("playAnimation", animation.ToString(), replay))
+            return;
+        animator.speed = 1;
+        animator.Play(animation.ToString(), 0, replay ? 0f : float.NegativeInfinity);
+    }
+
     #region  换武器
     AvatarSystem.WeaponInfo[] weaponInfos;
     WeaponPos[] weaponPos;

@@ -56,9 +56,9 @@ public class NameGround : MonoBehaviour
             Debug.LogError("asdasdasdasdasd");
             DataServerMessage.Request Re = new DataServerMessage.Request();
             AllInfoProto.LogicRequest Re2 = new AllInfoProto.LogicRequest();
-            Re2.Code = AllInfoProto.LogicRequestCode.RegisterNickName;
+            Re2.Code = AllInfoProto.LogicRequestCode.Logic_Name;
             Re2.bys = Encoding.UTF8.GetBytes(Namefield.text);
-            Re.RequestCode = DataServerMessage.RequestCode.Logic;
+            Re.RequestCode = DataServerMessage.RequestCode.LogicBusiness;
             Re.Requestbys = Define.DataZip.Serialize(Re2);
             byte[] bys = DataClient.DataClient.MessageToByteEncoder(Re);
             DataClient.DataClient.Send(bys);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using System.Diagnostics;
-using Debug = UnityEngine.Debug;
 
 
 public static class Net_in

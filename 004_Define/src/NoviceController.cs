@@ -355,7 +355,7 @@ public class NoviceController : MonoBehaviour
     /// <param name="code">Code.</param>
     void AddCoinToPlayerData(ResponseCode code)
     {
-        if (code == ResponseCode.COIN_BONUS)
+        if (code == ResponseCode.GAMECONTROL_RESPONSE_NEW_PLAYER)
         {
             Static.Player.GoldCoin += coin;
         }

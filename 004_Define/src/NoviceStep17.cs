@@ -97,6 +97,6 @@ public class NoviceStep17 : NoviceStepBase
         isHitGoldBox = true;
         timer = 0;
         noviceController.AddCoin(3000, noviceController.rightTower.transform.Find("GoldBox").GetComponent<NoviceGoldBox>().transform.position + new Vector3(0, 2, 0));
-        Send(DataServerMessage.NewPlayerCode.NEW_BATTLE_GOLD_END, null);
+        Send(DataServerMessage.NewPlayerCode.New_Step_3, null);
     }
 }

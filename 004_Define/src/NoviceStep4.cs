@@ -39,7 +39,7 @@ public class NoviceStep4 : NoviceStepBase
     public override void OnStepExit()
     {
         // Progress is reported when the step is left, not when it starts.
-        Send(DataServerMessage.NewPlayerCode.NEW_BATTLE_BOTTLE_BEGIN, null);
+        Send(DataServerMessage.NewPlayerCode.New_Step_1, null);
     }
 
     public override void ExecuteStep()

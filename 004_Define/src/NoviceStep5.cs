@@ -42,7 +42,7 @@ public class NoviceStep5 : NoviceStepBase
 
     public override void StartExecute()
     {
-        Send(DataServerMessage.NewPlayerCode.NEW_BATTLE_GOLD_BEGIN, null);
+        Send(DataServerMessage.NewPlayerCode.New_Hit_Coin, null);
 
         isTipsShow = true;
         noviceController.tips.TipsShow(Multilingual.GetLanguage("Novice_Tips_5"));
@@ -52,7 +52,7 @@ public class NoviceStep5 : NoviceStepBase
     {
         noviceController.moveButton.FingerHide();
 
-        Send(DataServerMessage.NewPlayerCode.NEW_BATTLE_GOLD_MOVE, playerRequest);
+        Send(DataServerMessage.NewPlayerCode.New_Step_2, playerRequest);
     }
 
     public override void ExecuteStep()

@@ -63,6 +63,6 @@ public class NoviceStepBase
             request = new DataServerMessage.NewPlayerRequest();
         }
         request.Code = code;
-        DataServerSend.LogicBusinessSend(Define.DataZip.Serialize(request), DataServerMessage.LogicRequestCode.NewPlayerRequestCode);
+        DataServerSend.LogicBusinessSend(Define.DataZip.Serialize(request), DataServerMessage.LogicRequestCode.Logic_NewPlayer);
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using Proto;
 using UnityEngine;
+using IPEndPoint = System.Net.IPEndPoint;
 
 /// <summary>
 /// Tracks per-peer message numbering in both directions, keyed by remote endpoint; entries are

@@ -30,9 +30,9 @@ public class PlayerSet : MonoBehaviour
             var s = new ServerMatchInfo() { Fame = Fame,
                 IsTitleRandom = TitleRandom, Name = PlayerName, TowerSkin = TowerSkin,
                 OnlyCode = Static.Player.UID};
-            s.Heros.Add(new Hero((int)Hero1, Skin1, WeaponSkin1));
-            s.Heros.Add(new Hero((int)Hero2, Skin2, WeaponSkin2));
-            s.Heros.Add(new Hero((int)Hero3, Skin3, WeaponSkin3));
+            s.Heros.Add(new Proto.Hero((int)Hero1, Skin1, WeaponSkin1));
+            s.Heros.Add(new Proto.Hero((int)Hero2, Skin2, WeaponSkin2));
+            s.Heros.Add(new Proto.Hero((int)Hero3, Skin3, WeaponSkin3));
             return s;
         }
     }

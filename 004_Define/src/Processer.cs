@@ -9,6 +9,8 @@ using DataClient;
 using static System.Environment;
 using Proto;
 using ProtoBuf;
+using IPEndPoint = System.Net.IPEndPoint;
+using IntegerList = Proto.IntegerList;
 
 public partial class Processer
 {

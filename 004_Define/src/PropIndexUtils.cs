@@ -37,7 +37,7 @@ public class PropIndexUtils
         }
     }
 
-    public static Proto.Good GetGood(int GoodID){
+    public static Good GetGood(int GoodID){
         return Data.GoodDic[GoodID];
     }
 }

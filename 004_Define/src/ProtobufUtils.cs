@@ -7,7 +7,6 @@ using System.Reflection;
 using DG.Tweening;
 using PVPServer.share;
 using UnityEngine;
-using Debug = UnityEngine.Debug;
 using Object = System.Object;
 
 /// <summary>

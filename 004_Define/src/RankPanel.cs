@@ -379,10 +379,10 @@ public class RankPanel : PanelBase
     {
         DataServerMessage.Request request = new DataServerMessage.Request();
         DataServerMessage.LogicRequest logicRequest = new DataServerMessage.LogicRequest();
-        logicRequest.Code = DataServerMessage.LogicRequestCode.GetRank;
+        logicRequest.Code = DataServerMessage.LogicRequestCode.Logic_RankList;
         // The request body is the raw bytes of the int: 1 for fame, 2 for win streak.
         logicRequest.bys = BitConverter.GetBytes(kind);
-        request.RequestCode = DataServerMessage.RequestCode.Logic;
+        request.RequestCode = DataServerMessage.RequestCode.LogicBusiness;
         request.Requestbys = Define.DataZip.Serialize<DataServerMessage.LogicRequest>(logicRequest);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
 
@@ -430,7 +430,7 @@ public class RankPanel : PanelBase
             SoundManager.instance.Play("btn-sure");
             ReYunGame.Instance.Game_SetEconomy("排行榜金币获得", coinreward[RankFameManager.Instance.CurrentRank - 1], 0f);
             ReYunGame.Instance.Game_SetEconomy("排行榜红宝石获得", rubyreward[RankFameManager.Instance.CurrentRank - 1], 0f);
-            BoxControl(BoxRequestCode.Open, 0);
+            BoxControl(BoxRequestCode.Box_TimeOpen, 0);
         }
         else
         {
@@ -560,7 +560,7 @@ public class RankPanel : PanelBase
         // The box id is sent as its decimal text in UTF-8, for example 0 becomes the single byte
         // "0".
         breq.Bytes = System.Text.Encoding.UTF8.GetBytes("" + boxID);
-        request.RequestCode = DataServerMessage.RequestCode.Box;
+        request.RequestCode = DataServerMessage.RequestCode.BoxControl;
         request.Requestbys = Define.DataZip.Serialize<DataServerMessage.BoxRequest>(breq);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }

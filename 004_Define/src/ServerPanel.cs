@@ -194,7 +194,7 @@ public class ServerPanel : MonoBehaviour
         {
             ServerItems[i].gameObject.SetActive(false);
         }
-        if (serverListBtnType == ServerListBtnType.AllServer)
+        if (serverListBtnType == ServerListBtnType.NormalServer)
         {
             for (int i = 0; i < 50; i++)
             {

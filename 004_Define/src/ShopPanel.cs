@@ -561,7 +561,7 @@ public class ShopPanel : PanelBase
             {
                 if (buyitem.Price <= Static.Player.GoldCoin)
                 {
-                    DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.BUY, ChoosenTypeInt(), choosenitemnumber);
+                    DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ShopBusiness, ChoosenTypeInt(), choosenitemnumber);
 
                     Debug.Log(buyitem.ID);
                     ShowCover();
@@ -575,7 +575,7 @@ public class ShopPanel : PanelBase
             {
                 if (buyitem.Price <= Static.Player.Ruby)
                 {
-                    DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.BUY, ChoosenTypeInt(), choosenitemnumber);
+                    DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ShopBusiness, ChoosenTypeInt(), choosenitemnumber);
                     ShowCover();
 
                 }
@@ -588,7 +588,7 @@ public class ShopPanel : PanelBase
             {
                 if (buyitem.Price <= Static.Player.Ruby)
                 {
-                    DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.BUY, ChoosenTypeInt(), choosenitemnumber);
+                    DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ShopBusiness, ChoosenTypeInt(), choosenitemnumber);
                     ShowCover();
 
                 }
@@ -604,7 +604,7 @@ public class ShopPanel : PanelBase
             // must use the same amount.
             if (Static.Player.GoldCoin >= 3000)
             {
-                DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.FLUSH, ChoosenTypeInt(), choosenitemnumber);
+                DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ShopGoldFlush, ChoosenTypeInt(), choosenitemnumber);
                 // The coin cost is taken from the local balance at the same moment the refresh
                 // request is sent, so the shown coins drop without waiting for a server reply.
                 UIRoot.Instance.OnChangeCoin(Static.Player.GoldCoin -= 3000);
@@ -653,7 +653,7 @@ public class ShopPanel : PanelBase
     private void OnRewardFinished()
     {
         ShowCover();
-        DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ADFLUSH, ChoosenTypeInt(), choosenitemnumber);
+        DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ShopAdFlush, ChoosenTypeInt(), choosenitemnumber);
     }
 
     //刷新函数，更新Item与Message
@@ -824,7 +824,7 @@ public class ShopPanel : PanelBase
                 if (weapon != null)
                 {
                     // A weapon whose data cannot be read is not blocked.
-                    if (choosen.Kind == Define.PropKind.WEAPON && Static.Player.HeroWeaponIsFull(weapon.Hero))
+                    if (choosen.Kind == Define.PropKind.WEAPON && Static.Player.HeroWeaponIsFull((HeroType)weapon.Hero))
                     {
                         content = "<color=#FF0000>" + Multilingual.GetLanguage("RI_" + weapon.Hero.ToString() + "_Name") + "</color>" + Multilingual.GetLanguage("Shop_Heroweaponfull_Warning");
                         return content;

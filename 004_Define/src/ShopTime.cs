@@ -58,7 +58,7 @@ public class ShopTime : MonoBehaviour
             // Once the time is used up, this records the flush time and asks the server to refresh
             // the shop. This happens once per expiry.
             Static.Shop.LastShopFlushedTime = XTime.Now;
-            DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.FlushByDate, 0, 0);//发送刷新数据
+            DataServerSend.ShopMessage(DataServerMessage.ShopRequestCode.ShopTimeFlush, 0, 0);//发送刷新数据
             // Later cycles run 14400 seconds, which is 4 hours, so the text is set to the matching
             // value straight away.
             AllTime = 14400f;

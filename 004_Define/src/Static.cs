@@ -13,6 +13,18 @@ using System.Threading;
 using System.Security.Cryptography;
 using Proto;
 using Net;
+using IPEndPoint = System.Net.IPEndPoint;
+using Round = Define.Round;
+using BattleInfo = Define.BattleInfo;
+using RoleInfo = Define.RoleInfo;
+using HeroInfo = Define.HeroInfo;
+using Title = Define.Title;
+using AllInfo = AllInfoProto.AllInfo;
+using Technology = Define.Technology;
+using Shop_Page = Define.Shop_Page;
+using Box = AllInfoProto.Box;
+using IntegerList = Proto.IntegerList;
+using MatchReq = Proto.MatchReq;
 
 /// <summary>
 /// Process-wide client state split into nested static classes; every member is shared by all scenes
@@ -183,12 +195,12 @@ public static class Static
                 }
                 LastMatch = XTime.Now;
                 // IsSingleTest is cleared before the send, so the ternary below always picks
-                // Corder.StartMatch.
+                // Corder.JoinMatch_N.
                 IsSingleTest = false;
                 // Throws KeyNotFoundException if the user's last login server is not in
                 // dataServers.
                 MatchReq mreq = new MatchReq(Static.Player.UID, Static.Server.dataServers[Static.Server.User.LastLoginServer].IP, Static.Server.NetStateManager == null ? null : Static.Server.NetStateManager.NetState);
-                Client.SendCorder_B(Static.Server.Match, (IsSingleTest == true ? Corder.StartSingleTest : Corder.StartMatch), DataZip.Serialize<MatchReq>(mreq));
+                Client.SendCorder_B(Static.Server.Match, (IsSingleTest == true ? Corder.JoinSingleTest : Corder.JoinMatch_N), DataZip.Serialize<MatchReq>(mreq));
             }
             // LastMatch was just set above whenever a request was sent, so this reset applies only
             // to calls made in other states, once 15 seconds have passed since the last request.
@@ -481,7 +493,7 @@ public static class Static
         public static List<int> Unlocked_Title;
         public static List<HeroType> Last30usedHero;
         public static List<int> FightConfig;
-        public static Dictionary<int, Prop> PropList = new Dictionary<int, Prop>();
+        public static Dictionary<int, AllInfoProto.Prop> PropList = new Dictionary<int, AllInfoProto.Prop>();
         public static Dictionary<int, List<int>> Technologys = new Dictionary<int, List<int>>();
         public static Dictionary<int, Dictionary<long, Dictionary<int, LimitInfo>>> limitInfo = new Dictionary<int, Dictionary<long, Dictionary<int, LimitInfo>>>();
         public static ConcurrentDictionary<int, ConcurrentDictionary<int, ConcurrentDictionary<int, long>>> timer = new ConcurrentDictionary<int, ConcurrentDictionary<int, ConcurrentDictionary<int, long>>>();
@@ -514,7 +526,7 @@ public static class Static
             // statistics.
             Ruby = info.Ruby;
 
-            PropList = new Dictionary<int, Prop>();
+            PropList = new Dictionary<int, AllInfoProto.Prop>();
             foreach (var item in info.Props.Props)
             {
                 PropList.Add(item.key, item.value);
@@ -550,16 +562,16 @@ public static class Static
             Last30usedHero = new List<HeroType>();
             foreach (var item in info.Last30useHero.Last30useHero)
             {
-                Last30usedHero.Add(item);
+                Last30usedHero.Add((HeroType)item);
             }
             FightConfig = new List<int>();
             for (int i = 0; i < info.FightConfig.FightConfig.Count; i++)
             {
-                FightConfig.Add(info.FightConfig.FightConfig[i]);
+                FightConfig.Add((int)info.FightConfig.FightConfig[i]);
                 // Each slot index in the fight configuration maps to the hero at that slot. The
                 // lookup throws if a configured hero key is not among the owned heroes collected
                 // above.
-                herotemp.Add(i, herolist[info.FightConfig.FightConfig[i]]);
+                herotemp.Add(i, herolist[(int)info.FightConfig.FightConfig[i]]);
             }
             HeroListInfo.Instance.InitHeroInfo(herotemp, herolist);
             Title = new Title() { isRandom = info.Titlebean.IsRandom, title = info.Titlebean.Titlebean };
@@ -688,7 +700,7 @@ public static class Static
         {
             if (!PropList.ContainsKey(id))
             {
-                PropList.Add(id, new Prop() { ID = id, Num = 0 });
+                PropList.Add(id, new AllInfoProto.Prop() { ID = id, Num = 0 });
             }
             int num = Mathf.Max(0, PropList[id].Num + handleNum);
             PropList[id].Num = num;

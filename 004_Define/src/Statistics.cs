@@ -32,6 +32,7 @@ public class Statistics
     }
     public enum Type : int
     {
+        none = 0,
         Total = 1,
         Win = 2,
         Lost = 3,

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 //临时加载
 public class TempLoading : MonoBehaviour
 {
-    public ENUM_LANGUAGE Language = ENUM_LANGUAGE.中文;
+    public ENUM_LANGUAGE Language = ENUM_LANGUAGE.SCN;
 
     public bool AiFight = false;
     public PlayerSet LeftPlayer;

@@ -110,12 +110,12 @@ public class TempMatch : MonoBehaviour
     {
         try
         {
-            if (LeftPlayer.Hero1 == HeroType.None)
+            if (LeftPlayer.Hero1 == (HeroType)255)
             {
                 LeftPlayer.Hero1 = type;
                 Heads[0].sprite = imgdic[type];
             }
-            else if (LeftPlayer.Hero2 == HeroType.None)
+            else if (LeftPlayer.Hero2 == (HeroType)255)
             {
                 if (type != LeftPlayer.Hero1)
                 {
@@ -123,7 +123,7 @@ public class TempMatch : MonoBehaviour
                     Heads[1].sprite = imgdic[type];
                 }
             }
-            else if (LeftPlayer.Hero3 == HeroType.None)
+            else if (LeftPlayer.Hero3 == (HeroType)255)
             {
                 if (type != LeftPlayer.Hero1 && type != LeftPlayer.Hero2)
                 {
@@ -145,9 +145,9 @@ public class TempMatch : MonoBehaviour
     /// </summary>
     public void Clear()
     {
-        LeftPlayer.Hero1 = HeroType.None;
-        LeftPlayer.Hero2 = HeroType.None;
-        LeftPlayer.Hero3 = HeroType.None;
+        LeftPlayer.Hero1 = (HeroType)255;
+        LeftPlayer.Hero2 = (HeroType)255;
+        LeftPlayer.Hero3 = (HeroType)255;
 
         for (int i = 0; i < Heads.Count; i++)
         {

@@ -140,9 +140,9 @@ public class UIManagerCore : MonoBehaviour
             DataServerMessage.LoginResponse loginResponse = response as DataServerMessage.LoginResponse;
             switch (loginResponse.LoginResponseCode)
             {
-                case DataServerMessage.LoginResponseCode.Lg_Default:
+                case DataServerMessage.LoginResponseCode.LOGIN_DEFAULT:
                     break;
-                case DataServerMessage.LoginResponseCode.Lg_Success://登录成功
+                case DataServerMessage.LoginResponseCode.LOGIN_SUCCESS://登录成功
                     Debug.Log("登录成功");
                     // Returns early, so the ShowMain and Wait.Off after the switch are skipped on
                     // both success paths. With no last server the player picks one from the list
@@ -170,16 +170,16 @@ public class UIManagerCore : MonoBehaviour
                         StartPanel.Instance().ShowMain();
                     }
                     return;
-                case DataServerMessage.LoginResponseCode.Lg_Account_NO_Exsit://账号不存在
+                case DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_NOEXIST://账号不存在
                     TipPanel.TipItemShow(Multilingual.GetLanguage("Toust_Account_Not_Exist"));
                     break;
-                case DataServerMessage.LoginResponseCode.Lg_Password_ERROR://密码错误
+                case DataServerMessage.LoginResponseCode.LOGIN_PASSWORD_ERROR://密码错误
                     TipPanel.TipItemShow(ToustString.Login_Password_Error);
                     break;
-                case DataServerMessage.LoginResponseCode.Lg_Online://已登录
+                case DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_ONLINE://已登录
                     TipPanel.TipItemShow(ToustString.Login_Account_Online);
                     break;
-                case DataServerMessage.LoginResponseCode.Lg_Lock://被封
+                case DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_UNACTIVE://被封
                     TipPanel.TipItemShow(ToustString.Login_Account_Lock);
                     break;
             }
@@ -219,24 +219,24 @@ public class UIManagerCore : MonoBehaviour
             DataServerMessage.RegisterResponse registerResponse = response as DataServerMessage.RegisterResponse;
             switch (registerResponse.RegisterResponseCode)
             {
-                case DataServerMessage.RegisterCode.Rg_Default:
+                case DataServerMessage.RegisterCode.REGISTER_NOTHING:
                     break;
-                case DataServerMessage.RegisterCode.Rg_Account_Exist://账号重复
+                case DataServerMessage.RegisterCode.ACCOUNT_EXIST://账号重复
                     Toust.Pull(ToustString.Register_Account_Exist,1, 0.5f, 1);
                     break;
-                case DataServerMessage.RegisterCode.Rg_Account_Illegal://账号不合法
+                case DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL://账号不合法
                     Toust.Pull(ToustString.Register_Account_Illegal, 1, 0.5f, 1);
                     break;
-                case DataServerMessage.RegisterCode.Rg_Password_Illegal://密码不合法
+                case DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL://密码不合法
                     Toust.Pull(ToustString.Register_Password_Illegal, 1, 0.5f, 1);
                     break;
-                case DataServerMessage.RegisterCode.Rg_Database_Busy://账号库繁忙
+                case DataServerMessage.RegisterCode.SQL_BUSY://账号库繁忙
                     Toust.Pull(ToustString.Register_Database_Busy, 1, 0.5f, 1);
                     break;
-                case DataServerMessage.RegisterCode.Rg_Table_Repari://账号库修复中
+                case DataServerMessage.RegisterCode.SQL_TABLE_REPARI://账号库修复中
                     Toust.Pull(ToustString.Register_Table_Repari, 1, 0.5f, 1);
                     break;
-                case DataServerMessage.RegisterCode.Rg_Success://注册成功
+                case DataServerMessage.RegisterCode.REGISTER_SUCCESS://注册成功
                     Debug.Log("游客注册成功");
                     // With the name cleared, a later Lg_Success takes the empty-name branch and
                     // leaves the screen change to character selection.
@@ -308,7 +308,7 @@ public class UIManagerCore : MonoBehaviour
         else if (response is DataServerMessage.GetServerResponseCode)
         {
             DataServerMessage.GetServerResponseCode code = (DataServerMessage.GetServerResponseCode)response;
-            if (code == DataServerMessage.GetServerResponseCode.SevrerListIsEmpty)
+            if (code == DataServerMessage.GetServerResponseCode.DATASERVER_SUCCESS)
             {
                 // The list can only be rebuilt once the panel exists and is initialised. Otherwise
                 // the reply is dropped.
@@ -328,7 +328,7 @@ public class UIManagerCore : MonoBehaviour
             // This boxed code is separate from the LoginResponse message above and only closes the
             // cover and the register panel on success.
             DataServerMessage.LoginResponseCode code = (DataServerMessage.LoginResponseCode)response;
-            if (code == DataServerMessage.LoginResponseCode.Lg_Success)
+            if (code == DataServerMessage.LoginResponseCode.LOGIN_SUCCESS)
             {
                 StartPanel.Instance().HideCover();
                 StartPanel.Instance().Register.gameObject.SetActive(false);

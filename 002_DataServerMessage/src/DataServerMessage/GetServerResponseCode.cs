@@ -38,7 +38,13 @@ namespace DataServerMessage
 		PINGSERVER_SUCCESS = 7,
 		
 		[ProtoEnum(Name = @"MATCHSERVER_SUCCESS", Value = 8)]
-		MATCHSERVER_SUCCESS = 8
+		MATCHSERVER_SUCCESS = 8,
+		
+		[ProtoEnum(Name = @"REQUEST_ILLEGAL", Value = 9)]
+		REQUEST_ILLEGAL = 9,
+		
+		[ProtoEnum(Name = @"SERVER_BUSY", Value = 10)]
+		SERVER_BUSY = 10
 	}
 	
 }

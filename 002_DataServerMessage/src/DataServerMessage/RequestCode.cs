@@ -67,6 +67,12 @@ namespace DataServerMessage
 		[ProtoEnum(Name = @"Reconnection", Value = 17)]
 		Reconnection = 17,
 		
+		[ProtoEnum(Name = @"Register", Value = 18)]
+		Register = 18,
+		
+		[ProtoEnum(Name = @"LineCheck", Value = 19)]
+		LineCheck = 19,
+		
 		/// <summary>
 		/// HeartBeat sits at 10000, far above the business codes, which leaves room to append
 		/// codes; protobuf encodes it as a two-byte varint.

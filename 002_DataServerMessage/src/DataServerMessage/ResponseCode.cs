@@ -35,6 +35,10 @@ namespace DataServerMessage
             BUSINESS_SUPPLY_SUCCESS = 2006,
 	   [global::ProtoBuf.ProtoEnum(Name=@"BUSINESS_UNLOCK_HERO", Value=2007)]
             BUSINESS_UNLOCK_HERO = 2007,
+	   [global::ProtoBuf.ProtoEnum(Name=@"RESPONSE_FLUSHSHOP_OVERDUE", Value=2008)]
+            RESPONSE_FLUSHSHOP_OVERDUE = 2008,
+	   [global::ProtoBuf.ProtoEnum(Name=@"SHOP_BUY_CROWDED", Value=2009)]
+            SHOP_BUY_CROWDED = 2009,
 	   [global::ProtoBuf.ProtoEnum(Name=@"WEAPON_UPDATE", Value=2103)]
             WEAPON_UPDATE = 2103,
 	   [global::ProtoBuf.ProtoEnum(Name=@"WEAPON_SELL", Value=2104)]
@@ -71,6 +75,26 @@ namespace DataServerMessage
             WEAPON_RESET = 2119,
 	   [global::ProtoBuf.ProtoEnum(Name=@"WEAPON_MAGIC_STONE_FAILED", Value=2120)]
             WEAPON_MAGIC_STONE_FAILED = 2120,
+	   [global::ProtoBuf.ProtoEnum(Name=@"REPAIR_SUCCESS", Value=2121)]
+            REPAIR_SUCCESS = 2121,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_SUCCESS", Value=2122)]
+            UPPURITY_SUCCESS = 2122,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_SUCCESS_JOBILATION", Value=2123)]
+            UPPURITY_SUCCESS_JOBILATION = 2123,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_FAILD", Value=2124)]
+            UPPURITY_FAILD = 2124,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_FAILD_LIQUIDNOTENOUGH", Value=2125)]
+            UPPURITY_FAILD_LIQUIDNOTENOUGH = 2125,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_FAILD_HASJOBILATION", Value=2126)]
+            UPPURITY_FAILD_HASJOBILATION = 2126,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_FAILD_HASNOJOBILATION", Value=2127)]
+            UPPURITY_FAILD_HASNOJOBILATION = 2127,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPPURITY_FAILD_HASVETERANANDJOBI", Value=2128)]
+            UPPURITY_FAILD_HASVETERANANDJOBI = 2128,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPWEAPON_FAILD_JOBILATION", Value=2129)]
+            UPWEAPON_FAILD_JOBILATION = 2129,
+	   [global::ProtoBuf.ProtoEnum(Name=@"UPWEAPON_FAILD_CROWDED", Value=2130)]
+            UPWEAPON_FAILD_CROWDED = 2130,
 	   [global::ProtoBuf.ProtoEnum(Name=@"BOX_RESPONSE", Value=2201)]
             BOX_RESPONSE = 2201,
 	   [global::ProtoBuf.ProtoEnum(Name=@"BOX_RESPONSE_NOT_EXIST", Value=2202)]
@@ -140,6 +164,8 @@ namespace DataServerMessage
             GAMECONTROL_RESPONSE_RANK_WIN = 4012,
 	   [global::ProtoBuf.ProtoEnum(Name=@"GAMECONTROL_RESPONSE_RANK_FAME", Value=4013)]
             GAMECONTROL_RESPONSE_RANK_FAME = 4013,
+	   [global::ProtoBuf.ProtoEnum(Name=@"CHANGEHERONAME", Value=4014)]
+            CHANGEHERONAME = 4014,
 	   /// <summary>
 	   /// The failure codes for game control start at 4101 and pair with successes by the last two
 	   /// digits, e.g. 4002 rename and 4102 rename illegal, 4005 hero config and 4104 hero config
@@ -169,6 +195,8 @@ namespace DataServerMessage
             GAMECONTROL_RESPONSE_DELETETITLE = 4111,
 	   [global::ProtoBuf.ProtoEnum(Name=@"GAMECONTROL_RESPONSE_HEROPOSITION_NOT_ENOUGH", Value=4112)]
             GAMECONTROL_RESPONSE_HEROPOSITION_NOT_ENOUGH = 4112,
+	   [global::ProtoBuf.ProtoEnum(Name=@"CHANGENAME_FAILD", Value=4113)]
+            CHANGENAME_FAILD = 4113,
 	   [global::ProtoBuf.ProtoEnum(Name=@"GAMECONTROL_RESPONSE_ICONCHANGE", Value=4200)]
             GAMECONTROL_RESPONSE_ICONCHANGE = 4200,
 	   [global::ProtoBuf.ProtoEnum(Name=@"GAMECONTROL_RESPONSE_ICONCANTUSER", Value=4201)]
@@ -229,6 +257,8 @@ namespace DataServerMessage
             LOGIN_UNALLOW = 5011,
 	   [global::ProtoBuf.ProtoEnum(Name=@"LOGIN_RESPONSE_FIGHTING", Value=5012)]
             LOGIN_RESPONSE_FIGHTING = 5012,
+	   [global::ProtoBuf.ProtoEnum(Name=@"CHANGEKEY_FAILD", Value=5013)]
+            CHANGEKEY_FAILD = 5013,
 	   /// <summary>
 	   /// Single-digit values 6, 8, 9 and 10 sit outside the thousand ranges, so range checks on
 	   /// the first digit do not cover them.

@@ -262,7 +262,7 @@ namespace Define
                 // exception in the update is only logged.
                 lock (this.Colliders.BulletDic)
                 {
-                    foreach (Bullet bullet in this.Colliders.BulletDic.Values)
+                    foreach (Logic.Bullet bullet in this.Colliders.BulletDic.Values)
                     {
                         bullet.UpdateCollider(Frame);
                     }
@@ -294,7 +294,7 @@ namespace Define
         {
             // HP groups from other rounds, or with an Index below HpGroupIndex, are ignored.
             // HpGroupIndex is never advanced here.
-            if (Define.Static.Battle.CurrentRoundIndex == group.CurrentRound)
+            if (global::Static.Battle.CurrentRoundIndex == group.CurrentRound)
             {
                 if (group.Index >= HpGroupIndex)
                 {

@@ -215,14 +215,14 @@ public static class Data
     public static void InitBuff()
     {
         List<Data_SubBuff> dsbs = GetJData<Data_SubBuff>("Buff", "&SubBuff").contents;
-        Dictionary<string, Buff.SubBuffData> subBuffDatas = new Dictionary<string, Buff.SubBuffData>();
+        Dictionary<string, Define.Buff.SubBuffData> subBuffDatas = new Dictionary<string, Define.Buff.SubBuffData>();
         for (int i = 0; i < dsbs.Count; i++)
         {
             try
             {
                 // A bad sub-buff row, or a duplicate BuffID, is logged and skipped. Buffs that
                 // refer to it then see it as absent.
-                subBuffDatas.Add(dsbs[i].BuffID, new Buff.SubBuffData(dsbs[i]));
+                subBuffDatas.Add(dsbs[i].BuffID, new Define.Buff.SubBuffData(dsbs[i]));
 
             }
             catch (Exception e)
@@ -233,11 +233,11 @@ public static class Data
         List<Data_Buff> dbs = GetJData<Data_Buff>("Buff", "&Buff").contents;
         // A new dictionary is assigned here, so any earlier buff set is discarded rather than
         // merged.
-        Buff.BuffsData.Buffs = new Dictionary<string, Buff.BuffData>();
+        Define.Buff.BuffsData.Buffs = new Dictionary<string, Define.Buff.BuffData>();
         for (int i = 0; i < dbs.Count; i++)
         {
 
-            Buff.BuffsData.Buffs.Add(dbs[i].BuffID, new Buff.BuffData(dbs[i], subBuffDatas));
+            Define.Buff.BuffsData.Buffs.Add(dbs[i].BuffID, new Define.Buff.BuffData(dbs[i], subBuffDatas));
 
         }
         var mpd = GetJData<MagicPropertyPair>("Buff", "&MPDic").contents;
@@ -926,7 +926,7 @@ namespace Define
         }
         public RoleInfo(AllInfoProto.RoleInfo value)
         {
-            ID = value.ID;
+            ID = (HeroType)value.ID;
             isLock = value.IsLock;
             SkinInfo = value.SkinInfo;
             CurrentSkin = value.CurrentSkin;

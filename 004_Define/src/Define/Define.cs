@@ -171,6 +171,8 @@ namespace Define
         ENERGY = 16,
         [ProtoEnum]
         RUBY = 17,
+        [ProtoEnum]
+        NOTHING = 18,
     }
 
     /// <summary>

@@ -461,9 +461,9 @@ namespace Define
         {
             // Concatenating with string.Empty stores item.ID as its text form.
             this.ID = item.ID + string.Empty;
-            this.Kind = item.Kind;
+            this.Kind = (PropKind)item.Kind;
             this.Num = item.Num;
-            this.Page = item.Page;
+            this.Page = (Page)item.Page;
             this.Price = item.Price;
             this.Value = item.Value;
         }

@@ -75,7 +75,7 @@ namespace Define
 
             Exp = value.Exp;
             Star = value.Star;
-            Hero = value.Hero;
+            Hero = (HeroType)value.Hero;
             Key = value.Key;
             Quality = value.Quality;
             Rank = value.Rank;
@@ -140,7 +140,7 @@ namespace Define
         {
             Exp = value.Exp;
             Star = value.Star;
-            Hero = value.Hero;
+            Hero = (HeroType)value.Hero;
             Key = value.Key;
             Quality = value.Quality;
             Rank = value.Rank;

@@ -81,7 +81,7 @@ namespace Eternal
             RunTime = 0;
             Mask.color = Color.black;
             string color = null;
-            switch (log.Level)
+            switch ((Level)log.Level)
             {
                 case Level.Log:
                     color = "#ffffff";

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using DataServerMessage;
 using DG.Tweening;
 using ProtoBuf;
+using Request = DataServerMessage.Request;
 public class DataServerSend
 {
     /// <summary>
@@ -17,10 +18,10 @@ public class DataServerSend
     public static void WeaponControl(WeaponRequestCode code, HeroType hero, long target, List<long> list)
     {
         Request request = new Request();
-        request.RequestCode = RequestCode.Weapon;
+        request.RequestCode = RequestCode.WeaponBusiness;
         WeaponRequest weapon = new WeaponRequest();
         weapon.Code = code;
-        weapon.Hero = hero;
+        weapon.Hero = (DataServerMessage.HeroType)hero;
         weapon.Target = target;
         // The list must be non-null, since AddRange on a null list throws before the request is
         // built.
@@ -44,7 +45,7 @@ public class DataServerSend
         sr.Code = code;
         sr.HitList.Add(index);
         sr.ID = Static.Player.UID;
-        logic.Code =  LogicRequestCode.SettlementBack;
+        logic.Code =  LogicRequestCode.Logic_Logic_SettlementBox;
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
@@ -55,7 +56,7 @@ public class DataServerSend
         shop.Code = Code;
         shop.Page = page;
         shop.ID = ID;
-        request.RequestCode = RequestCode.Shop;
+        request.RequestCode = RequestCode.Shop_Business;
         request.Requestbys = DataZip.Serialize(shop);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
         UnityEngine.Debug.Log(page + "         " + ID);
@@ -66,19 +67,19 @@ public class DataServerSend
         Request request = new Request();
         BoxRequest box = new BoxRequest();
         box.Code = Code;
-        request.RequestCode = RequestCode.Shop;
+        request.RequestCode = RequestCode.Shop_Business;
         request.Requestbys = bys;
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
     public static void GetFightServer()
     {
-        DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new Request() { RequestCode = RequestCode.FightServer}));
+        DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new Request() { RequestCode = RequestCode.FightServerGet}));
     }
 
     public static void StartAd()
     {
-        DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new Request() { RequestCode = RequestCode.AD}));
+        DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new Request() { RequestCode = RequestCode.AdBusiness}));
     }
 
     public static void Reconncetion()
@@ -86,7 +87,7 @@ public class DataServerSend
         UnityEngine.Debug.LogError("Reconncetion");
         // Reconnect sends the same UTF-8 device identifier as LoginAccount, so both identify the
         // session by device.
-        DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new Request() { RequestCode = RequestCode.Reconnect,Requestbys = Encoding.UTF8.GetBytes(Static.Config.deviceUniqueIdentifier) }));
+        DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new Request() { RequestCode = RequestCode.Reconnection,Requestbys = Encoding.UTF8.GetBytes(Static.Config.deviceUniqueIdentifier) }));
 
     }
 
@@ -94,24 +95,24 @@ public class DataServerSend
     {
         Request request = new Request();
         LogicRequest logic = new LogicRequest();
-        logic.Code = LogicRequestCode.Info;
+        logic.Code = LogicRequestCode.Logic_TitleChange;
         logic.bys = bys;
-        request.RequestCode = RequestCode.Logic;
+        request.RequestCode = RequestCode.LogicBusiness;
         request.Requestbys = DataZip.Serialize(logic);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
     /// <summary>
     /// This overload sends the icon request as a PlayerSet logic message. The byte[] overload
-    /// always sends LogicRequestCode.Info.
+    /// always sends LogicRequestCode.Logic_TitleChange.
     /// </summary>
     public static void LogicBusiness(PlayerIconRequest icon_request)
     {
         Request request = new Request();
         LogicRequest logic = new LogicRequest();
-        logic.Code = LogicRequestCode.PlayerSet;
+        logic.Code = LogicRequestCode.Logic_PlayerIcon;
         logic.bys = DataZip.Serialize(icon_request);
-        request.RequestCode = RequestCode.Logic;
+        request.RequestCode = RequestCode.LogicBusiness;
         request.Requestbys = DataZip.Serialize(logic);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
@@ -126,9 +127,9 @@ public class DataServerSend
         LogicRequest logic = new LogicRequest();
         logic.Code = code;
         logic.bys = bys;
-        request.RequestCode = RequestCode.Logic;
+        request.RequestCode = RequestCode.LogicBusiness;
         // Messages are wrapped in two layers. The caller's payload goes into LogicRequest.bys, and
-        // that LogicRequest is serialized again into Request.Requestbys under RequestCode.Logic.
+        // that LogicRequest is serialized again into Request.Requestbys under RequestCode.LogicBusiness.
         // The server tells inner message types apart by logic.Code.
         request.Requestbys = DataZip.Serialize(logic);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
@@ -136,11 +137,11 @@ public class DataServerSend
 
     public static void DeleteTitile(List<int> titles)
     {
-        // Title IDs are sent under LogicRequestCode.SettlementDelete through the shared logic
+        // Title IDs are sent under LogicRequestCode.Logic_DeleteTitle through the shared logic
         // path.
         TitleList list = new TitleList();
         list.titles.AddRange(titles);
-        LogicBusinessSend(DataZip.Serialize(list), LogicRequestCode.SettlementDelete);
+        LogicBusinessSend(DataZip.Serialize(list), LogicRequestCode.Logic_DeleteTitle);
     }
 
     /// <summary>
@@ -160,7 +161,7 @@ public class DataServerSend
         // Enum.Parse matches the hero string against HeroType member names, case-sensitively, and
         // throws ArgumentException when no member matches. So the caller must pass an exact name
         // such as the enum's own ToString() output.
-        weapon.Hero = (HeroType)System.Enum.Parse(typeof(HeroType), hero);
+        weapon.Hero = (DataServerMessage.HeroType)System.Enum.Parse(typeof(DataServerMessage.HeroType), hero);
         weapon.Way = way;
         weapon.UseNum = num;
         // Values is optional: a null array leaves the repeated field empty.
@@ -169,7 +170,7 @@ public class DataServerSend
             weapon.Values.AddRange(values);
         }
         request.Requestbys = DataZip.Serialize(weapon);
-        request.RequestCode = RequestCode.Weapon;
+        request.RequestCode = RequestCode.WeaponBusiness;
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
@@ -181,14 +182,14 @@ public class DataServerSend
         weapon.Target = target;
         // Same parsing rule as in WeaponRequest: the hero string must be an exact HeroType member
         // name, or Enum.Parse throws before anything is sent.
-        weapon.Hero = (HeroType)System.Enum.Parse(typeof(HeroType), hero);
+        weapon.Hero = (DataServerMessage.HeroType)System.Enum.Parse(typeof(DataServerMessage.HeroType), hero);
         weapon.Way = way;
         // Both lists must be non-null. Entries are read by position: UseGoods[i] pairs with
         // UseNums[i], so callers should keep both lists the same length and in the same order.
         weapon.UseGoods.AddRange(UseGoods.ToArray());
         weapon.UseNums.AddRange(UseNums.ToArray());
         request.Requestbys = DataZip.Serialize(weapon);
-        request.RequestCode = RequestCode.Weapon;
+        request.RequestCode = RequestCode.WeaponBusiness;
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
@@ -207,18 +208,18 @@ public class DataServerSend
         Request request = new Request();
         LogicRequest logic = new LogicRequest();
         SettlementRequest sr = new SettlementRequest();
-        // The code parameter is not read here: the request always goes out as SettlementCode.Init
-        // under LogicRequestCode.SettlementInit.
-        sr.Code = SettlementCode.Init;
+        // The code parameter is not read here: the request always goes out as SettlementCode.Settlement_Init
+        // under LogicRequestCode.Logic_SettlementGame.
+        sr.Code = SettlementCode.Settlement_Init;
         // A null result sends an empty HitList rather than failing.
         if (result != null)
         {
             sr.HitList.AddRange(result);
         }
         sr.ID = Static.Player.UID;
-        logic.Code = LogicRequestCode.SettlementInit;
+        logic.Code = LogicRequestCode.Logic_SettlementGame;
         logic.bys = DataZip.Serialize(sr);
-        request.RequestCode = RequestCode.Logic;
+        request.RequestCode = RequestCode.LogicBusiness;
         request.Requestbys = DataZip.Serialize(logic);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
@@ -233,10 +234,10 @@ public class DataServerSend
         // The hero argument goes into the page field of the technology request. The index argument
         // becomes the technology ID.
         technology.ProtoTechnologyPage = hero;
-        logic.Code = LogicRequestCode.Technology;
+        logic.Code = LogicRequestCode.Logic_Technology;
         logic.bys = DataZip.Serialize(technology);
         request.Requestbys = DataZip.Serialize(logic);
-        request.RequestCode = RequestCode.Logic;
+        request.RequestCode = RequestCode.LogicBusiness;
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
@@ -262,9 +263,9 @@ public class DataServerSend
         tReq.KindIndex = kind;
         tReq.PageIndex = page;
         tReq.FlagIndex = ID;
-        logic.Code = LogicRequestCode.GameTimer;
+        logic.Code = LogicRequestCode.Logic_Timer;
         logic.bys = DataZip.Serialize(tReq);
-        req.RequestCode = RequestCode.Logic;
+        req.RequestCode = RequestCode.LogicBusiness;
         req.Requestbys = DataZip.Serialize(logic);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(req));
     }
@@ -272,14 +273,14 @@ public class DataServerSend
     /// <summary>
     /// Posts the phone number to the login server's PHONEREGISTER endpoint and turns the JSON reply
     /// code into a localized tip. Only the listed error codes return false. A default code, any
-    /// unlisted code, and the Disable and Fail transport outcomes all reach the final return true.
+    /// unlisted code, and the Noserver and Unknown transport outcomes all reach the final return true.
     /// </summary>
     public static bool SendPhoneNum(string phone)
     {
         LoginNS.Http.Resp resq = LoginNS.Http.GetResp(Static.Server.Login, "PHONEREGISTER", Json.GetJson(new HttpBean.PhoneRegisterRequest() { Phone = phone }));
         switch (resq.Error)
         {
-            case LoginNS.Http.Resp.Errortype.Success:
+            case LoginNS.Http.Resp.Errortype.Null:
                 // The response body is read as UTF-8 JSON. This happens only on the Success
                 // branch, so resq.data is not touched for the other transport outcomes.
                 HttpBean.PhoneRegisterResponse res = Json.Get<HttpBean.PhoneRegisterResponse>(Encoding.UTF8.GetString(resq.data));
@@ -312,9 +313,9 @@ public class DataServerSend
                         break;
                 }
                 break;
-            case LoginNS.Http.Resp.Errortype.Disable:
+            case LoginNS.Http.Resp.Errortype.Noserver:
                 break;
-            case LoginNS.Http.Resp.Errortype.Fail:
+            case LoginNS.Http.Resp.Errortype.Unknown:
                 break;
             default:
                 break;

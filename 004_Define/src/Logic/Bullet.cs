@@ -313,7 +313,7 @@ namespace Logic
                 switch (this.BHtype)
                 {
                     case BulletHit.Normal:
-                        if (this.Type == HeroType.Tower)
+                        if (this.Type == (HeroType)10)
                         {
                             isHit = bullet.BHtype != BulletHit.Indie;
                         }

@@ -79,12 +79,12 @@ namespace Logic
             // Attacker triggers fire plain Hit first, then HitHead or HitBody, so buffs bound to
             // either flag see the hit.
             change.AddRange_(player.Current.BuffManager.On(Define.Buff.BuffTriggle.Hit, 1, null, null, false));
-            change.AddRange_(player.Current.BuffManager.On((Define.Buff.BuffTriggle)((head ? (int)Define.Buff.BuffTriggle.HitHead : (int)Define.Buff.BuffTriggle.HitBody)), 1, null, null, false));
+            change.AddRange_(player.Current.BuffManager.On((Define.Buff.BuffTriggle)((head ? (int)Define.Buff.BuffTriggle.HeadHit : (int)Define.Buff.BuffTriggle.BodyHit)), 1, null, null, false));
             // Triggers are combined with bitwise OR, so the BuffTriggle values must be distinct
             // bit flags for these pairs to stay separable.
-            change.AddRange_(Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.Hited | (int)Define.Buff.BuffTriggle.Hit), 1, null, null, false));
+            change.AddRange_(Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.ed | (int)Define.Buff.BuffTriggle.Hit), 1, null, null, false));
             change.AddRange_(
-                    Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((head ? (int)Define.Buff.BuffTriggle.HitHead : (int)Define.Buff.BuffTriggle.HitBody) | (int)Define.Buff.BuffTriggle.Hited), 1, null, null, false));
+                    Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((head ? (int)Define.Buff.BuffTriggle.HeadHit : (int)Define.Buff.BuffTriggle.BodyHit) | (int)Define.Buff.BuffTriggle.ed), 1, null, null, false));
             // Distinct drops changes reported by more than one trigger, so the same change is not
             // applied twice.
             return change.Distinct().ToList();
@@ -97,12 +97,12 @@ namespace Logic
         {
             List<DataChange> change = new List<DataChange>();
             change.AddRange_(
-                player.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.AfterHit | (int)Define.Buff.BuffTriggle.Hit), 1, null, hdata, false));
-            change.AddRange_(player.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.AfterHit | (head ? (int)Define.Buff.BuffTriggle.HitHead : (int)Define.Buff.BuffTriggle.HitBody)), 1, null, hdata, false));
+                player.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.After | (int)Define.Buff.BuffTriggle.Hit), 1, null, hdata, false));
+            change.AddRange_(player.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.After | (head ? (int)Define.Buff.BuffTriggle.HeadHit : (int)Define.Buff.BuffTriggle.BodyHit)), 1, null, hdata, false));
             change.AddRange_(
-                Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)Define.Buff.BuffTriggle.AfterHited | (int)Define.Buff.BuffTriggle.Hit), 1, null, hdata, false));
+                Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((int)(Define.Buff.BuffTriggle.After | Define.Buff.BuffTriggle.ed) | (int)Define.Buff.BuffTriggle.Hit), 1, null, hdata, false));
             change.AddRange_(
-                Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((head ? (int)Define.Buff.BuffTriggle.HitHead : (int)Define.Buff.BuffTriggle.HitBody) | (int)Define.Buff.BuffTriggle.AfterHited), 1, null, hdata, false));
+                Hited.Current.BuffManager.On((Define.Buff.BuffTriggle)((head ? (int)Define.Buff.BuffTriggle.HeadHit : (int)Define.Buff.BuffTriggle.BodyHit) | (int)(Define.Buff.BuffTriggle.After | Define.Buff.BuffTriggle.ed)), 1, null, hdata, false));
             return change.Distinct().ToList();
         }
 
@@ -140,24 +140,24 @@ namespace Logic
         static void AfterBulletEffect(Define.BattleInfo player, Define.BattleInfo Hited, Bullet bullet, int dmg, bool head)
         {
             List<string> l;
-            if ((l = bullet.GetBuffs(BDTriggle.AfterHit)) != null)
+            if ((l = bullet.GetBuffs(BDTriggle.After | BDTriggle.Hit)) != null)
             {
                 for (int i = 0; i < l.Count; i++)
                     Hited.Current.BuffManager.Add(l[i], bullet.Source, dmg);
             }
             if (head)
             {
-                if ((l = bullet.GetBuffs(BDTriggle.AfterHeadHit)) != null)
+                if ((l = bullet.GetBuffs(BDTriggle.After | BDTriggle.HitHead)) != null)
                     for (int i = 0; i < l.Count; i++)
                         Hited.Current.BuffManager.Add(l[i], bullet.Source, dmg);
             }
             else
             {
-                if ((l = bullet.GetBuffs(BDTriggle.AfterBodyHit)) != null)
+                if ((l = bullet.GetBuffs(BDTriggle.After | BDTriggle.HitBody)) != null)
                     for (int i = 0; i < l.Count; i++)
                         Hited.Current.BuffManager.Add(l[i], bullet.Source, dmg);
             }
-            if ((l = bullet.GetBuffs(BDTriggle.AfterSkillHit)) != null)
+            if ((l = bullet.GetBuffs(BDTriggle.After | BDTriggle.SkillHit)) != null)
                 if (bullet.Skilled || player.state.InSkill)
                     for (int i = 0; i < l.Count; i++)
                         Hited.Current.BuffManager.Add(l[i], bullet.Source, dmg);

@@ -150,7 +150,7 @@ namespace Logic
                     return false;
                 }
                 // This hero is fully charged by time, even though it has a StorageSet.
-                if (RoleName == HeroType.LumpyPnuma)
+                if (RoleName == HeroType.Qigong)
 {
                     return time > BulletDmgASMaxTime;
                 }
@@ -169,7 +169,7 @@ namespace Logic
                     case BDTriggle.Hit:
                         set = DebuffOnHit;
                         break;
-                    case BDTriggle.AfterHit:
+                    case BDTriggle.After | BDTriggle.Hit:
                         set = DebuffAfterHit;
                         break;
                     case BDTriggle.SkillHit:

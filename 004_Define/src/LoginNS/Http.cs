@@ -69,24 +69,24 @@ namespace LoginNS
                         Debug.Log(response.RegisterResponseCode.ToString());
                         switch (response.RegisterResponseCode)
                         {
-                            case DataServerMessage.RegisterCode.Default:
+                            case DataServerMessage.RegisterCode.REGISTER_NOTHING:
                                 break;
-                            case DataServerMessage.RegisterCode.Account_Exist:
+                            case DataServerMessage.RegisterCode.ACCOUNT_EXIST:
                                 Toust.Pull(ToustString.Register_Account_Exist);
                                 break;
-                            case DataServerMessage.RegisterCode.Account_Illegal:
+                            case DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL:
                                 Toust.Pull(ToustString.Register_Account_Illegal);
                                 break;
-                            case DataServerMessage.RegisterCode.Password_Ilegal:
+                            case DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL:
                                 Toust.Pull(ToustString.Register_Password_Illegal);
                                 break;
-                            case DataServerMessage.RegisterCode.Database_Busy:
+                            case DataServerMessage.RegisterCode.SQL_BUSY:
                                 Toust.Pull(ToustString.Register_Database_Busy);
                                 break;
-                            case DataServerMessage.RegisterCode.Table_Repair:
+                            case DataServerMessage.RegisterCode.SQL_TABLE_REPARI:
                                 Toust.Pull(ToustString.Register_Table_Repari);
                                 break;
-                            case DataServerMessage.RegisterCode.Success:
+                            case DataServerMessage.RegisterCode.REGISTER_SUCCESS:
                                 // On success the account is stored, the remembered server is
                                 // cleared, and the login panel is hidden.
                                 MainLogin.AddAccount();
@@ -241,24 +241,24 @@ namespace LoginNS
                         Debug.Log(response.RegisterResponseCode.ToString());
                         switch (response.RegisterResponseCode)
                         {
-                            case DataServerMessage.RegisterCode.Default:
+                            case DataServerMessage.RegisterCode.REGISTER_NOTHING:
                                 break;
-                            case DataServerMessage.RegisterCode.Account_Exist:
+                            case DataServerMessage.RegisterCode.ACCOUNT_EXIST:
                                 Toust.Pull(ToustString.Register_Account_Exist);
                                 break;
-                            case DataServerMessage.RegisterCode.Account_Illegal:
+                            case DataServerMessage.RegisterCode.ACCOUNT_ILLEGAL:
                                 Toust.Pull(ToustString.Register_Account_Illegal);
                                 break;
-                            case DataServerMessage.RegisterCode.Password_Ilegal:
+                            case DataServerMessage.RegisterCode.ACCOUNT_PASSWORD_ILLEGAL:
                                 Toust.Pull(ToustString.Register_Password_Illegal);
                                 break;
-                            case DataServerMessage.RegisterCode.Database_Busy:
+                            case DataServerMessage.RegisterCode.SQL_BUSY:
                                 Toust.Pull(ToustString.Register_Database_Busy);
                                 break;
-                            case DataServerMessage.RegisterCode.Table_Repair:
+                            case DataServerMessage.RegisterCode.SQL_TABLE_REPARI:
                                 Toust.Pull(ToustString.Register_Table_Repari);
                                 break;
-                            case DataServerMessage.RegisterCode.Success:
+                            case DataServerMessage.RegisterCode.REGISTER_SUCCESS:
                                 Static.Server.IsLogin = false;
                                 // For guest registration, OnlyCode carries a JSON-serialized User
                                 // holding the generated account and password.
@@ -354,7 +354,7 @@ namespace LoginNS
                         Debug.Log("response.Code:" + response.LoginResponseCode);
                         switch (response.LoginResponseCode)
                         {
-                            case DataServerMessage.LoginResponseCode.Success:
+                            case DataServerMessage.LoginResponseCode.LOGIN_SUCCESS:
                                 HttpBean.User User = Json.Get<HttpBean.User>(Encoding.UTF8.GetString(response.LoginResponsebys));
                                 Debug.Log("User: " + User.Account);
                                 Static.Server.User = User;
@@ -378,7 +378,7 @@ namespace LoginNS
                                 Static.Player.rubyIsInit = false;
                                 DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new DataServerMessage.Request()
                                 {
-                                    RequestCode = DataServerMessage.RequestCode.RequestPlayer_Basic,
+                                    RequestCode = DataServerMessage.RequestCode.Login,
                                     Requestbys = Encoding.UTF8.GetBytes(Static.Config.deviceUniqueIdentifier)
                                 }));
                                 // Recorded last, so the next Login call can tell whether it must
@@ -386,16 +386,16 @@ namespace LoginNS
                                 Static.Server.User.LastLoginServer = Server;
                                 UIManagerCore.Instance().AddExecute(response.LoginResponseCode);
                                 break;
-                            case DataServerMessage.LoginResponseCode.Account_NoExist:
+                            case DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_NOEXIST:
                                 Toust.Pull(ToustString.Login_Account_NoExist);
                                 break;
-                            case DataServerMessage.LoginResponseCode.Password_Error:
+                            case DataServerMessage.LoginResponseCode.LOGIN_PASSWORD_ERROR:
                                 Toust.Pull(ToustString.Login_Password_Error);
                                 break;
-                            case DataServerMessage.LoginResponseCode.Account_Online:
+                            case DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_ONLINE:
                                 Toust.Pull(ToustString.Login_Account_Online);
                                 break;
-                            case DataServerMessage.LoginResponseCode.Account_Lock:
+                            case DataServerMessage.LoginResponseCode.LOGIN_ACCOUNT_UNACTIVE:
                                 Toust.Pull(ToustString.Login_Account_Lock);
                                 break;
                             default:
@@ -486,7 +486,7 @@ namespace LoginNS
         {
             DataServerMessage.Request request = new DataServerMessage.Request()
             {
-                RequestCode = DataServerMessage.RequestCode.RequestPlayer_Basic,
+                RequestCode = DataServerMessage.RequestCode.Login,
                 Requestbys = Encoding.UTF8.GetBytes(Static.Config.deviceUniqueIdentifier)
             };
             // Always connects on port 81, whatever port the server list gives.
@@ -521,7 +521,7 @@ namespace LoginNS
                         Json.Log(getServerResponse);
                         switch (getServerResponse.GetServerResponseCode)
                         {
-                            case DataServerMessage.GetServerResponseCode.Success:
+                            case DataServerMessage.GetServerResponseCode.DATASERVER_SUCCESS:
                                 try
                                 {
                                     DataServerMessage.DataServerMap DataServer = Define.DataZip.DeSerialize<DataServerMessage.DataServerMap>(getServerResponse.GetServerResponsebys);
@@ -570,9 +570,9 @@ namespace LoginNS
                                     Debug.Log(ec);
                                 }
                                 break;
-                            case DataServerMessage.GetServerResponseCode.Request_Illegal:
+                            case DataServerMessage.GetServerResponseCode.REQUEST_ILLEGAL:
                                 break;
-                            case DataServerMessage.GetServerResponseCode.Serve_Busy:
+                            case DataServerMessage.GetServerResponseCode.SERVER_BUSY:
                                 break;
                             default:
                                 break;

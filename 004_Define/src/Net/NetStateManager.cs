@@ -5,7 +5,6 @@ using System.Threading;
 using UnityEngine;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using Debug = UnityEngine.Debug;
 using Object = UnityEngine.Object;
 
 namespace Net

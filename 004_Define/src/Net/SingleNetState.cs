@@ -5,7 +5,7 @@ using System.Threading;
 using UnityEngine;
 using System.Net.Sockets;
 using Proto;
-using Debug = UnityEngine.Debug;
+using IPEndPoint = System.Net.IPEndPoint;
 
 namespace Net
 {
