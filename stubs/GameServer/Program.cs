@@ -1,0 +1,36 @@
+// Stand-in for the game's servers, started by its own command: dotnet run --project stubs/GameServer -- [--login-port N] [--data-port N]
+using System;
+using System.Threading;
+
+namespace GameServer
+{
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            int login = 0, data = 0;
+            for (int i = 0; i < args.Length; i++)
+            {
+                string value = i + 1 < args.Length ? args[i + 1] : null;
+                switch (args[i])
+                {
+                    case "--login-port": login = int.Parse(value); i++; break;
+                    case "--data-port": data = int.Parse(value); i++; break;
+                    default:
+                        Console.Error.WriteLine("usage: GameServer [--login-port N] [--data-port N]");
+                        return 2;
+                }
+            }
+            using (var server = new Server(login, data).Start())
+            {
+                Console.WriteLine("login " + server.LoginUrl);
+                Console.WriteLine("data " + Server.Host + ":" + server.DataPort);
+                var stop = new ManualResetEventSlim();
+                Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+                AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
+                stop.Wait();
+            }
+            return 0;
+        }
+    }
+}
