@@ -154,7 +154,7 @@ public class BazookaEffect : Effect
 					}
 					if (col.ColliderIsOpenSwitch())
 					{
-						enemyByCollider.TakeDamage((float)this.damage[num], default(Vector2?));
+						enemyByCollider.TakeDamage((float)this.damage[num]);
 					}
 					else
 					{
@@ -171,7 +171,7 @@ public class BazookaEffect : Effect
 					if (col.ColliderIsOpenSwitch())
 					{
 						// A Vital hit deals twice the ring damage.
-						enemyByCollider2.TakeDamage((float)this.damage[num] * 2f, default(Vector2?));
+						enemyByCollider2.TakeDamage((float)this.damage[num] * 2f);
 					}
 					else
 					{

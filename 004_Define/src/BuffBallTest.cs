@@ -23,7 +23,7 @@ public class BuffBallTest : MonoBehaviour
         {
             // Each frame draws a red segment from the previous position to the current one and
             // keeps it for 2 seconds, which leaves a visible trail.
-            Debug.DrawLine(LastPosList[i].V3, buffBallMoves[i].GetPos().V3,Color.red,2);
+            UnityEngine.Debug.DrawLine(LastPosList[i].V3, buffBallMoves[i].GetPos().V3,Color.red,2);
             LastPosList[i] = buffBallMoves[i].GetPos();
         }
     }

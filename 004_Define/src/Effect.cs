@@ -42,7 +42,7 @@ public abstract class Effect : MonoBehaviour
         Invoke("Destroy", delay);
     }
 
-    public abstract void Play(Transform parent);
+    public abstract void Play(Transform parent = null);
     public virtual void GetThisBullet(Bullet bullet) { }
 
     public virtual void GetPlayer(ShootBehaviour pc)

@@ -70,5 +70,25 @@ public class FightSceneElementManager
             return null;
         }
     }
+
+    /// <summary>
+    /// 模型字典
+    /// </summary>
+    private Dictionary<string, GameObject> modelDict = new Dictionary<string, GameObject>();
+
+    /// <summary>
+    /// 取模型预制体，model为"包名/资源名"，从Hero类资源包加载后缓存
+    /// </summary>
+    public GameObject GetModelObject(string model)
+    {
+        GameObject result;
+        if (!modelDict.TryGetValue(model, out result) || result == null)
+        {
+            string[] path = model.Split('/');
+            result = AssetBundleManager.Instance.LoadAsset("Hero", path[0], path[1]) as GameObject;
+            modelDict[model] = result;
+        }
+        return result;
+    }
     static readonly object obj = new object();
 }

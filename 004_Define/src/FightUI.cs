@@ -251,7 +251,7 @@ public class FightUI : MonoBehaviour
     }
 
     //显示血条
-    public void ShowHP(int hP, int curHP, bool left, bool smooth)
+    public void ShowHP(int hP, int curHP, bool left, bool swch = false)
     {
         // A negative current HP is clamped so the bar and the "cur/max" label never go below zero.
         if(curHP < 0)
@@ -274,7 +274,7 @@ public class FightUI : MonoBehaviour
             hPL.fillAmount = ratio;
             // The smooth bar is only snapped when requested; otherwise it is left for other code
             // to move toward the new value.
-            if (smooth)
+            if (swch)
             {
                 hPSmoothL.fillAmount = ratio;
             }
@@ -283,7 +283,7 @@ public class FightUI : MonoBehaviour
         else
         {
             hPR.fillAmount = ratio;
-            if (smooth)
+            if (swch)
             {
                 hPSmoothR.fillAmount = ratio;
             }

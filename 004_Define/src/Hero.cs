@@ -520,7 +520,7 @@ public class HeroManager : Singleton<HeroManager> {
 
     Dictionary<string, Sprite> heroIcons;
 
-    public IHeroType GetHeroType(string heroName, string heroSkin, string bulletSkin, string sceneName) {
+    public IHeroType GetHeroType(string heroName, string heroSkin = "Default", string bulletSkin = "Default", string sceneName = "Forest") {
         // Reflection builds "<heroName>Hero", ignoring case, from the three string arguments. Any
         // other name yields null, which is only logged.
         IHeroType hero = (IHeroType)GetType().Assembly.CreateInstance(heroName + "Hero", true,

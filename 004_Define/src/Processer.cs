@@ -204,6 +204,58 @@ public partial class Processer
     }
 
 
+    /// <summary>
+    /// The battle server's GameStartInfo: fills the match state the Loading and Fight scenes read.
+    /// templeft is the local player (Playerlist[PlayerIndex]); isLeft says whether that is the
+    /// server's left side (index 0). StartTime is DateTime.ToBinary in bytes.
+    /// </summary>
+    public static void GameInfo(byte[] bytes, IPEndPoint ip)
+    {
+        if (Static.Match.GameState != MatchState.Confirming && !(Static.Match.GameState == MatchState.Matching && Static.Match.IsSingleTest))
+        {
+            return;
+        }
+        GameStartInfo info = ProtobufHelper.Instance.DeSerialize<GameStartInfo>(bytes);
+        if (info == null || info.RoomID != Static.Battle.RoomID)
+        {
+            return;
+        }
+        Static.Battle.isLeft = info.PlayerIndex == 0;
+        Static.Battle.templeft = info.Playerlist[info.PlayerIndex];
+        Static.Battle.tempright = info.Playerlist[1 - info.PlayerIndex];
+        Static.Battle.AIFight = info.AI;
+        Static.Battle.GameStart = info.StartTime != null ? DateTime.FromBinary(BitConverter.ToInt64(info.StartTime, 0)) : XTime.Now;
+        Static.Game.Start = Static.Battle.GameStart;
+        Static.Game.IsEnd = false;
+        Loading.GameStart = DateTime.Now;
+        Static.Battle.CurrentRoundIndex = 0;
+        Static.Battle.Roundlist = new List<Define.Round>();
+        for (int i = 0; i < info.roundlist.Count; i++)
+        {
+            Define.Round round = new Define.Round(info.roundlist[i]);
+            round.StartTime = Static.Battle.GameStart;
+            round.Left.Round = round;
+            round.Left.init();
+            round.Right.Round = round;
+            round.Right.init();
+            Static.Battle.Roundlist.Add(round);
+        }
+        Net_in.EndedRound = -1;
+        Static.Match.GameState = MatchState.Loading;
+    }
+
+    /// <summary>
+    /// Answer to Client.TimeSync's ping: the server's send time, DateTime.ToBinary in bytes.
+    /// </summary>
+    public static void PingBack(byte[] bytes)
+    {
+        if (bytes == null || bytes.Length < 8)
+        {
+            return;
+        }
+        TimeSync(DateTime.FromBinary(BitConverter.ToInt64(bytes, 0)));
+    }
+
     public static void GameStart()
     {
 

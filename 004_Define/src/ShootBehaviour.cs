@@ -168,8 +168,8 @@ public abstract class ShootBehaviour : MonoBehaviour, Health {
 	/// Damage goes through the hero type so each hero can apply its own rules before the damage
 	/// lands.
 	/// </summary>
-	public void TakeDamage(float damage,bool ishit,bool ishead,bool igonre){
-		hero.TakeDamage(this,damage,ishit,ishead,igonre);
+	public void TakeDamage(float damage,bool ishit = false,bool ishead = false,bool isBullet = false){
+		hero.TakeDamage(this,damage,ishit,ishead,isBullet);
 	}
 	public virtual void TakeDamageFromDeBuff(float damage,int numberoftimes){
 		// 掉血
@@ -830,7 +830,7 @@ public abstract class ShootBehaviour : MonoBehaviour, Health {
 	}
 	// 眩晕，眩晕后不绑定Hit状态
 	private int onDazeBulletNum;
-	public IEnumerator InDaze(ShootBehaviour sb,float time,bool playEfffect){
+	public IEnumerator InDaze(ShootBehaviour sb,float time,bool playEfffect = false){
 		isDaze = true;
 		// The ammo count at the start of the stun decides in RemoveDaze whether the reload speed
 		// is restored.

@@ -15,7 +15,7 @@ public class TalouEnergyManager : Singleton<TalouEnergyManager>
     /// Spawns num pips spaced along x, all starting lit. Calling it again replaces the list without
     /// destroying the old pips.
     /// </summary>
-    public void CreateTalouEnergy(Transform tran, int num, float spacing, bool left)
+    public void CreateTalouEnergy(Transform tran, int num, float spacing, bool left = true)
     {
         if (left)
         {

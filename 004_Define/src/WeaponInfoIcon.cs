@@ -42,7 +42,7 @@ public class WeaponInfoIcon : MonoBehaviour {
 	private void WeaponExpShow(Weapon weapon) {
 		// The stored copy holds the experience from before the match; it is overwritten below, so
 		// a second call shows a gain of 0.
-		Weapon weaponAgo = PlayerInfo.Local.Own[weapon.Hero.ToString()].WeaponInfo[weapon.Key];
+		Weapon weaponAgo = Static.Player.Own[weapon.Hero.ToString()].WeaponInfo[weapon.Key];
 
 		Vector3 weaponInfo = weapon.Level();
 		Vector3 weaponAgoInfo = weaponAgo.Level();

@@ -37,6 +37,20 @@ namespace Define
             }
         }
 
+        /// <summary>
+        /// temp_Start is the start time (DateTime.ToBinary). Temporary shield comes from Blackman's
+        /// light shield and lasts its skill param1 seconds.
+        /// </summary>
+        [JsonIgnore]
+        public bool TShieldAlive { get {
+                if (temp__Start == null)
+                {
+                    return false;
+                }
+                var start = System.DateTime.FromBinary(System.BitConverter.ToInt64(temp__Start, 0));
+                return (XTime.Now - start).TotalSeconds < Data.RawRole[HeroType.Blackman].Skill.param1;
+            } }
+
         public Proto.Shield shield { get {
                 return new Proto.Shield()
                 {

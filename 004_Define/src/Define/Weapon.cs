@@ -100,6 +100,14 @@ namespace Define
                 + (baseValue.P_BaseAtk_S + baseValue.P_BaseAtk_SR * Featrues[1] / 100) * value;
         }
 
+        /// <summary>
+        /// 武器模型，"英雄/模型名"，模型名由显示表给出
+        /// </summary>
+        public string Model
+        {
+            get { return Hero + "/" + Data.WeaponIndex[Data.Weapons[Hero][Name].Display]; }
+        }
+
         public int Attack
         {
             get

@@ -35,6 +35,28 @@ namespace Logic
         public float MaxSpeed;
 
         /// <summary>
+        /// Params are the path values in field order, floats x100, bools 0/1.
+        /// </summary>
+        [JsonIgnore]
+        public Proto.BuffBallMove proto
+        {
+            get
+            {
+                var p = new System.Collections.Generic.List<int>();
+                foreach (float f in new float[] { Pos.x, Pos.y, Dir.x, Dir.y, BallRadius, StartSpeed, EndSpeed, Acceleration, Amplitude, WaveLength, StopThreshold, Radius, Damping, Mass })
+                {
+                    p.Add((int)Math.Round(f * 100));
+                }
+                p.Add(ClockWise ? 1 : 0);
+                p.Add(Left ? 1 : 0);
+                p.Add(Slot);
+                p.Add((int)Math.Round(MinSpeed * 100));
+                p.Add((int)Math.Round(MaxSpeed * 100));
+                return new Proto.BuffBallMove(Start, (int)Type, p);
+            }
+        }
+
+        /// <summary>
         /// Position is computed from elapsed time since Start on every call, so the ball keeps no
         /// per-frame state except the cached bounce trail.
         /// </summary>

@@ -30,6 +30,34 @@ namespace Logic
             BI = battle;
         }
 
+        public State(Proto.State s)
+        {
+            if (s != null)
+            {
+                Absorb(s);
+            }
+        }
+
+        /// <summary>
+        /// StartTime is DateTime.ToBinary in bytes, as Proto writes its times.
+        /// </summary>
+        public void Absorb(Proto.State s)
+        {
+            Current = (RoleState)s.Current;
+            if (s.StartTime != null)
+            {
+                StartTime = DateTime.FromBinary(BitConverter.ToInt64(s.StartTime, 0));
+            }
+            SkillLevel = s.SkillLevel;
+            StateLifeTime = s.StateLifeTime;
+        }
+
+        [JsonIgnore]
+        public Proto.State state
+        {
+            get { return new Proto.State() { Current = (int)Current, StartTime = BitConverter.GetBytes(StartTime.ToBinary()), SkillLevel = SkillLevel, StateLifeTime = StateLifeTime }; }
+        }
+
         public RoleState Current { get => current; set => current = value; }
         [JsonIgnore]
         public bool InSkill { get { return SkillLevel > 0; } }

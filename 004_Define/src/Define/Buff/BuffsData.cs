@@ -114,7 +114,7 @@ namespace Define.Buff
             StrSet = List.ToArray();
         }
 
-        public float GetValue(int degree)
+        public float GetValue(int degree = 1)
         {
             if (Set != null)
             {

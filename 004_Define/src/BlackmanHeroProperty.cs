@@ -1,0 +1,15 @@
+/// <summary>
+/// Blackman stats. The resource path is "Hero/Blackman".
+/// </summary>
+public class BlackmanHeroProperty : Hero {
+    public BlackmanHeroProperty() {
+        heroType = HeroType.Blackman;
+        url = "Hero/" + heroType;
+        firePoint = new UnityEngine.Vector3(0, -0.1f, 0);
+        aimSpeed = 20;
+        offectAngleZ = 0;
+        offectAngleMinZ = -7;
+        offectAngleMaxZ = 7;
+        preloadNum = 1;
+    }
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Clown stats. The resource path is "Hero/Clown".
+/// </summary>
+public class ClownHeroProperty : Hero {
+    public ClownHeroProperty() {
+        heroType = HeroType.Clown;
+        url = "Hero/" + heroType;
+        firePoint = new UnityEngine.Vector3(0, -0.1f, 0);
+        aimSpeed = 20;
+        offectAngleZ = 0;
+        offectAngleMinZ = -7;
+        offectAngleMaxZ = 7;
+        preloadNum = 1;
+    }
+}

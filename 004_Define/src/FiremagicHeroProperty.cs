@@ -1,0 +1,15 @@
+/// <summary>
+/// Firemagic stats. The resource path is "Hero/Firemagic".
+/// </summary>
+public class FiremagicHeroProperty : Hero {
+    public FiremagicHeroProperty() {
+        heroType = HeroType.Firemagic;
+        url = "Hero/" + heroType;
+        firePoint = new UnityEngine.Vector3(0, -0.1f, 0);
+        aimSpeed = 20;
+        offectAngleZ = 0;
+        offectAngleMinZ = -7;
+        offectAngleMaxZ = 7;
+        preloadNum = 1;
+    }
+}
