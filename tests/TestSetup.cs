@@ -16,6 +16,6 @@ static class TestSetup
         Root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         Application.persistentDataPath = Path.Combine(Root, "persistent");
         Application.temporaryCachePath = Path.Combine(Root, "cache");
-        PlayerPrefs.SetString("ReportServer", "127.0.0.1");
+        PlayerPrefs.SetString("Debug.ReportServer", "127.0.0.1");
     }
 }

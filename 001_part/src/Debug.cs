@@ -39,7 +39,7 @@ public static class Debug {
         public string Msg;
     }
     private static UdpClient UdpClient_;
-    private static IPEndPoint ReportServer = new IPEndPoint(IPAddress.Parse(PlayerPrefs.GetString("ReportServer", "192.168.1.60")), 9995);
+    private static IPEndPoint ReportServer = new IPEndPoint(IPAddress.Parse(PlayerPrefs.GetString("Debug.ReportServer", "192.168.1.60")), 9995);
     /// <summary>
     /// Init runs from the static constructor, so the first use of any member loads the flags from
     /// PlayerPrefs.

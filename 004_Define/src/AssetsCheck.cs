@@ -70,7 +70,7 @@ public class AssetsCheck : MonoBehaviour
     /// <returns></returns>
     IEnumerator DownLoadMD5File(Action<float> onNeedUpdateAssets)
     {
-        using (WWW www = new WWW("http://203.0.113.87:6632/DownLoad/AndroidAssetsConfig.txt"))
+        using (WWW www = new WWW(PlayerPrefs.GetString("AssetsCheck.AndroidAssetsConfig", "http://203.0.113.87:6632/DownLoad/AndroidAssetsConfig.txt")))
         {
             yield return www;
             if (!string.IsNullOrEmpty(www.error))
@@ -179,7 +179,7 @@ public class AssetsCheck : MonoBehaviour
             Directory.CreateDirectory(PathUnit.GetBundlePath());
         }
         //更新资源的服务器地址
-        string serverPath = "http://203.0.113.87:6632/DownLoad/";
+        string serverPath = PlayerPrefs.GetString("AssetsCheck.serverPath", "http://203.0.113.87:6632/DownLoad/");
         WWW www = null;
         Debug.Log(updateFile.Count);
         foreach (string filePath in updateFile)

@@ -9,7 +9,7 @@ public class GameInit : MonoBehaviour
     /// <summary>
     /// 自定义Host  以前用来指定服务端开发者电脑IP的
     /// </summary>
-    public const string Custom = "172.26.72.4";
+    public static readonly string Custom = PlayerPrefs.GetString("GameInit.Custom", "172.26.72.4");
 
     public enum CloudIP
     {
@@ -47,9 +47,9 @@ public class GameInit : MonoBehaviour
         Instance = this;
 
         Dictionary<CloudIP, string> dic = new Dictionary<CloudIP, string>();
-        dic.Add(CloudIP.华北1, System.Net.Dns.GetHostAddresses("pvp-north1.game-servers.example")[0].ToString());
-        dic.Add(CloudIP.华南1, System.Net.Dns.GetHostAddresses("pvp-south1.game-servers.example")[0].ToString());
-        dic.Add(CloudIP.华东1, System.Net.Dns.GetHostAddresses("pvp-east1.game-servers.example")[0].ToString());
+        dic.Add(CloudIP.华北1, System.Net.Dns.GetHostAddresses(PlayerPrefs.GetString("GameInit.华北1", "pvp-north1.game-servers.example"))[0].ToString());
+        dic.Add(CloudIP.华南1, System.Net.Dns.GetHostAddresses(PlayerPrefs.GetString("GameInit.华南1", "pvp-south1.game-servers.example"))[0].ToString());
+        dic.Add(CloudIP.华东1, System.Net.Dns.GetHostAddresses(PlayerPrefs.GetString("GameInit.华东1", "pvp-east1.game-servers.example"))[0].ToString());
         // The custom entry is a fixed address, not looked up.
         dic.Add(CloudIP.自定义, Custom);
         IPDic = dic;

@@ -35,9 +35,9 @@ public class OnEnterGame : MonoBehaviour
 
     void Start()
     {
-        resourcesServerIp = "http://203.0.113.10:6633/DownLoad/";
+        resourcesServerIp = PlayerPrefs.GetString("OnEnterGame.resourcesServerIp", "http://203.0.113.10:6633/DownLoad/");
 
-        Static.Server.MatchAddress = "203.0.113.11";
+        Static.Server.MatchAddress = PlayerPrefs.GetString("Server.MatchAddress", "203.0.113.11");
 
         handle = transform.Find("Slider/Handle Slide Area/Handle").transform;
         progress = transform.Find("Slider").GetComponent<Slider>();
@@ -58,7 +58,7 @@ public class OnEnterGame : MonoBehaviour
             decompressionProgressTotal = 0;
             onNeedUpdateAssets = OnNeedUpdateAssets;
             Debug.Log("DADADDADADAD");
-            Static.Server.Login = "http://203.0.113.12:8080";
+            Static.Server.Login = PlayerPrefs.GetString("Server.Login", "http://203.0.113.12:8080");
             Http.GetServerList(HttpBean.REQUESTSERVERTYPE.DATASERVER);
             //加载完记得把声音给调出
             SetSoundConfig();

@@ -174,10 +174,10 @@ namespace LoginNS
         /// kept, so a failed lookup fails type initialisation.
         /// </summary>
         public static List<ServerInfo> Set = new List<ServerInfo>() {
-            new ServerInfo (Dns.GetHostAddresses("pvp-south1.example")[0].ToString(),"华南1"),
-        new ServerInfo (Dns.GetHostAddresses("pvp-north1.example")[0].ToString(),"华北1"),
-        new ServerInfo (Dns.GetHostAddresses("pvp-east1.example")[0].ToString(),"华东1"),
+            new ServerInfo (Dns.GetHostAddresses(PlayerPrefs.GetString("ServerInfo.华南1", "pvp-south1.example"))[0].ToString(),"华南1"),
+        new ServerInfo (Dns.GetHostAddresses(PlayerPrefs.GetString("ServerInfo.华北1", "pvp-north1.example"))[0].ToString(),"华北1"),
+        new ServerInfo (Dns.GetHostAddresses(PlayerPrefs.GetString("ServerInfo.华东1", "pvp-east1.example"))[0].ToString(),"华东1"),
         };
-        public static ServerInfo Custom = new ServerInfo("172.26.72.16", "自定义");
+        public static ServerInfo Custom = new ServerInfo(PlayerPrefs.GetString("ServerInfo.Custom", "172.26.72.16"), "自定义");
     }
 }

@@ -1,0 +1,26 @@
+// The scenes of the build: each scene's root objects and their MonoBehaviours, as the code
+// expects to find them there (the scene files themselves are not in the repo). The scene
+// groups stand in the other Scenes.*.cs files.
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public static partial class Scenes
+{
+    public static void Register()
+    {
+        Start();
+    }
+
+    static GameObject Root(string name, params Type[] components)
+    {
+        return GameObject.CreatePlaceholder(name, components);
+    }
+
+    /// <summary>The main camera and the event system every scene has.</summary>
+    static void Camera()
+    {
+        Root("Main Camera", typeof(Camera)).tag = "MainCamera";
+        Root("EventSystem", typeof(EventSystem));
+    }
+}
