@@ -3,6 +3,7 @@
 // player loop at its frame step until Application.Quit.
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -11,7 +12,8 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        foreach (string arg in args)
+        // The paths first: the PlayerPrefs file lies in persistentDataPath.
+        foreach (string arg in args.OrderBy(a => a.StartsWith("persistentDataPath=") || a.StartsWith("temporaryCachePath=") ? 0 : 1))
         {
             int eq = arg.IndexOf('=');
             if (eq <= 0) { Console.Error.WriteLine("usage: Host [key=value ...]"); return 2; }

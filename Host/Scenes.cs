@@ -10,6 +10,8 @@ public static partial class Scenes
     public static void Register()
     {
         Start();
+        Battle();
+        Tools();
     }
 
     static GameObject Root(string name, params Type[] components)

@@ -12,6 +12,7 @@ static class Harness
         string run = Path.Combine(TestSetup.Root, Guid.NewGuid().ToString("N"));
         Application.persistentDataPath = Path.Combine(run, "persistent");
         Application.temporaryCachePath = Path.Combine(run, "cache");
+        PlayerPrefs.SetString("Debug.ReportServer", "127.0.0.1");
         Scenes.Register();
     }
 

@@ -13,9 +13,12 @@ static class TestSetup
     [ModuleInitializer]
     internal static void Init()
     {
+        Application.dataPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Source()), "..", "Assets"));
         Root = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         Application.persistentDataPath = Path.Combine(Root, "persistent");
         Application.temporaryCachePath = Path.Combine(Root, "cache");
         PlayerPrefs.SetString("Debug.ReportServer", "127.0.0.1");
     }
+
+    static string Source([CallerFilePath] string path = "") { return path; }
 }

@@ -104,6 +104,10 @@ public class EnemyManager : MonoBehaviour
         RefreshKindDict.Add(RefreshKind.B, RefreshKindB);
         RefreshKindDict.Add(RefreshKind.C, RefreshKindC);
         RefreshKindDict.Add(RefreshKind.D, (s,s1) => { return 0; });
+        LoadDefineFile<EnemyObject>.LoadFile<string>();
+        LoadDefineFile<Chapter>.LoadFile<string>();
+        LoadDefineFile<AttackKind>.LoadFile<string>();
+        LoadDefineFile<BossConfig>.LoadFile<string>();
         InitChapterInfo();
        
 

@@ -113,6 +113,12 @@ public class GameController : MonoBehaviour {
         isOpenFriendDamage = true;
         Processer.Gameend = false;
         StatisticaManager.Instance.Reset();
+        Singleton<JsonDateManager>.Instance.LoadInfo();
+        Singleton<HeroManager>.Instance.LoadHeroIcons();
+        TowerManager.Instance.SetTowerIcons();
+        RankFameManager.Instance.SetRankIcon();
+        RankFameManager.Instance.CalcRankLevel();
+        FightSceneElementManager.Instance.LoadFightSceneElement();
         Singleton<CoroutineManager>.Instance.Init(this);
         currentScene = SceneManager.GetActiveScene().name; //获取当前场景  
         Application.targetFrameRate = 60; // 设置帧率  
@@ -126,6 +132,8 @@ public class GameController : MonoBehaviour {
 
     private void Start() {
         forcequittime = 0;
+        // A replay sets up the recorded battle before the scene builds its players from it.
+        if (Replaying) PVPServer.share.ReplayManager.Play(PVPServer.share.ReplayManager.Load(ReplayFileName));
         leftInitPosition = transform.Find("LeftInitPosition");
         rightInitPosition = transform.Find("RightInitPosition");
         leftTalouPosition = transform.Find("LeftTalouEnergy");
@@ -247,7 +255,8 @@ public class GameController : MonoBehaviour {
         SinglePlayerMove.survival = 3;
         for (int i = 0; i < 3; i++) {
 
-            IHeroType[] heroTypes = new IHeroType[1];
+            Define.HeroInfo info = HeroListInfo.Instance.HeroInfoDict[HeroListInfo.Instance.currentIndex + i];
+            IHeroType[] heroTypes = new IHeroType[] { Singleton<HeroManager>.Instance.GetHeroType(info.hero, info.skin, info.weaponSkin, "Forest") };
 
             leftPlayer =
                 ((GameObject)Instantiate(Resources.Load(selectSceneUrl + "/towerStone_Black"), initPosition[i],
@@ -382,10 +391,13 @@ public class GameController : MonoBehaviour {
             if (connected) {
                 heroTypes[i] = Singleton<HeroManager>.Instance.GetHeroType(((HeroType)Static.Battle.templeft.Heros[i].Type).ToString(), Data.RawRole[(HeroType)Static.Battle.templeft.Heros[i].Type].SkinIntDic[Static.Battle.templeft.Heros[i].Skin], Static.Battle.templeft.Heros[i].Weapon.GetName(), "Forest");
             } else {
-                heroTypes[i] = Singleton<HeroManager>.Instance.GetHeroType(HeroListInfo.Instance.SelectHeroInfoList.heroInfoList[i].hero, HeroListInfo.Instance.SelectHeroInfoList.heroInfoList[i].skin, HeroListInfo.Instance.SelectHeroInfoList.heroInfoList[i].weaponSkin, "Forest");
+                Define.HeroInfo info = HeroListInfo.Instance.HeroInfoDict[HeroListInfo.Instance.currentIndex + i];
+                heroTypes[i] = Singleton<HeroManager>.Instance.GetHeroType(info.hero, info.skin, info.weaponSkin, "Forest");
             }
         }
 
+        leftPlayer =
+            ((GameObject)Instantiate(Resources.Load(selectSceneUrl + "/towerStone_Black"), leftInitPosition.position, Quaternion.identity)).AddComponent<PlayerController>();
         if (fightMode == FightMode.Group) {
             UiController.Instance.leftSwitchBtn.pc = leftPlayer;
             UiController.Instance.leftSwitchBtn.AddButtonEvent(heroTypes);
@@ -396,10 +408,16 @@ public class GameController : MonoBehaviour {
                     Singleton<TalentManager>.Instance.LoadTalentData(new string[0]),
                     Singleton<TalentManager>.Instance.LoadTalentData(new string[0]),
             });
+        SetTowerSprite(leftPlayer, connected ? Static.Battle.templeft.TowerSkin.ToString() : HeroListInfo.Instance.GetCurrentHeroInfo().tower);
     }
     private void NetWorkingCreateRightPlayer(bool connected) {
         IHeroType[] heroTypes = new IHeroType[(int)fightMode == 0 ? 1 : 3];
-
+        string[] names = GetHeros(heroTypes.Length);
+        for (int i = 0; i < heroTypes.Length; i++) {
+            heroTypes[i] = connected ? Singleton<HeroManager>.Instance.GetHeroType(((HeroType)Static.Battle.tempright.Heros[i].Type).ToString(), Data.RawRole[(HeroType)Static.Battle.tempright.Heros[i].Type].SkinIntDic[Static.Battle.tempright.Heros[i].Skin], Static.Battle.tempright.Heros[i].Weapon.GetName(), "Forest") : Singleton<HeroManager>.Instance.GetHeroType(names[i]);
+        }
+        rightPlayer =
+            ((GameObject)Instantiate(Resources.Load(selectSceneUrl + "/towerStone_Black"), rightInitPosition.position, Quaternion.identity)).AddComponent<PlayerController>();
         rightPlayer.transform.localScale = new Vector3(-1, 1, 1);
 
         rightPlayer.SetInitPosition(heroTypes, rightTalouPosition, energySpace, false, new Talent[][]{

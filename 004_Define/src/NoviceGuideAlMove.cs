@@ -47,6 +47,7 @@ public class NoviceGuideAlMove : MoveBehaviour
     {
         operation = new Operation(KeyCode.LeftShift, KeyCode.U, KeyCode.I, isLeft);
         string heroType = hero[0].GetHero().HeroType.ToString();
+        shootBehaviour = ((GameObject)Instantiate(Resources.Load(hero[0].GetHero().URL))).AddComponent<NoviceGuideAIShoot>();
         shootBehaviour.Init(transform, hero[0], operation, 0, talents[0]);
         OnStart(shootBehaviour);
         Singleton<TalouEnergyManager>.Instance.CreateTalouEnergy(isLeft ? UiController.Instance.leftEneryPos : UiController.Instance.rightEneryPos,

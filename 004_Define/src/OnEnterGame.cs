@@ -67,6 +67,7 @@ public class OnEnterGame : MonoBehaviour
         else
         {
             decompressionProgressTotal = 0;
+            Http.GetServerList(HttpBean.REQUESTSERVERTYPE.DATASERVER);
             OnCheckComplete();
         }
     }
@@ -96,7 +97,6 @@ public class OnEnterGame : MonoBehaviour
 
     private void OnCheckComplete()
     {
-        Http.GetServerList(HttpBean.REQUESTSERVERTYPE.DATASERVER);
         InitLoginAssets();
     }
 
@@ -389,7 +389,11 @@ public class OnEnterGame : MonoBehaviour
         {
             onComplete();
         }
-        //二次验证
+        // The login screen needs the server list asked for in Start (ServerPanel.Awake, Http.Login).
+        while (!Static.Login.InitEnd)
+        {
+            yield return null;
+        }
         OnCheckComplete();
     }
 

@@ -86,22 +86,24 @@ public class PlayerController : MoveBehaviour
         {
             operation = new Operation(KeyCode.RightControl, KeyCode.RightArrow, KeyCode.LeftArrow, isLeft);
             playerOperationPanel = UiController.Instance.rightPlayerOperation;
-            playerOperationPanel.Init(this);
-            // In a networked match the right side is the remote player and takes no local input.
+            // In a networked match the right side is the remote player and takes no local input;
+            // the scene has no right-hand aim panel or skill button for it.
             if (GameController.Instance.currentScene == "networking")
             {
                 isPlayer = false;
             }
+            else
+            {
+                playerOperationPanel.Init(this);
+            }
 
         }
-        var go = new GameObject("Player");
-
         heroNum = hero.Length;
         for (int i = 0; i < heroNum; i++)
         {
             string s = hero[i].GetHero().HeroType.ToString();
 
-            PlayerShoot playerShoot = go.AddComponent<PlayerShoot>();
+            PlayerShoot playerShoot = ((GameObject)Instantiate(Resources.Load(hero[i].GetHero().URL))).AddComponent<PlayerShoot>();
             playerShoot.Init(transform, hero[i], operation, i, talents[i]);
             heroList.Add(playerShoot);
             // Only the first hero starts active; the rest stay hidden until switched in.
@@ -113,7 +115,8 @@ public class PlayerController : MoveBehaviour
             else
             {
                 SkillBtn sb = operation.isLeft ? UiController.Instance.LeftSkillBtn : UiController.Instance.RightSkillBtn;
-                sb.SetSkillIcon(s);
+                if (sb != null)
+                    sb.SetSkillIcon(s);
             }
         }
         // nt counts living heroes; death switching and the victory check depend on it.

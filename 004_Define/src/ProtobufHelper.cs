@@ -20,7 +20,8 @@ public class ProtobufHelper
 		}
 	}
 	/// <summary>
-	/// Copies the whole stream into an exactly sized array.
+	/// Copies the whole stream into an exactly sized array. Types the precompiled model does not
+	/// hold (this part's own contracts) go through protobuf-net's attribute model.
 	/// </summary>
 	public byte[] Serialize(object obj)
 	{
@@ -28,7 +29,7 @@ public class ProtobufHelper
 
 		using (MemoryStream ms = new MemoryStream ())
 		{
-				Serializer.Serialize(ms, obj);      
+				(Serializer.CanSerializeContractType(obj.GetType()) ? Serializer : (TypeModel)RuntimeTypeModel.Default).Serialize(ms, obj);
 				ms.Position = 0;
 				int length = (int)ms.Length;
 				bytes = new byte[length];
@@ -48,7 +49,7 @@ public class ProtobufHelper
 						// null or zero as a failed decode.
 						try
 			{
-				t =(T) serializer.Deserialize(ms, null, type);
+				t =(T) (serializer.CanSerializeContractType(type) ? serializer : (TypeModel)RuntimeTypeModel.Default).Deserialize(ms, null, type);
 
 			}catch(Exception)
 			{

@@ -531,7 +531,7 @@ public abstract class ShootBehaviour : MonoBehaviour, Health {
 		if (operation.isLeft) {
 			UiController.Instance.LeftSkillBtn.SetSkillIcon (hero.GetHero().HeroType.ToString ());
 		} else {
-			UiController.Instance.RightSkillBtn.SetSkillIcon (hero.GetHero().HeroType.ToString ());
+			if (UiController.Instance.RightSkillBtn != null) UiController.Instance.RightSkillBtn.SetSkillIcon (hero.GetHero().HeroType.ToString ());
 		}
     }
 	public virtual void Die(){

@@ -194,16 +194,15 @@ public class SinglePlayerMove : MoveBehaviour
         // All heroes share one Operation, so they all read the same input state.
         operation = new Operation(KeyCode.LeftArrow, KeyCode.H, KeyCode.J, isLeft);
         playerOperationPanel = UiController.Instance.leftPlayerOperation;
-        var p = new GameObject();
 
         heroNum = hero.Length;
-        // One PvePlayerShoot per hero on a single new GameObject; only the first starts active,
+        // One PvePlayerShoot per hero, each on its own hero model; only the first starts active,
         // and talents must have at least as many rows as hero.
         for (int i = 0; i < hero.Length; i++)
         {
             string name = hero[i].GetHero().HeroType.ToString();
 
-            var s = p.AddComponent<PvePlayerShoot>();
+            var s = ((GameObject)Instantiate(Resources.Load(hero[i].GetHero().URL))).AddComponent<PvePlayerShoot>();
             s.Init(this.transform, hero[i], operation, i, talents[i]);
             heroList.Add(s);
             if (i > 0)

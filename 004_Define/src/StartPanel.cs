@@ -99,7 +99,7 @@ public class StartPanel : MonoBehaviour
                         ShowMain();
                         return ;
                     }
-                    Debug.LogError(RecentAccountStr.Split('#')[0]);//ServerName#Account#Password.
+                    Debug.LogError(RecentAccountStr.Split('#')[0]);//Account#Password#ServerName, as UIManagerCore writes it.
                     LoginNS.Http.Login(RecentAccountStr.Split('#')[0], RecentAccountStr.Split('#')[1],
                         RecentAccountStr.Split('#')[2], true, true);
                 }

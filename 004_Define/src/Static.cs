@@ -129,6 +129,7 @@ public static class Static
             // Guarded so repeated Eternal creation does not run setup twice.
             if (Inited) return;
             Inited = true;
+            Language.Init();
         }
     }
 

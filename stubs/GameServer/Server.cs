@@ -1,4 +1,4 @@
-// Stand-in for the game's servers as one object: the login server (HTTP) and the data server (TCP) on 127.0.0.1, sharing one State.
+// Stand-in for the game's servers as one object: the login server (HTTP), the data server (TCP) and the net-state echo (UDP) on 127.0.0.1, sharing one State.
 using System;
 using System.Collections.Generic;
 
@@ -21,6 +21,7 @@ namespace GameServer
         public State State { get; } = new State();
         public LoginService Login { get; }
         public DataService Data { get; }
+        public EchoService Echo { get; } = new EchoService();
         /// <summary>Key and name of the one data server in the server list (the client's own register request names "Data01").</summary>
         public string DataServerName = "Data01";
 
@@ -33,6 +34,7 @@ namespace GameServer
         {
             Login.Start(loginPort);
             Data.Start(dataPort);
+            Echo.Start();
             return this;
         }
 
@@ -42,6 +44,7 @@ namespace GameServer
         {
             Login.Stop();
             Data.Stop();
+            Echo.Stop();
         }
 
         public void Dispose() => Stop();

@@ -12,6 +12,7 @@ namespace UnityEngine
         public TextAsset(byte[] bytes) { this.bytes = bytes; }
         public byte[] bytes { get; private set; }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
+        public override string ToString() { return text; }
     }
 
     public static partial class Resources
@@ -31,15 +32,29 @@ namespace UnityEngine
         /// <summary>An asset of the type from a file, or a placeholder kept per key so repeated loads give the same object.</summary>
         internal static Object LoadFrom(string file, string key, string name, Type type)
         {
-            if (type == typeof(TextAsset) || (file != null && type == typeof(Object)))
+            if (file != null && type == typeof(Object)) type = Imported(file);
+            if (type == typeof(TextAsset))
                 return file == null ? null : new TextAsset(File.ReadAllBytes(file)) { name = Path.GetFileNameWithoutExtension(file) };
             Object o;
             string cacheKey = key + "|" + type.FullName;
             if (loaded.TryGetValue(cacheKey, out o) && o) return o;
-            if (type == typeof(Object) || type == typeof(GameObject)) o = GameObject.PlaceholderAsset(name);
+            if (type == typeof(Object) || type == typeof(GameObject)) PrefabParts.Build(key, (GameObject)(o = GameObject.PlaceholderAsset(name)));
             else if (typeof(Component).IsAssignableFrom(type)) o = ((GameObject)LoadFrom(null, key, name, typeof(GameObject))).GetComponent(type);
             else o = Placeholders.Blank(type, name);
             return loaded[cacheKey] = o;
+        }
+
+        /// <summary>The type an untyped load gives for a file, as Unity imports it by extension: art files here are blank.</summary>
+        static Type Imported(string file)
+        {
+            switch (Path.GetExtension(file).ToLowerInvariant())
+            {
+                case ".ttf": case ".otf": return typeof(Font);
+                case ".png": case ".jpg": return typeof(Texture2D);
+                case ".wav": case ".mp3": case ".ogg": return typeof(AudioClip);
+                case ".mat": return typeof(Material);
+                default: return typeof(TextAsset);
+            }
         }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }

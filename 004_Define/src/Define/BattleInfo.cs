@@ -292,12 +292,12 @@ namespace Define
 
         public void Absorb(Proto.HPGroup group)
         {
-            // HP groups from other rounds, or with an Index below HpGroupIndex, are ignored.
-            // HpGroupIndex is never advanced here.
+            // HP groups from other rounds, or older than the last one taken, are ignored.
             if (global::Static.Battle.CurrentRoundIndex == group.CurrentRound)
             {
                 if (group.Index >= HpGroupIndex)
                 {
+                    HpGroupIndex = group.Index;
                     this.currenthero = group.currenthero;
                     // Only the overlapping prefix of the two hero lists is merged.
                     for (int i = 0; i < System.Math.Min(this.herolist.Count, group.herolist.Count); i++)

@@ -777,10 +777,11 @@ public class Fame
                     // Returns the rank one below the first threshold that value has not reached.
                     // With Fame thresholds 0, 100, 250 and value 150, the loop stops at i = 2 and
                     // returns 1. A value below the first threshold returns 0, and a value at or
-                    // above the last threshold falls through and also returns 0.
+                    // above the last threshold returns the last rank.
                     if (value < set[i].Fame)
                         return i > 0 ? i - 1 : i;
                 }
+                return set.Count - 1;
             }
             return 0;
         }
@@ -791,12 +792,12 @@ public class Fame
             value += value_;
         else
         {
-            // A loss can never bring fame below the Fame threshold of entry ProtectedRank. With
-            // that threshold at 500, value 520 and a loss of 50, the result is 500. A value
-            // already under the threshold is raised to it even by a small loss. This needs set to
-            // hold more than ProtectedRank entries, or it throws.
+            // A loss can never bring fame below the Fame threshold of entry ProtectedRank once it
+            // is reached. With that threshold at 500, value 520 and a loss of 50, the result is
+            // 500; a value already under the threshold just loses. This needs set to hold more
+            // than ProtectedRank entries, or it throws.
             int temp = value + value_;
-            this.value = temp >= set[ProtectedRank].Fame ? temp : set[ProtectedRank].Fame;
+            this.value = temp >= set[ProtectedRank].Fame || value < set[ProtectedRank].Fame ? temp : set[ProtectedRank].Fame;
         }
     }
     public static RankConfig GetFromFame(int fame)

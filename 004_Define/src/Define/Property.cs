@@ -104,7 +104,7 @@ namespace Define
             // enumerated.
             for (int i = 0; i < toremove.Count; i++)
             {
-                Remove(toremove[i]);
+                BuffDic[toremove[i].data.ParamMethod].Remove(toremove[i]);
             }
         }
         /// <summary>
@@ -124,6 +124,7 @@ namespace Define
             {
                 BuffDic[des.ParamMethod][buff] = buff.MainValue;
             }
+            Update();
         }
 
         /// <summary>
@@ -131,6 +132,7 @@ namespace Define
         /// </summary>
         public void Remove(Buff.SubBuff buff) {
             BuffDic[buff.data.ParamMethod].Remove(buff);
+            Update();
         }
         public float GetValue() {
             return Value;

@@ -21,7 +21,7 @@ namespace Define
                 // Right and Result are read only when Left is present.
                 if (r.Left != null)
                 {
-                    Left = new BattleInfo(r.Left);
+                    Left = new BattleInfo(r.Left) { Left = true };
                     Right = new BattleInfo(r.Right);
                     Result = r.Result;
                 }

@@ -474,9 +474,12 @@ namespace Define
         public byte[] bys;
     }
 
+    [ProtoContract()]
     public class Response
     {
+        [ProtoMember(1)]
         public ResponseCode Code;
+        [ProtoMember(2)]
         public byte[] bys;
     }
 

@@ -6,7 +6,7 @@ using Proto;
 
 namespace Define
 {
-    [JsonObject(MemberSerialization.OptIn)]
+    [JsonObject(MemberSerialization.OptIn), ProtoBuf.ProtoContract]
     public class Weapon
     {
         /// <summary>
@@ -15,25 +15,26 @@ namespace Define
         /// </summary>
         public static List<int> WeaponExpCost;
         public static Dictionary<int, int> Stat2LevelLimit;
+        [ProtoBuf.ProtoMember(1)]
         public long Key;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(2)]
         public int Name = 1;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(3)]
         public HeroType Hero;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(4)]
         public int Star = 1;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(5)]
         public int Rank = 1;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(6)]
         public int Quality = 1;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(7)]
         public List<int> MagicProperty;
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(8)]
         public int Exp;
         /// <summary>
         /// Two feature bytes scale the base and growth parts of attack, read as percentages.
         /// </summary>
-        [JsonProperty]
+        [JsonProperty, ProtoBuf.ProtoMember(9)]
         public byte[] Featrues = new byte[0];
         /// <summary>
         /// -1 marks the attack as not yet computed; Attack fills it on first read.
@@ -357,8 +358,7 @@ namespace Define
         public int GetMeltingExp()
         {
             int exp = 0;
-            // Cosine is applied to Quality - 1 before the divide, which differs from QualityParam.
-            double QualityParam = (0.5 - Math.Cos(Quality - 1) * 3.1415926535897931 / 5) / 2.0 * 0.5 + 1.0;
+            double QualityParam = (0.5 - Math.Cos((Quality - 1) * 3.1415926535897931 / 5) / 2.0) * 0.5 + 1.0;
             double LevelParam = Math.Pow(4f, (GetLevel(Exp).x - 1) / 11);
             int len = this.MagicProperty.Count, ll = 0;
             foreach (var kp in MagicProperty) {

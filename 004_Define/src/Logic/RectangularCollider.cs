@@ -26,14 +26,14 @@ namespace Logic
         public float Width
         {
             get { return width; }
-            // Setting either side recomputes InRadius as the smaller side and OutRadius as the
-            // diagonal; for 1.1 by 10 that gives 1.1 and about 10.06.
-            set { width = value; InRadius = (float)Math.Min(height, width); OutRadius = (float)Math.Sqrt(height * height + width * width); }
+            // Setting either side recomputes InRadius as half the smaller side and OutRadius as
+            // half the diagonal; for 1.1 by 10 that gives 0.55 and about 5.03.
+            set { width = value; InRadius = (float)Math.Min(height, width) / 2; OutRadius = (float)Math.Sqrt(height * height + width * width) / 2; }
         }
         public float Height
         {
             get { return height; }
-            set { height = value; InRadius = (float)Math.Min(height, width); OutRadius = (float)Math.Sqrt(height * height + width * width); }
+            set { height = value; InRadius = (float)Math.Min(height, width) / 2; OutRadius = (float)Math.Sqrt(height * height + width * width) / 2; }
         }
         public float InRadius
         {

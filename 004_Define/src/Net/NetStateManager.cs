@@ -63,12 +63,28 @@ namespace Net
 
         private Dictionary<string, List<string>> jalleza;
         /// <summary>
-        /// Returns jalleza, which nothing in this class assigns, so the result is whatever other
-        /// code sets it to.
+        /// Region name to the addresses known for it: the login servers of ServerInfo.Set, then the
+        /// game's own region hosts once GameInit has resolved them.
         /// </summary>
         public Dictionary<string, List<string>> GetRegionDic()
         {
-
+            jalleza = new Dictionary<string, List<string>>();
+            foreach (var server in LoginNS.ServerInfo.Set)
+            {
+                jalleza[server.Name] = new List<string> { server.Ip };
+            }
+            if (GameInit.IPDic != null)
+            {
+                foreach (var pair in GameInit.IPDic)
+                {
+                    if (pair.Key != GameInit.CloudIP.自定义)
+                    {
+                        if (!jalleza.ContainsKey(pair.Key.ToString()))
+                            jalleza[pair.Key.ToString()] = new List<string>();
+                        jalleza[pair.Key.ToString()].Add(pair.Value);
+                    }
+                }
+            }
             return jalleza;
         }
 

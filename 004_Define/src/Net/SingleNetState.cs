@@ -113,8 +113,17 @@ namespace Net
             while (!Quit)
             {
                 var msg = new byte[1];
-                msg = UdpClient.Receive(ref ip);
-                Back(msg[0]);
+                try
+                {
+                    msg = UdpClient.Receive(ref ip);
+                    Back(msg[0]);
+                }
+                catch (Exception)
+                {
+                    // Close makes the blocked Receive throw or come back empty; that ends the
+                    // listen thread.
+                    break;
+                }
             }
         }
 

@@ -57,6 +57,25 @@ namespace UnityEngine
         public Material[] materials { get { return (Material[])mats.Clone(); } set { mats = value == null ? new Material[0] : (Material[])value.Clone(); } }
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+
+        internal bool seen;
+
+        /// <summary>After a frame is drawn: OnBecameVisible to the scripts beside a renderer that came into the main camera's view, OnBecameInvisible when it left it or was turned off.</summary>
+        internal static void Cull()
+        {
+            Camera cam = Camera.main;
+            foreach (GameObject go in Engine.objects.ToArray())
+                foreach (Component c in go.components.ToArray())
+                {
+                    if (!(c is Renderer r) || r.destroyed) continue;
+                    Vector3 p = cam == null ? Vector3.zero : cam.WorldToScreenPoint(r.bounds.center);
+                    bool visible = cam != null && r.enabled && go.activeInHierarchy && p.z > 0 && p.x >= 0 && p.x <= Screen.width && p.y >= 0 && p.y <= Screen.height;
+                    if (visible == r.seen) continue;
+                    r.seen = visible;
+                    foreach (Component m in go.components.ToArray())
+                        if (m is MonoBehaviour mb && mb.awoken && !mb.destroyed && go.activeInHierarchy) Engine.Send(mb, visible ? "OnBecameVisible" : "OnBecameInvisible");
+                }
+        }
     }
 
     public class MeshRenderer : Renderer { }

@@ -113,7 +113,7 @@ namespace UnityEngine
 
     internal static class Placeholders
     {
-        internal static int suspended, depth;
+        internal static int suspended, depth, authoring;
 
         internal static GameObject Child(Transform parent, string name)
         {
@@ -135,7 +135,7 @@ namespace UnityEngine
             return o;
         }
 
-        /// <summary>Fills the null serialized Object fields of a component added to a placeholder; arrays and lists become empty.</summary>
+        /// <summary>Fills the null serialized Object fields an inspector shows (not [HideInInspector]) of a component added to a placeholder; arrays and lists become empty.</summary>
         internal static void Fill(Component c)
         {
             if (suspended > 0 || depth >= 3) return;
@@ -147,7 +147,7 @@ namespace UnityEngine
                     bool engine = t.Assembly == typeof(Object).Assembly;
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (!(Cloner.Serialized(f) || (engine && f.Name.EndsWith("k__BackingField") && !f.IsStatic)) || f.GetValue(c) != null) continue;
+                        if (!(Cloner.Serialized(f) || (engine && f.Name.EndsWith("k__BackingField") && !f.IsStatic)) || f.IsDefined(typeof(HideInInspector), true) || f.GetValue(c) != null) continue;
                         object v = Make(f.FieldType, f.Name.StartsWith("<") ? f.Name.Substring(1, f.Name.IndexOf('>') - 1) : f.Name, c);
                         if (v != null) f.SetValue(c, v);
                     }

@@ -53,6 +53,7 @@ namespace UnityEngine
             RunCoroutines();
             RunInvokes();
             SendAll("LateUpdate");
+            Renderer.Cull();
             Raise(FrameEnd);
             foreach (var d in destroys.ToArray())
                 if (d.Value <= Time.time + 1e-5f) { destroys.Remove(d); if (d.Key) DestroyNow(d.Key); }

@@ -62,9 +62,10 @@ namespace UnityEngine
             return false;
         }
 
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+        /// <summary>Fills placeholder fields only while a scene or prefab is being built: a component the code adds at run time gets its defaults, as in Unity.</summary>
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T), Placeholders.authoring > 0); }
 
-        internal Component AddComponent(Type type)
+        internal Component AddComponent(Type type, bool fill = true)
         {
             if (type == typeof(Transform)) return tr;
             if (IsUIType(type) && !(tr is RectTransform)) tr.BecomeRect();
@@ -72,7 +73,7 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.go = this;
             components.Add(c);
-            if (placeholder) Placeholders.Fill(c);
+            if (placeholder && fill) Placeholders.Fill(c);
             if (c is MonoBehaviour mb) Engine.Register(mb);
             if (c is Collider col) Physics.colliders.Add(col);
             return c;

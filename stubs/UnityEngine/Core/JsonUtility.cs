@@ -27,7 +27,7 @@ namespace UnityEngine
                 p.PropertyName = member.Name;
                 p.Ignored = false;
                 p.Readable = p.Writable = true;
-                p.Converter = null;
+                p.Converter = p.PropertyType == typeof(byte[]) ? new ByteList() : null;
                 p.NullValueHandling = NullValueHandling.Include;
                 if (p.PropertyType == typeof(string)) p.ValueProvider = new EmptyForNull(p.ValueProvider);
                 return p;
@@ -36,6 +36,17 @@ namespace UnityEngine
             protected override JsonContract CreateContract(Type objectType)
             {
                 return typeof(System.Collections.IDictionary).IsAssignableFrom(objectType) ? CreateObjectContract(objectType) : base.CreateContract(objectType);
+            }
+        }
+
+        /// <summary>Unity writes a byte array as a list of numbers, not Base64.</summary>
+        class ByteList : JsonConverter
+        {
+            public override bool CanConvert(Type objectType) { return objectType == typeof(byte[]); }
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer) { serializer.Serialize(writer, ((byte[])value ?? new byte[0]).Select(b => (int)b)); }
+            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+            {
+                return reader.TokenType == JsonToken.Null ? null : serializer.Deserialize<int[]>(reader).Select(i => (byte)i).ToArray();
             }
         }
 

@@ -124,7 +124,7 @@ namespace UnityEngine
             var now = new HashSet<Tuple<Collider, Collider>>();
             for (int i = 0; i < live.Length; i++)
                 for (int j = i + 1; j < live.Length; j++)
-                    if (live[i].go != live[j].go && Overlap(boxes[2 * i], boxes[2 * i + 1], boxes[2 * j], boxes[2 * j + 1]))
+                    if (!OneBody(live[i], live[j]) && Overlap(boxes[2 * i], boxes[2 * i + 1], boxes[2 * j], boxes[2 * j + 1]))
                         now.Add(Tuple.Create(live[i], live[j]));
             foreach (var p in now.Where(p => !touching.Contains(p)).ToArray())
             {
@@ -144,6 +144,14 @@ namespace UnityEngine
                 Notify(p.Item2, trigger ? "OnTriggerExit" : "OnCollisionExit", trigger ? (object)p.Item1 : new Collision(p.Item1, p.Item1.transform.position));
             }
             touching = now;
+        }
+
+        /// <summary>A collider and those below it in the hierarchy move as one body (a compound collider) and do not touch each other.</summary>
+        static bool OneBody(Collider a, Collider b)
+        {
+            for (Transform t = a.transform; t != null; t = t.parentT) if (t == b.transform) return true;
+            for (Transform t = b.transform; t != null; t = t.parentT) if (t == a.transform) return true;
+            return false;
         }
 
         static void Notify(Collider self, string message, object arg)

@@ -66,7 +66,9 @@ namespace UnityEngine.SceneManagement
             foreach (GameObject go in Engine.objects.ToArray())
                 if (go && go.transform.parent == null && go.sceneName != DontDestroyScene) Engine.DestroyNow(go);
             activeName = name;
+            Placeholders.authoring++;
             try { scenes[IndexOf(name)].Value?.Invoke(); } catch (Exception e) { Engine.LogException(e); }
+            finally { Placeholders.authoring--; }
         }
 
         internal static void Reset() { scenes.Clear(); pending = null; activeName = null; }

@@ -29,14 +29,15 @@ namespace Define.Buff
         }
 
         /// <summary>
-        /// Always returns null here, so CurrentHero throws when it is used.
+        /// The side the buffs live on: the hero's battle for a hero manager, the player's own for a
+        /// player manager.
         /// </summary>
         [JsonIgnore]
         public BattleInfo BattleInfo
         {
             get
             {
-                return null;
+                return this is HeroBuffManager h ? h.Hero_.battle : (this as PlayerBuffManager)?.BattleInfo_;
             }
         }
 
@@ -45,7 +46,7 @@ namespace Define.Buff
         {
             get
             {
-                return null;
+                return BattleInfo.herolist;
             }
         }
 
@@ -61,7 +62,7 @@ namespace Define.Buff
         {
             get
             {
-                return null;
+                return this is HeroBuffManager h ? h.Hero_.Params : CurrentHero.Params;
             }
         }
 

@@ -69,12 +69,15 @@ namespace Define.Buff
             }
         }
 
+        /// <summary>
+        /// The table's main value at the parent's degree.
+        /// </summary>
         [JsonIgnore]
         public float MainValue
         {
             get
             {
-                return 0;
+                return data.MainValue.GetValue(Base.Degree);
             }
         }
 

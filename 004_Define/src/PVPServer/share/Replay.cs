@@ -1,6 +1,7 @@
 using Proto;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.Rendering;
@@ -28,8 +29,17 @@ namespace PVPServer.share
         }
 
         /// <summary>
-        /// Running is set to false here and nothing in this class sets it to true. The thread's
-        /// loop runs only if Running is true by the time the loop checks it.
+        /// A recorded replay, JSON in the Replay folder under persistentDataPath.
+        /// </summary>
+        public static Replay Load(string fileName)
+        {
+            return Json.Get<Replay>(File.ReadAllText(Path.Combine(Application.persistentDataPath, "Replay", fileName)));
+        }
+
+        /// <summary>
+        /// Stops a replay still playing (its loop sees Running false within the 100 ms), sets up the
+        /// battle from the start info as the battle server's GameInfo does, with the round starting
+        /// now, then plays the line on a new thread.
         /// </summary>
         public static void Play(Replay replay)
         {
@@ -38,8 +48,21 @@ namespace PVPServer.share
             Running = false;
             Thread.Sleep(100);
             PlayStart = XTime.Now;
-            // A Thread can be started only once. A second Play call on the same Playthread throws
-            // ThreadStateException unless Init creates a new thread first.
+            if (replay.StartInfo != null)
+            {
+                replay.StartInfo.StartTime = BitConverter.GetBytes(PlayStart.ToBinary());
+                Static.Battle.RoomID = replay.StartInfo.RoomID;
+                Static.Match.GameState = MatchState.Confirming;
+                Processer.GameInfo(Define.DataZip.Serialize(replay.StartInfo), null);
+                foreach (Define.Round round in Static.Battle.Roundlist)
+                {
+                    round.Left.Colliders = new Logic.Colliders(round.Left);
+                    round.Right.Colliders = new Logic.Colliders(round.Right);
+                }
+            }
+            // A Thread can be started only once, so each play gets a new one.
+            new ReplayManager().Init();
+            Running = true;
             Playthread.Start();
         }
 
@@ -50,6 +73,7 @@ namespace PVPServer.share
                 //前进
                 if (float.Parse(Playing.Line[Current].Time) <= (XTime.Now - PlayStart).TotalMilliseconds)
                 {
+                    Apply(Playing.Line[Current]);
                     Current++;
                 }
                 //结束
@@ -60,6 +84,24 @@ namespace PVPServer.share
                 Thread.Sleep(10);
             }
         }
+        /// <summary>
+        /// Feeds the recorded update to the battle as the battle server's sync would, then moves
+        /// both sides' colliders to that frame.
+        /// </summary>
+        static void Apply(TimePoint point)
+        {
+            try
+            {
+                Processer.UpdatePV(Define.DataZip.Serialize(point.Info), null);
+                Static.Battle.CurrentRound.Left.UpdateColliders(point.ID);
+                Static.Battle.CurrentRound.Right.UpdateColliders(point.ID);
+            }
+            catch (Exception e)
+            {
+                Debug.Log(e);
+            }
+        }
+
         public void ForceStop()
         {
             Running = false;

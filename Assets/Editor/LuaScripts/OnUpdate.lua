@@ -1,0 +1,3 @@
+-- Called by the lobby every frame with the frame time (LuaManager.OnUpdate).
+function onUpdate(deltaTime)
+end
