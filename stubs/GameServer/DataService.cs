@@ -54,7 +54,7 @@ namespace GameServer
         internal void Close() => client.Close();
     }
 
-    public sealed class DataService
+    public sealed partial class DataService
     {
         readonly Server server;
         readonly Dictionary<RequestCode, Action<Session, Request>> handlers;
