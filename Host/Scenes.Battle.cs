@@ -1,6 +1,6 @@
 // The battle scenes of GameController: the local two-player game ("daytime_nobody"), the
-// networking scene, the novice guide and PvE; and the parts of the battle prefabs the code relies
-// on (hero models, bullets, effects), which the repo does not hold.
+// networking scene, the novice guide and PvE; and the parts of the battle prefabs and sprite sheets
+// the code relies on (hero models, bullets, effects, enemies, the boss), which the repo does not hold.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -131,8 +131,8 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The PvE enemies ("monster-&lt;Model&gt;" of the enemy table, the call-fire planes) with their collider (tag Enemy),
-    /// a body that is drawn and the points they fire from; and the enemies' bullets.
+    /// The PvE enemies ("monster-&lt;Model&gt;" of the enemy table, the call-fire planes) with their collider (tag Enemy)
+    /// and an animated, drawn model (the wall enemy with its trigger wall); and the enemies' bullets.
     /// </summary>
     static bool EnemyAsset(GameObject asset)
     {
@@ -149,11 +149,9 @@ public static partial class Scenes
             case "monster-5":
                 EnemyBody<Enemy5>(asset).AddComponent<CapsuleCollider>().direction = 0;
                 asset.GetComponentInChildren<Animator>().Play("run");
-                asset.transform.Find("FirePos");
                 break;
             case "monster-7": case "PlayerCallFire":
                 EnemyBody<CallFireEnemy>(asset).AddComponent<BoxCollider>();
-                asset.transform.Find("FirePoint");
                 break;
             case "CricleEnemyBullet": EnemyBullet<CricleEnemyBullet>(asset); break;
             case "Boss1_Bullet": EnemyBullet<BossEnemyBullet>(asset); break;
@@ -179,7 +177,7 @@ public static partial class Scenes
         return bullet;
     }
 
-    /// <summary>The boss: its drawn body, head and body colliders, the points it fires from and bursts at when it dies.</summary>
+    /// <summary>The boss: its drawn body, head and body colliders and the points it bursts at when it dies.</summary>
     static void Boss(GameObject boss)
     {
         boss.transform.Find("bossbody").gameObject.AddComponent<MeshRenderer>();
@@ -190,7 +188,6 @@ public static partial class Scenes
             t.gameObject.AddComponent<BoxCollider>().size = new Vector3(2, 2, 2);
         }
         for (int i = 0; i < 3; i++) boss.transform.Find("Bone003/DiePoints/Point" + i);
-        boss.transform.Find("FirePoint");
         boss.AddComponent<Boss1>();
     }
 

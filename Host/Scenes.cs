@@ -12,6 +12,10 @@ public static partial class Scenes
         Start();
         Battle();
         Tools();
+        Novice();
+        Lobby();
+        Match();
+        Legacy();
     }
 
     static GameObject Root(string name, params Type[] components)

@@ -16,60 +16,11 @@ public class StartTests : IDisposable
 
     public void Dispose() => server.Dispose();
 
-    /// <summary>A fresh run of the start: the game's first-entry state, prefs pointing at the stand-in, then the given prefs.</summary>
-    void NewStart(params (string key, string value)[] prefs)
-    {
-        Harness.NewRun();
-        PlayerPrefs.SetString("Debug.ReportServer", GameServer.Server.Host);
-        Application.dataPath = Assets();
-        DataClient.DataClient.Close();
-        Set(typeof(OnEnterGame), "isFirstEnterGame", true);
-        foreach (Type t in new[] { typeof(AssetBundleManager), typeof(AssetBundleManifestManager), typeof(LuaManager) }) Set(t, "instance", null);
-        foreach (string dict in new[] { "assetBundleRelationDict", "assetCache" })
-            ((System.Collections.IDictionary)typeof(AssetBundleRelationManager).GetField(dict, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-        Set(typeof(StartPanel), "_Instance", null);
-        Set(typeof(DontDestroyCanvas), "isDontDestroy", false);
-        Set(typeof(DontDestroyCanvas), "Timer", 0f);
-        Set(typeof(TipPanel), "isDontDestroy", false);
-        Set(typeof(UIManagerCore), "Execute", new ConcurrentQueue<object>());
-        ServerPanel.PutServers(null, null);
-        DataClient.DataClient.IsConnection = false;
-        DataClient.DataClient.MessageQueue = new ConcurrentQueue<byte[]>();
-        Static.Login.InitEnd = false;
-        Static.Server.User = null;
-        Static.Server.DataServers = null;
-        Static.Server.LastLoginServer = null;
-        Static.Server.dataServers.Clear();
-        Static.Player.Name = null;
-        Static.Player.Own = null;
-        PlayerPrefs.SetString("Server.Login", server.LoginUrl);
-        PlayerPrefs.SetString("Server.MatchAddress", GameServer.Server.Host);
-        PlayerPrefs.SetString("OnEnterGame.resourcesServerIp", server.LoginUrl);
-        foreach (var (key, value) in prefs) PlayerPrefs.SetString(key, value);
-        Harness.Load("Login");
-    }
+    void NewStart(params (string key, string value)[] prefs) => Harness.StartLogin(server, prefs);
 
-    /// <summary>The repo's Assets folder, wherever the build's output lies.</summary>
-    static string Assets([System.Runtime.CompilerServices.CallerFilePath] string source = "") =>
-        System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(source), "..", "Assets"));
+    static bool Until(Func<bool> done, double seconds = 10) => Harness.Until(done, seconds);
 
-    static void Set(Type type, string field, object value) =>
-        type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, value);
-
-    /// <summary>Steps frames, giving the game's worker threads real time, until done or the time is up.</summary>
-    static bool Until(Func<bool> done, double seconds = 10)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!done() && clock.Elapsed.TotalSeconds < seconds)
-        {
-            Engine.Step();
-            Thread.Sleep(2);
-        }
-        return done();
-    }
-
-    /// <summary>The login screen, once OnEnterGame has built it.</summary>
-    static StartPanel Screen() => (StartPanel)typeof(StartPanel).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+    static StartPanel Screen() => Harness.Screen();
 
     [Theory]
     [InlineData(true)]

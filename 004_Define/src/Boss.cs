@@ -188,6 +188,7 @@ public class Boss : EnemyBase
     #region
     protected virtual void OnDieEnter()
     {
+        EnemyManager.Instance.AddStrikeRecord(1);
         animator.SetTrigger("Die");
     }
 

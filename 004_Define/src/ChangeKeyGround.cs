@@ -277,7 +277,7 @@ public class ChangeKeyGround : MonoBehaviour
 			gameObject.SetActive(false);
 			gameObject2.SetActive(false);
 		}
-		else if (msg == "0000")
+		else if (msg.Length == 6)
 		{
 			this.Codestate = 1;
 			gameObject.SetActive(false);

@@ -61,8 +61,7 @@ public static class Client
             List<Order> ordersToProcess = null;
             ACK TempAck = null;
             ordersToProcess = OM.ProcessOrders(ip, TempOrder, out TempAck);
-            // A lone Confirm order is not acknowledged, so the two sides never trade ACKs for ACKs
-            // forever.
+            // A lone ACK is not acknowledged, so the two sides never trade ACKs for ACKs forever.
             if (!IsACK(TempOrder))
                 Send(ip, new List<Order>() {new Order(TempAck)});
             if (ordersToProcess.Count > 0)
@@ -81,12 +80,12 @@ public static class Client
     }
 
     /// <summary>
-    /// A message counts as an ACK only when it holds exactly one order whose index is
-    /// Corder.CheckBack.
+    /// A message counts as an ACK only when it holds exactly one order that carries nothing but
+    /// acknowledgement data.
     /// </summary>
     public static bool IsACK(List<Order> orders)
     {
-        return orders.Count == 1 && orders[0].Index != null && orders[0].Index.Int == (int) Corder.CheckBack;
+        return orders.Count == 1 && orders[0].IsACK;
     }
 
     public static IPEndPoint CurrentPingServer => PingMain ? PingServer : SubPingServer;
@@ -178,7 +177,7 @@ public static class Client
         if (Client_S != null)
         {
             TimeSyncStart = DateTime.Now;
-            SendCorder_N(SubPingServer, Corder.Ping, null);
+            SendCorder_N(CurrentPingServer, Corder.Ping, null);
             // The lost-connection panel shows only when no time sync has arrived for over 8 s,
             // outside loading, at least 15 s into the game and 10 s past load start.
             if ((DateTime.Now - Processer.LastTimeSync).TotalSeconds > 8 && Static.Match.GameState != MatchState.Loading

@@ -37,9 +37,9 @@ public class DontDestroyCanvas : MonoBehaviour
     public DataClient.DataClient _Client;
     bool isOpenNetWorkingTips = false;
     string LastPanel;
-    Image tips;
-    Image transforming;
-    Image warning;
+    [SerializeField] Image tips;
+    [SerializeField] Image transforming;
+    [SerializeField] Image warning;
 
 
     /// <summary>
@@ -48,6 +48,8 @@ public class DontDestroyCanvas : MonoBehaviour
     Dictionary<ResponseCode, System.Action<Response>> BusinessHandlerDict;
     private Thread runInBackground;
     static float Timer = 0;
+    /// <summary>Time counted since the last line check.</summary>
+    static float LineTimer = 0;
 
 
     public static ConcurrentQueue<long> UIDs = new ConcurrentQueue<long>();
@@ -235,11 +237,12 @@ public class DontDestroyCanvas : MonoBehaviour
 
     /// <summary>
     /// Adds up the time since the last reset. While connected, passing 60 seconds marks the
-    /// connection as down. Update and HeartBeat both reset Timer to 0.
+    /// connection as down. HeartBeat resets Timer to 0; the line check keeps its own LineTimer.
     /// </summary>
     void CountTimer()
     {
         Timer += Time.deltaTime;
+        LineTimer += Time.deltaTime;
 
         if (((int)Timer) > 60)
         {
@@ -276,11 +279,11 @@ public class DontDestroyCanvas : MonoBehaviour
     {
 
         // Every 6 seconds of counted time, a line check is sent and the timer restarts.
-        if (Timer > 6)
+        if (LineTimer > 6)
         {
             Debug.LogError("Net Test ");
             DataServerSend.CheckLine();
-            Timer = 0;
+            LineTimer = 0;
         }
 
         // While reconnecting, incoming data is not decoded and the quit countdown is started
@@ -1377,14 +1380,7 @@ public class DontDestroyCanvas : MonoBehaviour
             //宝箱成功打开           
             BoxOpenPanel.Instance.Msg = msg;
 
-            // The price is read from the shop item currently selected, so the selection must not
-            // change before this reply arrives.
-            int price = ShopPanel.Instance.ShopItemMessageList[ShopPanel.Instance.ChoosenTypeInt()].page[ShopPanel.Instance.choosenitemnumber].Price;
-
-
-            UIRoot.Instance.OnChangeRuby(Static.Player.Ruby -= price);
-
-
+            // The ruby price is taken by ShopPanel.SetSold, on the purchase's own reply.
             Static.Achieve.Statistic.Add(SHeroType.Summary, Statistics.Type.BoxOpen, 1);
         }
         else if (LastPanel == "Rankpanel")

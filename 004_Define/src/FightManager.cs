@@ -313,6 +313,167 @@ public class FightManager : MonoBehaviour
     }
 
     /// <summary>
+    /// Shows what Net_in keeps from the battle server's updates: the bullets in flight (made from
+    /// their info, moved along their path, dropped when the server drops them), the buff balls,
+    /// the heroes' state effects, the emoji, the bonus rewards and the game's end; and lets the
+    /// Award scene in once the win effect has played.
+    /// </summary>
+    private void Update()
+    {
+        bool mirror = !leftServer;
+        foreach (SimpleBulletInfo info in bulInfoDic.Values)
+        {
+            bool left = info.SourceLeft == leftServer;
+            Bullet_ b;
+            if (!bulDic.TryGetValue(info.ID, out b))
+            {
+                Role role = (Role)Enum.Parse(typeof(Role), ((HeroType)info.Type).ToString());
+                b = Instantiate(left ? p.bullets[(int)role] : bullets2[(int)role]);
+                b.fM = this;
+                b.id = info.ID;
+                b.left = left;
+                b.role = role;
+                b.skilled = info.Skilled;
+                b.tag = left ? "PlayerBul" : "EnemyBul";
+                bulDic.Add(info.ID, b);
+            }
+            if (b == null || info.FirePos == null || info.Velocity == null || info.Start == null) continue;
+            bool changed;
+            if (bulChange.TryGetValue(info.ID, out changed) && changed)
+            {
+                bulChange[info.ID] = false;
+                b.RecoverBul();
+            }
+            b.lv = info.Level != null ? info.Level.Int : 0;
+            float t = (float)(XTime.Now - DateTime.FromBinary(BitConverter.ToInt64(info.Start, 0))).TotalSeconds;
+            Vector2 v = new Vector2(info.Velocity.Speed.x, info.Velocity.Speed.y) / 100f, a = new Vector2(info.Velocity.Acceleration.x, info.Velocity.Acceleration.y) / 100f;
+            Vector2 pos = new Vector2(info.FirePos.x, info.FirePos.y) / 100f + v * t + a * (t * t / 2);
+            Vector2 dir = v + a * t;
+            if (mirror)
+            {
+                pos.x = -pos.x;
+                dir.x = -dir.x;
+            }
+            b.transform.position = new Vector3(pos.x, pos.y, 0);
+            b.transform.rotation = Quaternion.Euler(0, 0, (float)(Math.Atan2(dir.y, dir.x) * 180 / Math.PI));
+        }
+        foreach (int id in new List<int>(bulDic.Keys))
+        {
+            if (!bulInfoDic.ContainsKey(id))
+            {
+                if (bulDic[id] != null) Destroy(bulDic[id].gameObject);
+                bulDic.Remove(id);
+            }
+        }
+
+        BuffBalls balls = ballInfos;
+        if (balls != null)
+        {
+            ballInfos = null;
+            foreach (int id in balls.Removes)
+            {
+                if (ballDic.ContainsKey(id)) ballDic[id].Suspend();
+            }
+            foreach (Proto.BuffBall info in balls.Creates)
+            {
+                if (ballDic.ContainsKey(info.ID)) continue;
+                Logic.BuffBallMove move = BallPath(info.Move);
+                BuffBall_ ball = CreateBuffBall((BallType)info.Type, info.Level, Vector3.zero);
+                ball.fM = this;
+                ball.id = info.ID;
+                ball.size = info.Size;
+                ball.move = move;
+                ball.left = move.Left == leftServer;
+                ball.start = move.Start;
+                ball.lifetime = info.LifeTime;
+                ballDic.Add(info.ID, ball);
+            }
+        }
+
+        EffShows effs = effInfos;
+        if (effs != null)
+        {
+            effInfos = null;
+            foreach (int id in effs.Removes)
+            {
+                if (stateDic.ContainsKey(id)) stateDic[id].Suspend();
+            }
+            foreach (EffShow info in effs.Creates)
+            {
+                if (stateDic.ContainsKey(info.ID)) continue;
+                bool left = info.isLeft == leftServer;
+                State_ state = (left ? (Operator)player : enemy).CreateHeroState((HeroState)info.Type, info.Level, info.Target);
+                state.fM = this;
+                state.id = info.ID;
+                state.lv = info.Level;
+                state.state = (HeroState)info.Type;
+                state.left = left;
+                state.target = info.Target;
+                state.start = XTime.Now;
+                state.lifetime = info.Lifetime;
+                stateDic.Add(info.ID, state);
+            }
+        }
+
+        if (skill != null)
+        {
+            fU.skillInfo.text = "cast skill:" + skill.Int + " left:" + skillLeft;
+            skill = null;
+        }
+
+        if (emojiIndex >= 0)
+        {
+            Operator side = emojiLeft ? (Operator)player : enemy;
+            fU.ShowDialog(emojiLeft, emojiIndex, side.hero.head);
+            emojiIndex = -1;
+        }
+
+        while (bonusList.Count > 0 && bonusLeftList.Count > 0)
+        {
+            Bonus bonus = bonusList[0];
+            fU.ShowRewardGlod(bonusLeftList[0], boneWords[bonus.Type], bonus.bonus, bonus.Total);
+            bonusList.RemoveAt(0);
+            bonusLeftList.RemoveAt(0);
+        }
+
+        // The battle server names the winner by side, 0 for left.
+        if (endInfo != null && settleKey)
+        {
+            settleKey = false;
+            isWin = endInfo.Winner == (Static.Battle.isLeft ? 0 : 1);
+            RoundEnd(isWin);
+        }
+
+        if (loading)
+        {
+            timer += Time.deltaTime;
+            if (timer >= 3f)
+            {
+                loading = false;
+                async.allowSceneActivation = true;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A buff ball's path from the server's values (BuffBallMove.proto's order, floats x100).
+    /// </summary>
+    private static Logic.BuffBallMove BallPath(Proto.BuffBallMove m)
+    {
+        List<int> v = m.Params;
+        Func<int, float> f = i => v[i] / 100f;
+        return new Logic.BuffBallMove
+        {
+            Start = DateTime.FromBinary(BitConverter.ToInt64(m.Start, 0)),
+            Type = (BuffBallMoveType)m.Type,
+            Pos = new Logic.Vec2(f(0), f(1)), Dir = new Logic.Vec2(f(2), f(3)),
+            BallRadius = f(4), StartSpeed = f(5), EndSpeed = f(6), Acceleration = f(7), Amplitude = f(8), WaveLength = f(9),
+            StopThreshold = f(10), Radius = f(11), Damping = f(12), Mass = f(13),
+            ClockWise = v[14] == 1, Left = v[15] == 1, Slot = v[16], MinSpeed = f(17), MaxSpeed = f(18),
+        };
+    }
+
+    /// <summary>
     /// 更换射击效果
     /// </summary>
     /// <param name="role"></param>
@@ -475,9 +636,9 @@ public class FightManager : MonoBehaviour
             int[] maxExp = new int[3];
             int[] localExp = new int[3];
 
-            // This assumes at least three heroes in the player's group. The weapons and roles are
-            // kept in static fields for the end screen.
-            for (int i = 0; i < 3; i++)
+            // The weapons and roles of the player's group (one hero in 1v1, three in a group fight)
+            // are kept in static fields for the end screen.
+            for (int i = 0; i < player.group.Count; i++)
             {
                 weaponIds[i] = player.group[i].curWeaponId;
                 heroRoles[i] = player.group[i].role;

@@ -31,7 +31,7 @@ public class GameInit : MonoBehaviour
     public CloudIP DataServer = CloudIP.华东1;
 
     /// <summary>
-    /// Throws until Start has filled IPDic.
+    /// Throws until Awake has filled IPDic.
     /// </summary>
     public static string Cus { get { return IPDic[CloudIP.自定义]; } }
 
@@ -39,8 +39,8 @@ public class GameInit : MonoBehaviour
 
     public string Data { get { return IPDic[DataServer]; } }
 
-    // Use this for initialization
-    void Start()
+    // Awake, so Instance and IPDic are there for every Start (UploadData.Server reads them in LoginManager.Start).
+    void Awake()
     {
         // Resolves each region host once at startup, blocking the frame; the first address
         // returned is used, and a failed lookup throws and leaves IPDic unset.

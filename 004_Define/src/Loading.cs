@@ -63,8 +63,7 @@ public class Loading : MonoBehaviour
             var r = Static.Battle.tempright;
             leftName.text = l.Name;
             RightName.text = r.Name;
-            // Both sides are indexed by the left player's hero count, so the right player needs at
-            // least as many heroes. Lookups throw if no sprite matches the HeroType name.
+            // Lookups throw if no sprite matches the HeroType name.
             if (l.Heros.Count <= 1)
             {
                 lefthead.sprite = imgdic[(HeroType)l.Heros[0].Type + ""];
@@ -75,10 +74,9 @@ public class Loading : MonoBehaviour
             {
                 // left3 and right3 need at least as many images as there are heroes.
                 for (int i = 0; i < l.Heros.Count; i++)
-                {
                     left3[i].sprite = imgdic[(HeroType)l.Heros[i].Type + ""];
+                for (int i = 0; i < r.Heros.Count; i++)
                     right3[i].sprite = imgdic[(HeroType)r.Heros[i].Type + ""];
-                }
                 head3group.SetActive(true);
             }
         }
@@ -103,7 +101,7 @@ public class Loading : MonoBehaviour
         if (async == null)
             return;
         loadingTime += Time.deltaTime;
-        if (async.progress < 0.97f)
+        if (async.progress < 0.9f)
         {
             progress = (int)(async.progress * 100);
         }

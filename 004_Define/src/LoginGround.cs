@@ -84,7 +84,7 @@ public class LoginGround : MonoBehaviour
         Tips = transform.Find("Content/Tips").GetComponent<Text>();
         Warnning = transform.Find("Warnning").GetComponent<Image>();
         Warnning.gameObject.SetActive(false);
-        Warntext = Warnning.GetComponentInChildren<Text>();
+        Warntext = Warnning.transform.Find("Text").GetComponent<Text>();
 
 
     }
@@ -141,7 +141,7 @@ public class LoginGround : MonoBehaviour
                 IDField.text = lastAccount[0];
                 Key.text = account.data[lastAccount[0]];
                 CheckID(IDField.text);
-                CheckKey(IDField.text);
+                CheckKey(Key.text);
             }
             else if (account.data.Keys.Count == 1)
             {
@@ -151,7 +151,7 @@ public class LoginGround : MonoBehaviour
                     Key.text = account.data[key];
                 }
                 CheckID(IDField.text);
-                CheckKey(IDField.text);
+                CheckKey(Key.text);
             }
 
 

@@ -31,14 +31,9 @@ public class MatchManager : MonoBehaviour
     {
         Debug.Log("Match");
 
-        Define.MatchReq Match = new Define.MatchReq()
-        {
-            Onlycode = Static.Player.UID,
-            DataServer = string.Empty,
-            NetState = Static.Server.NetStateManager.NetState,
-        };
+        Proto.MatchReq Match = new Proto.MatchReq(Static.Player.UID, string.Empty, Static.Server.NetStateManager.NetState);
         Client.SendCorder_B(Static.Server.Match, Static.Match.IsSingleTest ? Corder.JoinSingleTest : Corder.JoinMatch_N,
-            Define.DataZip.Serialize<Define.MatchReq>(Match));
+            Define.DataZip.Serialize<Proto.MatchReq>(Match));
     }
 
     /// <summary>

@@ -170,9 +170,10 @@ public class NoviceController : MonoBehaviour
 
     private void Start()
     {
-        // The manager gets this controller, so any step can reach the scene objects listed above.
+        // The manager gets this controller, so any step can reach the scene objects listed above;
+        // the first step starts once the tutorial's bundles are loaded.
         noviceStepManager = new NoviceStepManager(this);
-        noviceStepManager.StartStep();
+        StartCoroutine(LoadNoviceAssets());
 
     }
 
@@ -201,10 +202,14 @@ public class NoviceController : MonoBehaviour
     /// </summary>
     IEnumerator LoadNoviceAssets()
     {
-        AssetBundleManager.Instance.LoadConfig(this, null);
+        // Entered from the login, the config, the manifest and the language texts are loaded already.
+        if (!AssetBundleManager.Instance.isLoadConfig)
+        {
+            AssetBundleManager.Instance.LoadConfig(this, null);
 
-        // 加载AssetBundleManifest
-        AssetBundleManifestManager.Instance.LoadManifest(this);
+            // 加载AssetBundleManifest
+            AssetBundleManifestManager.Instance.LoadManifest(this);
+        }
 
         // Bundle loads below depend on the manifest and the config, so both waits must come first.
         while (!AssetBundleManifestManager.Instance.isFinish)
@@ -251,7 +256,8 @@ public class NoviceController : MonoBehaviour
             yield return null;
         // Language text is loaded after the UI bundles, and the first step only starts after it
         // finishes, so tips can read their strings.
-        Multilingual.Load(this);
+        if (!Multilingual.isFinish)
+            Multilingual.Load(this);
         while (!Multilingual.isFinish)
             yield return null;
         AvatarSystem.Instance.Temp();

@@ -410,7 +410,7 @@ public class OrderManager {
                     // Backoff grows with backlog: 5 pending messages give 360 + 100 = 460 ms
                     // before the next resend.
                     Lag = 360 + orders.Count * 20;
-                    LastSend = XTime.Now;
+                    LastSend = DateTime.Now;
                     return true;
                 }
             }

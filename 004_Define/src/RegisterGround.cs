@@ -119,7 +119,7 @@ public class RegisterGround : MonoBehaviour
         Debug.Log("asdasdasdasdas");
         Btn_Reg.transform.GetComponentInChildren<Text>().text = Multilingual.GetLanguage("UI_Register");
         Btn_Get.transform.Find("Text").GetComponent<Text>().text = Multilingual.GetLanguage("UI_GetCode");
-        WarnConfirm.transform.GetComponentInChildren<Text>().text = Multilingual.GetLanguage("Btn_Sure");
+        WarnConfirm.transform.Find("Text").GetComponent<Text>().text = Multilingual.GetLanguage("Btn_Sure");
         Title.text = Multilingual.GetLanguage("Btn_Register");
         WarnText.text = Multilingual.GetLanguage("UI_CodeSended");
         IDfield.placeholder.GetComponent<Text>().text = Multilingual.GetLanguage("Field_Account");
@@ -323,8 +323,6 @@ public class RegisterGround : MonoBehaviour
     private void ClickReg()
     {
         SoundManager.instance.Play("btn-sure");
-        var dd = Json.Get<StartPanel.AllAccount>(PlayerPrefs.GetString("AllAccount"));
-        Debug.LogError(dd.data.First().Key);
         // Registration is sent only when all four fields are valid; otherwise the first failing
         // field in this order gets a tip.
         if (IDstate == 1 && Keystate == 1 && Rekeystate == 1 && Codestate == 1)

@@ -116,9 +116,8 @@ public class ShopItem : MonoBehaviour
 
     /// <summary>
     /// The item is found by page and index: Normal uses page 0 with the coin icon, ShopBox page 1
-    /// with the ruby icon, and ShopCoin page 2 with the ruby icon. The Special case leaves P null,
-    /// so the indexing below throws for it. The icons are only ever switched on here, so one that
-    /// was switched on earlier stays visible.
+    /// with the ruby icon, ShopCoin page 2 with the ruby icon and Special page 3 with none. The
+    /// icons are only ever switched on here, so one that was switched on earlier stays visible.
     /// </summary>
     public void Setcontent(Shoptype type, int number)
     {
@@ -144,6 +143,7 @@ public class ShopItem : MonoBehaviour
                 RubyImage.SetActive(true);
                 break;
             case Shoptype.Special:
+                P = Shoppanel.ShopItemMessageList[3];
                 break;
         }
         // Number must be a valid index into the page list. It is also reused as the box picture

@@ -328,13 +328,14 @@ public static class Static
         public static bool inited = false;
         /// <summary>
         /// Runs only once per process. These serialization flags apply to every ServerMatchInfo
-        /// serialized afterwards.
+        /// serialized afterwards; the net-state probe starts here and runs for the process.
         /// </summary>
         public static void Init()
         {
             if (!inited)
             {
                 inited = true;
+                Static.Server.NetStateManager = new NetStateManager();
                 Application.targetFrameRate = 60;
                 ServerMatchInfo.shouldSerializeIP = false;
                 ServerMatchInfo.shouldSerializeOnlyCode = true;

@@ -195,15 +195,16 @@ public class UIManagerCore : MonoBehaviour
             {
                 case HttpBean.ForgetResponseCode.Forget_Change_Success:
                     StartPanel.AllAccount accounts=Json.Get<StartPanel.AllAccount>(PlayerPrefs.GetString("AllAccount"));
-                    // A reset overwrites the remembered password, so the next auto-fill uses the
-                    // new one.
-                    if (accounts.data.ContainsKey(Static.Server.User.Account))
+                    // value holds the reset user as JSON. A reset overwrites the remembered
+                    // password, so the next auto-fill uses the new one.
+                    HttpBean.User reset = Json.Get<HttpBean.User>(forgetResponse.value);
+                    if (accounts.data.ContainsKey(reset.Account))
                     {
-                        accounts.data[Static.Server.User.Account] = Static.Server.User.Password;
+                        accounts.data[reset.Account] = reset.Password;
                     }
                     else
                     {
-                        accounts.AddItem(Static.Server.User.Account, Static.Server.User.Password);
+                        accounts.AddItem(reset.Account, reset.Password);
                     }
                     PlayerPrefs.SetString("AllAccount", Json.GetJson(accounts));
                     break;

@@ -72,10 +72,15 @@ namespace GameServer
                 [RequestCode.FightServerGet] = FightServer,
                 [RequestCode.HeartBeat] = (s, r) => { },
                 [RequestCode.LineCheck] = (s, r) => { },
+                [RequestCode.Shop_Business] = ShopBusiness,
+                [RequestCode.AdBusiness] = AdStarted,
+                [RequestCode.BoxControl] = BoxControl,
+                [RequestCode.Reconnection] = Reconnect,
             };
             logic = new Dictionary<LogicRequestCode, Action<Session, byte[]>>
             {
                 [LogicRequestCode.Logic_Name] = Name,
+                [(LogicRequestCode)NewPlayerLogic.Code] = NewPlayer,
             };
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers as one object: the login server (HTTP), the data server (TCP) and the net-state echo (UDP) on 127.0.0.1, sharing one State.
+// Stand-in for the game's servers as one object: the login server (HTTP), the data server (TCP), the match and battle servers and the net-state echo (UDP) on 127.0.0.1, sharing one State.
 using System;
 using System.Collections.Generic;
 
@@ -16,12 +16,14 @@ namespace GameServer
             this.dataPort = dataPort;
             Login = new LoginService(this);
             Data = new DataService(this);
+            Match = new MatchService(State);
         }
 
         public State State { get; } = new State();
         public LoginService Login { get; }
         public DataService Data { get; }
         public EchoService Echo { get; } = new EchoService();
+        public MatchService Match { get; }
         /// <summary>Key and name of the one data server in the server list (the client's own register request names "Data01").</summary>
         public string DataServerName = "Data01";
 
@@ -35,6 +37,7 @@ namespace GameServer
             Login.Start(loginPort);
             Data.Start(dataPort);
             Echo.Start();
+            Match.Start();
             return this;
         }
 
@@ -45,6 +48,7 @@ namespace GameServer
             Login.Stop();
             Data.Stop();
             Echo.Stop();
+            Match.Stop();
         }
 
         public void Dispose() => Stop();

@@ -97,6 +97,7 @@ namespace GameServer
                 Timer = new AllInfoProto.Timer(),
                 RegisterTime = Now,
             };
+            DataService.Stock(save);
             foreach (var hero in new[] { HeroType.Sniper, HeroType.Revolver, HeroType.Bazooka })
             {
                 var role = new RoleInfo { ID = hero, IsLock = tutorial, CurrentSkin = (int)hero * 1000 + 1 };

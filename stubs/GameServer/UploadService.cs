@@ -1,4 +1,4 @@
-// Stand-in for the upload server (UploadData.Server, HTTP port 80): the PvE form POST "PVE" = JSON {"bys":[...]} holding a protobuf LevelControl, answered with a protobuf Response.
+// Stand-in for the upload server (UploadData.Server, HTTP port 80): the PvE form POST "PVE" = JSON {"bys":[...]} holding a protobuf LevelControl, answered with a protobuf Response; and WaitForServer's "ASKSTATE" (port 8080), answered 200.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,6 +61,7 @@ namespace GameServer
         {
             var form = Encoding.ASCII.GetString(request.Body).Split('&').Select(p => p.Split('='))
                 .ToDictionary(p => WebUtility.UrlDecode(p[0]), p => p.Length > 1 ? WebUtility.UrlDecode(p[1]) : "");
+            if (request.Method == "POST" && form.ContainsKey("ASKSTATE")) return HttpReply.Of(new byte[0]);
             if (request.Method != "POST" || !form.TryGetValue("PVE", out string json)) return HttpReply.Error(404);
             byte[] bys = JObject.Parse(json)["bys"].Select(b => (byte)(int)b).ToArray();
             var control = Serializer.Deserialize<LevelControl>(new MemoryStream(bys));

@@ -50,12 +50,15 @@ namespace UnityEngine
             switch (Path.GetExtension(file).ToLowerInvariant())
             {
                 case ".ttf": case ".otf": return typeof(Font);
-                case ".png": case ".jpg": return typeof(Texture2D);
+                case ".png": case ".jpg": return IsSprite(file) ? typeof(Sprite) : typeof(Texture2D);
                 case ".wav": case ".mp3": case ".ogg": return typeof(AudioClip);
                 case ".mat": return typeof(Material);
                 default: return typeof(TextAsset);
             }
         }
+
+        /// <summary>A texture whose .meta imports it as a sprite (TextureImporter textureType 8): its main asset is the sprite.</summary>
+        static bool IsSprite(string file) { return File.Exists(file + ".meta") && File.ReadAllText(file + ".meta").Contains("textureType: 8"); }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }

@@ -51,7 +51,7 @@ namespace DataClient
                 _ip = ip;
                 _port = port;
 
-                // Queues are recreated here because Close sets them to null.
+                // Fresh queues, so nothing from an earlier link is decoded or sent on this one.
                 MessageQueue = new ConcurrentQueue<byte[]>();
                 SendMessageQueue = new ConcurrentQueue<byte[]>();
                 _Socket = new Socket(SocketType.Stream, ProtocolType.Tcp);
@@ -230,8 +230,7 @@ namespace DataClient
                 {
                     _Socket.Close();
                     _Socket.Dispose();
-                    MessageQueue = null;
-                    SendMessageQueue = null;
+                    IsConnection = false;
                     _Socket = null;
                 }
                 catch (Exception)

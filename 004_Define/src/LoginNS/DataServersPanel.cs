@@ -43,6 +43,7 @@ namespace LoginNS
                 ServerList = new List<SingleDataServer>();
                 foreach (var item in Static.Server.DataServers.Datas)
                 {
+                    CreateServer(item.value);
                 }
                 // One spare row plus padding; e.g. 5 servers, 3 columns: 5/3+1 = 2 rows of
                 // LineSpace+ServerHeight, plus a top LineSpace.

@@ -361,14 +361,16 @@ namespace LoginNS
                                 Static.Player.OnlyCode = User.Account;
                                 // The previous data connection is closed before connecting to the
                                 // server matched by key or by IP. If no entry matches, no
-                                // connection is opened, yet the basic-data request is still sent.
+                                // connection is opened and no basic-data request is sent.
                                 DataClient.DataClient.Close();
+                                bool matched = false;
                                 foreach (var i in Static.Server.DataServers.Datas)
                                 {
                                     if (i.key == Server || i.value.IP == Server)
                                     {
                                         Debug.LogError("Ip :" + i.value.IP + "    " + i.value.Port);
                                         DataClient.DataClient.Instance().Connection(i.value.IP, i.value.Port);
+                                        matched = true;
                                         break;
                                     }
                                 }
@@ -376,7 +378,8 @@ namespace LoginNS
                                 // the fresh player data.
                                 Static.Player.coinIsInit = false;
                                 Static.Player.rubyIsInit = false;
-                                DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new DataServerMessage.Request()
+                                if (matched)
+                                    DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(new DataServerMessage.Request()
                                 {
                                     RequestCode = DataServerMessage.RequestCode.Login,
                                     Requestbys = Encoding.UTF8.GetBytes(Static.Config.deviceUniqueIdentifier)

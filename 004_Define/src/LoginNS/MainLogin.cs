@@ -75,6 +75,8 @@ namespace LoginNS
                 {
                     Static.Server.Login = MainLoginHostName;
                 }
+                // The data-server chooser waits for this list (Static.Login.InitEnd).
+                Http.GetServerList(HttpBean.REQUESTSERVERTYPE.DATASERVER);
                 string cdata = PlayerPrefs.GetString("AccountData", Json.GetJson(new AccountData()));
                 AccountData = Json.Get<AccountData>(cdata);
                 string server = Static.Server.Login;

@@ -3,7 +3,7 @@
 -- LoadingScene<scene>Dispose is released when <scene> is left.
 LoadingSceneInit = { UI = { "Login" }, CommonAssets = { "Common" } }
 LoadingSceneLoginDispose = {}
-LoadingSceneNovice = {}
+LoadingSceneNovice = { BattleGround = { "Common" } }
 LoadingSceneNoviceDispose = {}
-LoadingSceneMain = {}
+LoadingSceneMain = { UI = { "MainUIScene", "Common" } }
 LoadingSceneMainDispose = {}

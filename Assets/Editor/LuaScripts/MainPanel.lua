@@ -1,0 +1,18 @@
+-- The menu panel (a HotUpdatePanel): each button named "X-<Panel>" opens that panel through BoothManager, Btn_Match starts a match.
+csharpCallLuaMainPanel = LuaObject({
+    onStart = function(self, panel)
+        local buttons = GetComponentsInChildren(panel, typeof(CS.UnityEngine.UI.Button))
+        for i = 0, buttons.Length - 1 do
+            local button = buttons[i]
+            if button.name == "Btn_Match" then
+                button.onClick:AddListener(function() CS.MatchManager.Instance:StartMatch() end)
+            elseif string.find(button.name, "-", 1, true) then
+                CS.BoothManager.Instance:RegisterPushPanelButtonEvent(button, panel.transform.parent)
+            end
+        end
+    end,
+    onPanelEnter = function(self, panel) panel.gameObject:SetActive(true) end,
+    onPanelPause = function(self, panel) panel.gameObject:SetActive(false) end,
+    onPanelResume = function(self, panel) panel.gameObject:SetActive(true) end,
+    onPanelExit = function(self, panel) panel.gameObject:SetActive(false) end,
+})

@@ -1,0 +1,209 @@
+// Stand-in for the data server's lobby: shop, boxes, ranks, titles, achievements and the award round, on the account's save.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using AllInfoProto;
+using DataServerMessage;
+using Box = AllInfoProto.Box;
+using BoxList = AllInfoProto.BoxList;
+using BoxRequest = DataServerMessage.BoxRequest;
+using LogicRequestCode = AllInfoProto.LogicRequestCode;
+using PropKind = AllInfoProto.PropKind;
+using Shop = AllInfoProto.Shop;
+using Shop_Page = AllInfoProto.Shop_Page;
+using ShopThing = AllInfoProto.ShopThing;
+
+namespace GameServer
+{
+    public sealed partial class DataService
+    {
+        /// <summary>Shop refresh price in coins, and the minutes of the shop, free box and rank reward cycles (as the client counts them).</summary>
+        public const int ShopFlushPrice = 3000, ShopMinutes = 240, FreeBoxMinutes = 240, RankRewardMinutes = 240;
+
+        /// <summary>Sessions that started an ad (AdBusiness) not yet spent on an ad reward.</summary>
+        readonly HashSet<Session> adsStarted = new HashSet<Session>();
+
+        /// <summary>Milliseconds since 1970-01-01 08:00 local time, the clock of the client's box and shop times.</summary>
+        public static long Ms(DateTime time) => (time - new DateTime(1970, 1, 1, 8, 0, 0)).Ticks / 10000;
+
+        static ShopThing Thing(PropKind kind, int id, int num, int price, byte[] value = null) =>
+            new ShopThing { Kind = kind, ID = id, Num = num, Price = price, Value = value };
+
+        /// <summary>The random stock (page 0, for coins): four of these, drawn anew at each refresh.</summary>
+        static readonly ShopThing[] Stock0 =
+        {
+            Thing(PropKind.PROP, 1, 5, 500), Thing(PropKind.PROP, 2, 3, 800), Thing(PropKind.PROP, 4, 2, 1200),
+            Thing(PropKind.PROP, 5, 10, 300), Thing(PropKind.TITLE, 101, 1, 900), Thing(PropKind.TITLE, 102, 1, 900),
+        };
+
+        static Shop_Page Page(IEnumerable<ShopThing> things)
+        {
+            var page = new Shop_Page();
+            page.thing.AddRange(things);
+            return page;
+        }
+
+        /// <summary>Pages 0 random stock, 1 boxes (ruby), 2 coins (ruby), 3 specials; the random page drawn with the given seed.</summary>
+        static Shop NewShop(int seed)
+        {
+            var random = new Random(seed);
+            var shop = new Shop();
+            shop.Shops.Add(new Shop.ShopsEntry { key = 0, value = Page(Stock0.OrderBy(t => random.Next()).Take(4).Select(t => Thing(t.Kind, t.ID, t.Num, t.Price))) });
+            shop.Shops.Add(new Shop.ShopsEntry { key = 1, value = Page(new[] { Thing(PropKind.BOX, 1, 1, 60), Thing(PropKind.BOX, 2, 1, 150) }) });
+            shop.Shops.Add(new Shop.ShopsEntry { key = 2, value = Page(new[] { Thing(PropKind.GOLDCOIN, 0, 1000, 10), Thing(PropKind.GOLDCOIN, 1, 6000, 50) }) });
+            shop.Shops.Add(new Shop.ShopsEntry { key = 3, value = Page(new[] { Thing(PropKind.ENERGY, 0, 5, 20) }) });
+            return shop;
+        }
+
+        /// <summary>A new save's shop and box slots: 0 rank reward, 1 free box, 2 hero box (wins of 10), then the victory boxes.</summary>
+        public static void Stock(AllInfo save)
+        {
+            save.Shops = NewShop(save.ID);
+            save.LastShopFlushedTime = Ms(DateTime.Now);
+            save.Blist = new BoxList();
+            save.Blist.box.Add(new Box { BoxID = 0 });
+            save.Blist.box.Add(new Box { BoxID = 1 });
+            save.Blist.box.Add(new Box { BoxID = 2, Cost = 0 });
+        }
+
+        static ShopThing Find(AllInfo save, int page, int index)
+        {
+            var entry = save.Shops.Shops.FirstOrDefault(e => e.key == page);
+            return entry == null || index < 0 || index >= entry.value.thing.Count ? null : entry.value.thing[index];
+        }
+
+        /// <summary>Credits a reward or a purchase to the save, as the client's PlayerAddItem does on its side.</summary>
+        static void Credit(AllInfo save, ShopThing thing)
+        {
+            switch (thing.Kind)
+            {
+                case PropKind.PROP:
+                    var prop = save.Props.Props.FirstOrDefault(p => p.key == thing.ID);
+                    if (prop == null) save.Props.Props.Add(prop = new PropEntry.PropsEntry { key = thing.ID, value = new Prop { ID = thing.ID } });
+                    prop.value.Num += thing.Num;
+                    break;
+                case PropKind.TITLE:
+                    if (!save.Titles.Titles.Contains(thing.ID)) save.Titles.Titles.Add(thing.ID);
+                    break;
+                case PropKind.TOWER:
+                    if (!save.Towers.Towers.Contains(thing.ID)) save.Towers.Towers.Add(thing.ID);
+                    break;
+                case PropKind.GOLDCOIN: save.GoldCoin += thing.Num; break;
+                case PropKind.RUBY: save.Ruby += thing.Num; break;
+                case PropKind.BOX:
+                    if (save.Blist.box.Count < 7) save.Blist.box.Add(Wire.Deserialize<Box>(thing.Value));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Shop_Business. Buy (page 0 for coins, 1 and 2 for ruby): a sold item replies BUSINESS_GOOD_SELL_OUT, too little money
+        /// GOLDCOIN_NOT_ENOUGHT; a box opens at once (BOX_RESPONSE with its contents) and, like coins, is answered as a currency
+        /// purchase (BUSINESS_SUCCESS with kind GOLDCOIN); anything else is credited and answered with the item. Refreshes draw a
+        /// new random page (FRESH_SUCCESS with the shop): for coins, after an ad, or when the 4 hours are up; otherwise
+        /// RESPONSE_FLUSHSHOP_OVERDUE.
+        /// </summary>
+        void ShopBusiness(Session session, Request request)
+        {
+            var body = Wire.Deserialize<ShopRequest>(request.Requestbys);
+            AllInfo save = session.Account.Save;
+            lock (server.State)
+            {
+                if (body.Code == ShopRequestCode.ShopBusiness)
+                {
+                    ShopThing item = Find(save, body.Page, body.ID);
+                    if (item == null || item.Num < 0 || body.Page > 2) { session.Send(ResponseCode.BUSINESS_GOOD_SELL_OUT); return; }
+                    if ((body.Page == 0 ? save.GoldCoin : save.Ruby) < item.Price) { session.Send(ResponseCode.GOLDCOIN_NOT_ENOUGHT); return; }
+                    if (body.Page == 0) save.GoldCoin -= item.Price; else save.Ruby -= item.Price;
+                    var bought = Thing(item.Kind, item.ID, item.Num, item.Price, item.Value);
+                    if (body.Page == 0) item.Num = -1;
+                    if (item.Kind == PropKind.BOX)
+                    {
+                        session.Send(ResponseCode.BOX_RESPONSE, Wire.Serialize(Open(save, item.ID + 2)));
+                        bought = Thing(PropKind.GOLDCOIN, 0, 0, item.Price);
+                    }
+                    else if (item.Kind != PropKind.GOLDCOIN) Credit(save, item);
+                    else save.GoldCoin += item.Num;
+                    session.Send(ResponseCode.BUSINESS_SUCCESS, Wire.Serialize(bought));
+                    return;
+                }
+                bool paid = body.Code == ShopRequestCode.ShopGoldFlush && save.GoldCoin >= ShopFlushPrice;
+                bool ad = body.Code == ShopRequestCode.ShopAdFlush && SpendAd(session);
+                bool due = body.Code == ShopRequestCode.ShopTimeFlush && Ms(DateTime.Now) - save.LastShopFlushedTime >= (ShopMinutes - 1) * 60000L;
+                if (!paid && !ad && !due) { session.Send(ResponseCode.RESPONSE_FLUSHSHOP_OVERDUE); return; }
+                if (paid) save.GoldCoin -= ShopFlushPrice;
+                save.Shops = NewShop(Environment.TickCount);
+                save.LastShopFlushedTime = Ms(DateTime.Now);
+                session.Send(ResponseCode.FRESH_SUCCESS, Wire.Serialize(save.Shops));
+            }
+        }
+
+        /// <summary>AdBusiness: the client tells an ad started; the ad's reward request may follow once.</summary>
+        void AdStarted(Session session, Request request)
+        {
+            lock (adsStarted) adsStarted.Add(session);
+        }
+
+        bool SpendAd(Session session)
+        {
+            lock (adsStarted) return adsStarted.Remove(session);
+        }
+    
+        /// <summary>A box's contents, by level (1-3 victory boxes, 4 free, 5 hero, 6 rank reward), credited to the save.</summary>
+        static PropList Open(AllInfo save, int level)
+        {
+            var list = new PropList();
+            list.things.Add(Thing(PropKind.GOLDCOIN, 0, 100 * level, 0));
+            list.things.Add(Thing(PropKind.PROP, 1 + level % 7, level, 0));
+            if (level >= 3) list.things.Add(Thing(PropKind.RUBY, 0, 2 * level, 0));
+            foreach (var thing in list.things) Credit(save, thing);
+            return list;
+        }
+
+        /// <summary>
+        /// BoxControl, with the slot of Static.Shop.Boxlist as decimal text. Slots 3-6 (victory boxes): Box_Start starts the
+        /// unlock (BOX_RESPONSE_STARTTIME) unless another one is unlocking; Box_TimeOpen opens one whose BoxLevel minutes are up,
+        /// Box_GoldOpen one for its Cost in ruby, Box_AdOpen one after an ad; an opened one leaves the list. Slot 0 (rank reward)
+        /// and 1 (free box) open every 240 minutes, slot 2 (hero box) at 10 wins. Opening replies BOX_RESPONSE with the contents;
+        /// anything else BOX_RESPONSE_NOT_EXIST.
+        /// </summary>
+        void BoxControl(Session session, Request request)
+        {
+            var body = Wire.Deserialize<BoxRequest>(request.Requestbys);
+            AllInfo save = session.Account.Save;
+            int.TryParse(Encoding.UTF8.GetString(body.Bytes ?? new byte[0]), out int slot);
+            long now = Ms(DateTime.Now);
+            lock (server.State)
+            {
+                List<Box> boxes = save.Blist.box;
+                Box box = slot >= 0 && slot < boxes.Count ? boxes[slot] : null;
+                bool open = false;
+                if (box == null) { }
+                else if (slot >= 3 && body.Code == BoxRequestCode.Box_Start)
+                {
+                    if (box.StartTime == 0 && !boxes.Skip(3).Any(b => b.StartTime > 0))
+                    {
+                        box.StartTime = now;
+                        session.Send(ResponseCode.BOX_RESPONSE_STARTTIME);
+                        return;
+                    }
+                }
+                else if (slot >= 3 && body.Code == BoxRequestCode.Box_GoldOpen) open = box.StartTime > 0 && save.Ruby >= box.Cost;
+                else if (slot >= 3 && body.Code == BoxRequestCode.Box_AdOpen) open = box.StartTime > 0 && SpendAd(session);
+                else if (body.Code == BoxRequestCode.Box_TimeOpen)
+                {
+                    if (slot >= 3) open = box.StartTime > 0 && now - box.StartTime >= box.BoxLevel * 60000L;
+                    else if (slot == 2) open = box.Cost >= 10;
+                    else open = box.StartTime == 0 || now - box.StartTime >= (slot == 0 ? RankRewardMinutes : FreeBoxMinutes) * 60000L;
+                }
+                if (!open) { session.Send(ResponseCode.BOX_RESPONSE_NOT_EXIST); return; }
+                if (body.Code == BoxRequestCode.Box_GoldOpen) save.Ruby -= box.Cost;
+                if (slot >= 3) boxes.RemoveAt(slot);
+                else if (slot == 2) { box.Cost = -10; box.StartTime = now; }
+                else box.StartTime = now;
+                session.Send(ResponseCode.BOX_RESPONSE, Wire.Serialize(Open(save, slot >= 3 ? box.BoxID - 2 : 6 - slot)));
+            }
+        }
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+using Xunit.Abstractions;
+using static Harness;
+
+/// <summary>The tutorial ("Novice"): a new account enters it from the login, runs steps 1 to 17 or skips, and comes out in "Main".</summary>
+public class NoviceTests : IDisposable
+{
+    readonly GameServer.Server server = new GameServer.Server().Start();
+    readonly ITestOutputHelper output;
+
+    public NoviceTests(ITestOutputHelper output) { this.output = output; }
+
+    public void Dispose() => server.Dispose();
+
+    static NoviceController Novice => NoviceController.Instance;
+    static int Step => Novice.noviceStepManager.currentStepIndex;
+
+    /// <summary>A new account, named, logs in by itself from LastLogin and enters the game: its locked Revolver sends it to "Novice".</summary>
+    GameServer.Account Enter()
+    {
+        var account = server.State.AddAccount("player01", "password01");
+        account.Save.Name = "Ace";
+        StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"player01\":\"password01\"}}"), ("LastLogin", "player01#password01#" + server.DataServerName));
+        Assert.True(Until(() => Static.Player.Name == "Ace" && Screen().Main.gameObject.activeSelf));
+        UnityEngine.Random.InitState(7);
+        Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Until(() => SceneManager.GetActiveScene().name == "Novice" && Novice != null && Novice.leftPlayer != null));
+        return account;
+    }
+
+    // ---- The fighters' animation clips: Unity calls their events' methods on the animated hero.
+
+    readonly Dictionary<NoviceShootBase, (NoviceState state, int frames)> clips = new Dictionary<NoviceShootBase, (NoviceState, int)>();
+
+    static void Event(NoviceShootBase hero, string method) =>
+        typeof(NoviceShootBase).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(hero, null);
+
+    /// <summary>
+    /// One frame, then the clips' events: the shot leaves 4 frames into Fire and Fire ends at 10; Reload refills at 20
+    /// frames after it starts and ends; Hit ends at 10.
+    /// </summary>
+    void Frame()
+    {
+        Engine.Step();
+        foreach (NoviceShootBase hero in new NoviceShootBase[] { Novice?.leftPlayer, Novice?.rightPlayer })
+        {
+            if (hero == null || hero.currentNoviceShootManager?.currentNoviceState == null) continue;
+            NoviceState state = hero.currentNoviceShootManager.currentNoviceState.state;
+            int frames = clips.TryGetValue(hero, out var c) && c.state == state ? c.frames + 1 : 0;
+            if (state == NoviceState.Reload && hero.isReloadFinish != 0) frames = 0;
+            clips[hero] = (state, frames);
+            if (state == NoviceState.Fire && frames == 4) Event(hero, "ShootBullet");
+            if (state == NoviceState.Fire && frames == 10) Event(hero, "FireEnd");
+            if (state == NoviceState.Reload && frames == 20) { Event(hero, "ReloadFinish"); Event(hero, "ReloadEnd"); }
+            if (state == NoviceState.Hit && frames == 10 && hero.isHit) Event(hero, "HitEnd");
+        }
+    }
+
+    bool Run(Func<bool> done, float seconds)
+    {
+        for (int i = 0; i < seconds / Engine.FrameStep && !done(); i++) { Frame(); Thread.Sleep(0); }
+        return done();
+    }
+
+    void Wait(float seconds) => Run(() => false, seconds);
+
+    // ---- The player's hands: the move button, the aim panel, the tips' buttons.
+
+    const float Slide = 1.154f;
+    static NoviceState State(NoviceShootBase hero) => hero.currentNoviceShootManager.currentNoviceState.state;
+    static float Muzzle => Novice.leftPlayer.firePoint.position.y;
+    static void Click(Component button) => button.GetComponent<Button>().onClick.Invoke();
+
+    /// <summary>Holds the move button until the tower, sliding on after the release, will stop with the muzzle level with y.</summary>
+    void MoveTo(Func<float> y)
+    {
+        if (Math.Abs(Muzzle - y()) < 0.1f) return;
+        RepeatButton button = Novice.moveButton.button;
+        button.OnPointerEnter(null);
+        float last = Muzzle;
+        for (int i = 0; i < 400; i++)
+        {
+            Frame();
+            float now = Muzzle, dir = Math.Sign(now - last);
+            last = now;
+            if (dir != 0 && Math.Abs(now + dir * Slide - y()) < 0.035f) break;
+        }
+        button.OnPointerExit(null);
+        Run(() => State(Novice.leftPlayer) != NoviceState.Move, 2);
+    }
+
+    /// <summary>Presses on the aim panel and slides off it: the hero aims, then fires level.</summary>
+    void Shoot()
+    {
+        NoviceShoot hero = Novice.leftPlayer;
+        Run(() => Tip() || State(hero) == NoviceState.Idle && hero.currentBullet > 0, 3);
+        var press = new PointerEventData(null) { position = Camera.main.WorldToScreenPoint(hero.transform.position) };
+        Novice.playerOperationPanel.OnPointerDown(press);
+        Frame();
+        Novice.playerOperationPanel.OnPointerExit(press);
+        Run(() => State(hero) != NoviceState.Fire, 1);
+    }
+
+    /// <summary>Confirms the sniper's tip if it shows.</summary>
+    bool Tip()
+    {
+        if (!Novice.sniperTips.isShow) return false;
+        Click(Novice.sniperTips.transform.Find("SniperTips/Button"));
+        Frame();
+        return true;
+    }
+
+    [Fact]
+    public void Explore()
+    {
+        Enter();
+        int last = 0;
+        for (int i = 0; i < 3000 && Step < 6; i++)
+        {
+            if (Step != last) { output.WriteLine(i + ": step " + Step + " ex " + Engine.Exceptions.Count); last = Step; }
+            if (Tip()) continue;
+            if (Step == 4 && Novice.playerOperationPanel.gameObject.activeSelf) Bottles();
+            Frame();
+        }
+        output.WriteLine("end step " + Step);
+        foreach (var e in Engine.Exceptions.Take(5)) output.WriteLine(e.ToString());
+    }
+
+    /// <summary>Step 4: the bottles one by one as they come up on the right tower, then the box as it moves.</summary>
+    void Bottles()
+    {
+        Transform bottles = Novice.rightTower.Find("Bottle");
+        FieldInfo ready = typeof(Bottle).GetField("isTrigger", BindingFlags.Instance | BindingFlags.NonPublic);
+        for (int shot = 0; shot < 40 && Step == 4; shot++)
+        {
+            Tip();
+            Transform box = bottles.Find("Box");
+            if (box.gameObject.activeSelf)
+            {
+                MoveTo(() => 1f);
+                float last = box.position.y;
+                Run(() => { float v = (box.position.y - last) / Engine.FrameStep; last = box.position.y; return Math.Abs(box.position.y + v * 0.45f - Muzzle) < 0.3f; }, 5);
+            }
+            else
+            {
+                Transform target = new[] { "Apple", "Red", "Blue", "Green" }.Select(n => bottles.Find(n)).FirstOrDefault(t => t.gameObject.activeSelf && (bool)ready.GetValue(t.GetComponent<Bottle>()));
+                if (target == null) { Frame(); continue; }
+                float y = float.NaN;
+                Run(() => { bool still = target.position.y == y; y = target.position.y; return still; }, 3);
+                MoveTo(() => target.position.y);
+            }
+            output.WriteLine("shot " + shot + " muzzle " + Muzzle + " box " + box.gameObject.activeSelf + " bullets " + Novice.leftPlayer.currentBullet);
+            Shoot();
+            Wait(0.6f);
+        }
+    }
+}
