@@ -25,7 +25,7 @@ public static partial class Scenes
             Root("WaitPanel", typeof(WaitPanel));
             Root("TipPanel", typeof(TipPanel));
             Root("LabPanel", typeof(LabPanel));
-            Root("MatchManager", typeof(MatchManager));
+            Part<MatchManager>(Root("MatchManager"));
             Root("UIRoot", typeof(Canvas), typeof(UIRoot));
         });
 
@@ -45,6 +45,35 @@ public static partial class Scenes
                 Labels(tab, "");
             }
             p.transform.Find("ShopBottom/Btn_Skipcoin/Time").gameObject.AddComponent<ShopTime>();
+        });
+        PrefabParts.Define(MainUI + "BoxOpenPanel$", p =>
+        {
+            Part<BoxOpenPanel>(p);
+            Labels(p, "BoxItem/Btn_Skip");
+            Labels(p, "BoxItem/Item/Core/TitleWorld");
+        });
+        PrefabParts.Define(MainUI + "BoxPanel$", p =>
+        {
+            Part<BoxPanel>(p);
+            foreach (string slot in new[] { "FreeSupply", "HeroSupply", "WinSupply0", "WinSupply1", "WinSupply2", "WinSupply3" })
+            {
+                GameObject time = p.transform.Find("Ground/Contain/" + slot + "/Image/Text").gameObject;
+                time.AddComponent<Text>();
+                Part<BoxTime>(time);
+            }
+            Part<BoxDetail>(p, "Detail/Ground");
+            Labels(p, "Detail/Ground/Buttons/Unlock", "Detail/Ground/Buttons/Empty", "Detail/Ground/Buttons/SkipAD", "Detail/Ground/Buttons/SkipCoin", "Detail/Ground/Buttons/Open");
+        });
+        PrefabParts.Define(MainUI + "BoxResultPanel$", p =>
+        {
+            Part<BoxResultPanel>(p);
+            Labels(p, "BoxResult/Btn_Confirm");
+        });
+        PrefabParts.Define(MainUI + "BoxResultItem$", p => Part<BoxResultItem>(p));
+        PrefabParts.Define(MainUI + "Open_Item_eff$", p =>
+        {
+            Part<CommonEffect>(p);
+            p.transform.Find("Particle").gameObject.AddComponent<ParticleSystem>();
         });
         PrefabParts.Define(MainUI + "ShopItem$", p =>
         {

@@ -13,7 +13,7 @@ public class LobbyTests : IDisposable
 {
     readonly GameServer.Server server = new GameServer.Server().Start();
 
-    public void Dispose() => server.Dispose();
+    public void Dispose() { System.IO.File.WriteAllText("/tmp/o/exc.txt", string.Join("\n----\n", Engine.Exceptions)); server.Dispose(); }
 
     /// <summary>Logs the account in from the start and enters the main menu.</summary>
     GameServer.Account EnterMain(Action<AllInfoProto.AllInfo> save = null)
@@ -21,6 +21,7 @@ public class LobbyTests : IDisposable
         var account = server.State.AddAccount("lobby01", "password01", tutorial: false);
         account.Save.Name = "Ace";
         save?.Invoke(account.Save);
+        Vungle.ResetForTest();
         Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"lobby01\":\"password01\"}}"),
             ("LastLogin", "lobby01#password01#" + server.DataServerName));
         Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
@@ -48,6 +49,7 @@ public class LobbyTests : IDisposable
         Assert.Equal(4, shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content").childCount);
         Assert.Equal("5000", shop.transform.Find("CoinShow/Text").GetComponent<Text>().text);
         var item = Static.Shop.Shoplist[0].page[0];
+        int num = item.Num;
 
         Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
         Assert.Contains(item.Price.ToString(), shop.transform.Find("WarnningGround/WarnningPanel/Content").GetComponent<Text>().text);
@@ -55,16 +57,109 @@ public class LobbyTests : IDisposable
         Assert.True(Harness.Until(() => item.Num == -1));
         Assert.Equal(5000 - item.Price, Static.Player.GoldCoin);
         Assert.Equal(5000 - item.Price, account.Save.GoldCoin);
-        Assert.True(item.Kind == Define.PropKind.TITLE ? Static.Player.Unlocked_Title.Contains(int.Parse(item.ID)) : Static.Player.PropList[int.Parse(item.ID)].Num == item.Num);
+        Assert.True(item.Kind == Define.PropKind.TITLE ? Static.Player.Unlocked_Title.Contains(int.Parse(item.ID)) : Static.Player.PropList[int.Parse(item.ID)].Num == num);
         Assert.True(shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content").GetChild(0).Find("SoldOutMark").gameObject.activeSelf);
 
         Button(shop, "ShopGround/ShopitemGround/ShopTypeButtons/ShopBox").onClick.Invoke();
         Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
         Button(shop, "WarnningGround/WarnningPanel/Btn_Sure").onClick.Invoke();
         Assert.True(Harness.Until(() => Static.Player.Ruby != 100 && !shop.transform.Find("Cover").gameObject.activeSelf));
-        Assert.Equal(100 - Static.Shop.Shoplist[1].page[0].Price, Static.Player.Ruby);
+        int won = BoxOpenPanel.Instance.Msg.things.Where(t => t.Kind == AllInfoProto.PropKind.RUBY).Sum(t => t.Num);
+        Assert.Equal(100 - Static.Shop.Shoplist[1].page[0].Price + won, Static.Player.Ruby);
         Assert.Equal(Static.Player.Ruby, account.Save.Ruby);
         Assert.True(BoxOpenPanel.Instance.gameObject.activeSelf);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>The random stock refreshes for 3000 coins, after a finished ad (not before), and when its 4 hours are up (not before).</summary>
+    [Fact]
+    public void ShopRefreshesForCoinsAfterAnAdAndOnTime()
+    {
+        var account = EnterMain(save => save.GoldCoin = 5000);
+        var shop = (ShopPanel)Press("ShopPanel");
+        var timer = shop.transform.Find("ShopBottom/Btn_Skipcoin/Time").GetComponent<ShopTime>();
+        Assert.InRange(timer.AllTime, 14390, 14400);
+        Func<Define.Shop_Page> page = () => Static.Shop.Shoplist[0];
+        var before = page();
+
+        Button(shop, "ShopBottom/Btn_Skipcoin").onClick.Invoke();
+        Button(shop, "WarnningGround/WarnningPanel/Btn_Sure").onClick.Invoke();
+        Assert.True(Harness.Until(() => page() != before));
+        Assert.Equal(2000, Static.Player.GoldCoin);
+        Assert.Equal(2000, account.Save.GoldCoin);
+
+        before = page();
+        Button(shop, "ShopBottom/Btn_Skipad").onClick.Invoke();
+        Assert.False(Harness.Until(() => page() != before, 1));
+        Vungle.FinishAdForTest();
+        Assert.True(Harness.Until(() => page() != before));
+
+        before = page();
+        timer.AllTime = 0;
+        Assert.False(Harness.Until(() => page() != before, 1));
+        lock (server.State) account.Save.LastShopFlushedTime -= GameServer.DataService.ShopMinutes * 60000L;
+        timer.AllTime = 0;
+        Assert.True(Harness.Until(() => page() != before));
+        Assert.Equal(2000, account.Save.GoldCoin);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>Goes through the reveal of the box just opened to the result grid, and back to the box screen.</summary>
+    static void RevealAndConfirm(int tiles)
+    {
+        Assert.True(Harness.Until(() => BoxOpenPanel.Instance != null && BoxOpenPanel.Instance.gameObject.activeSelf));
+        for (int i = 0; i < BoxOpenPanel.Instance.Msg.things.Count; i++) Button(BoxOpenPanel.Instance, "BlackGround").onClick.Invoke();
+        Assert.True(BoxResultPanel.Instance.gameObject.activeSelf);
+        Engine.Step();
+        Assert.Equal(tiles, BoxResultPanel.Instance.transform.Find("BoxResult/Content").childCount);
+        Button(BoxResultPanel.Instance, "BoxResult/Btn_Confirm").onClick.Invoke();
+        Engine.Step();
+        Assert.False(BoxOpenPanel.Instance.gameObject.activeSelf);
+    }
+
+    /// <summary>The free box opens (reveal, result grid); a victory box unlocks, then opens for ruby; the next one after an ad.</summary>
+    [Fact]
+    public void BoxesOpenFreeAndVictoryBoxes()
+    {
+        var account = EnterMain(save =>
+        {
+            save.Ruby = 50;
+            save.Blist.box.Add(new AllInfoProto.Box { BoxID = 3, BoxLevel = 30, Cost = 10 });
+            save.Blist.box.Add(new AllInfoProto.Box { BoxID = 4, BoxLevel = 60, Cost = 20 });
+        });
+        var boxes = (BoxPanel)Press("BoxPanel");
+        Assert.Equal("0/10 胜", boxes.transform.Find("Ground/Contain/HeroSupply/Image/Text").GetComponent<Text>().text);
+        Func<string, Button> slot = name => Button(boxes, "Ground/Contain/" + name + "/Image");
+        Func<string, Button> action = name => Button(boxes, "Detail/Ground/Buttons/" + name);
+
+        slot("FreeSupply").onClick.Invoke();
+        Assert.True(action("Open").gameObject.activeSelf);
+        action("Open").onClick.Invoke();
+        RevealAndConfirm(3);
+        Assert.True(boxes.gameObject.activeSelf);
+        Assert.True(Static.Shop.Boxlist[1].StartTime > 0);
+        Assert.Equal(account.Save.GoldCoin, Static.Player.GoldCoin);
+
+        slot("WinSupply0").onClick.Invoke();
+        action("Unlock").onClick.Invoke();
+        Assert.True(Harness.Until(() => Static.Shop.Boxlist[3].StartTime > 0 && action("SkipCoin").gameObject.activeSelf));
+        Assert.True(account.Save.Blist.box[3].StartTime > 0);
+        int ruby = Static.Player.Ruby;
+        action("SkipCoin").onClick.Invoke();
+        RevealAndConfirm(2);
+        Assert.Equal(4, Static.Shop.Boxlist.Count);
+        Assert.Equal(ruby - 10, Static.Player.Ruby);
+        Assert.Equal(ruby - 10, account.Save.Ruby);
+
+        slot("WinSupply0").onClick.Invoke();
+        action("Unlock").onClick.Invoke();
+        Assert.True(Harness.Until(() => action("SkipAD").gameObject.activeSelf));
+        action("SkipAD").onClick.Invoke();
+        Assert.False(Harness.Until(() => BoxOpenPanel.Instance.gameObject.activeSelf, 1));
+        Vungle.FinishAdForTest();
+        RevealAndConfirm(2);
+        Assert.Equal(3, Static.Shop.Boxlist.Count);
+        Assert.Equal(3, account.Save.Blist.box.Count);
         Assert.Empty(Engine.Exceptions);
     }
 }

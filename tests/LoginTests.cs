@@ -41,6 +41,7 @@ public class LoginTests : IDisposable
         if (account == null)
         {
             Assert.True(Until(() => Screen()?.Main != null && Screen().Main.gameObject.activeSelf));
+            Engine.Step(2); // the screen's first frames, before any click
             return;
         }
         // Up to the login reply's own handling, which writes LastLogin again.

@@ -27,6 +27,10 @@ public class MatchTests : IDisposable
         account = server.State.AddAccount("tester", "pw", tutorial: false);
         account.Save.Name = "Tester";
         if (!Data.Inited) Data.InitData();
+        var boot = new GameObject("Boot").AddComponent<Boot>();
+        if (!AssetBundleManager.Instance.isLoadConfig) AssetBundleManager.Instance.LoadConfig(boot);
+        if (!Multilingual.isFinish) Multilingual.LoadFromAssetBundle(boot);
+        Assert.True(Engine.RunUntil(() => Multilingual.isFinish, 100));
         Static.Player.OnlyCode = "tester";
         Static.Player.ID = account.ID;
         Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
@@ -40,6 +44,8 @@ public class MatchTests : IDisposable
         Static.Server.NetStateManager.ReTestDuration = 50;
         Client.InitSocket();
     }
+
+    class Boot : MonoBehaviour { }
 
     public void Dispose()
     {
@@ -84,7 +90,7 @@ public class MatchTests : IDisposable
         Fire(fight);
         Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Award", 10));
         Assert.Equal(0, room.Winner);
-        Assert.Equal(new[] { SyncType.Move, SyncType.Move, SyncType.Aim, SyncType.Fire, SyncType.Emoji }, room.Syncs.Select(i => (SyncType)i.Type).Distinct().Take(5));
+        Assert.Equal(new[] { SyncType.Move, SyncType.Aim, SyncType.Aimming, SyncType.Fire, SyncType.Emoji }, room.Syncs.Select(i => (SyncType)i.Type).Distinct());
         Assert.Empty(Engine.Exceptions);
     }
 

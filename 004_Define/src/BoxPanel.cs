@@ -78,6 +78,8 @@ public class BoxPanel : PanelBase {
         Init();
         SetText();
         Multilingual.RegisterMultilingual(SetText);//注册多语言功能
+        // Hidden only once SetText has reached the detail's button labels.
+        DetailPanel.transform.parent.gameObject.SetActive(false);
     }
 
     private void Init() {
@@ -89,7 +91,6 @@ public class BoxPanel : PanelBase {
         Contain = transform.Find("Ground").GetComponent<Image>();
 
         DetailPanel = transform.Find("Detail/Ground").GetComponent<BoxDetail>();
-        DetailPanel.transform.parent.gameObject.SetActive(false);
 
         DetailPanel.InitDetail();
         DetailPanel.panel = this;

@@ -960,12 +960,11 @@ public class DontDestroyCanvas : MonoBehaviour
     private void GetFameRank(Response response)
     {
 
-        // An empty ranking sets the list to null instead of clearing it. Ranks are zero-based, in
-        // server order.
+        // An empty ranking clears the list. Ranks are zero-based, in server order.
         var msg = Define.DataZip.DeSerialize<DataServerMessage.RankList>(response.Responsebys);
         if (msg == null || msg.players.Count == 0)
         {
-            RankPanel.Instance.HonorList = null;
+            RankPanel.Instance.HonorList.Clear();
             Debug.Log("null == rankList");
             // 当没有玩家在排行榜的时候
             // 清空 排行榜
@@ -994,7 +993,7 @@ public class DontDestroyCanvas : MonoBehaviour
         var msg = Define.DataZip.DeSerialize<DataServerMessage.RankList>(response.Responsebys);
         if (msg == null || msg.players.Count == 0)
         {
-            RankPanel.Instance.WinList = null;
+            RankPanel.Instance.WinList.Clear();
         }
         else
         {

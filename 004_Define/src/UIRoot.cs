@@ -52,6 +52,7 @@ public class UIRoot : MonoBehaviour
     void Start()
     {
         isDown = false;
+        RankFameManager.Instance.CalcRankLevel();
         uiLuaRoot.executeFunction(this, "onStart");
 
         if (BoxPanel.BoxCountRecord == -1)

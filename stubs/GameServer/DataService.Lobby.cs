@@ -4,6 +4,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using AllInfoProto;
+using AllInfo = AllInfoProto.AllInfo;
+using HeroType = AllInfoProto.HeroType;
+using PlayerOwn = AllInfoProto.PlayerOwn;
+using RoleInfo = AllInfoProto.RoleInfo;
 using DataServerMessage;
 using Box = AllInfoProto.Box;
 using BoxList = AllInfoProto.BoxList;
@@ -56,9 +60,19 @@ namespace GameServer
             return shop;
         }
 
-        /// <summary>A new save's shop and box slots: 0 rank reward, 1 free box, 2 hero box (wins of 10), then the victory boxes.</summary>
+        /// <summary>
+        /// A new save's lobby: every hero (the client looks each HeroType up), locked unless owned; the shop; the box slots:
+        /// 0 rank reward, 1 free box, 2 hero box (wins of 10), then the victory boxes.
+        /// </summary>
         public static void Stock(AllInfo save)
         {
+            foreach (HeroType hero in Enum.GetValues(typeof(HeroType)))
+                if (!save.Own.Own.Any(o => o.key == (int)hero))
+                {
+                    var role = new RoleInfo { ID = hero, IsLock = true, CurrentSkin = (int)hero * 1000 + 1 };
+                    role.SkinInfo.Add(role.CurrentSkin);
+                    save.Own.Own.Add(new PlayerOwn.OwnEntry { key = (int)hero, value = role });
+                }
             save.Shops = NewShop(save.ID);
             save.LastShopFlushedTime = Ms(DateTime.Now);
             save.Blist = new BoxList();
@@ -204,6 +218,47 @@ namespace GameServer
                 else box.StartTime = now;
                 session.Send(ResponseCode.BOX_RESPONSE, Wire.Serialize(Open(save, slot >= 3 ? box.BoxID - 2 : 6 - slot)));
             }
+        }
+    
+        /// <summary>A statistic of the save, in hundredths as stored: hero (255 all), kind (0 add, 1 max, 2 min), type; 0 when absent.</summary>
+        public static int Stat(AllInfo save, int hero, int kind, int type) =>
+            save.Statistics.index.Where(h => h.key == hero).SelectMany(h => h.value.index).Where(k => k.key == kind)
+                .SelectMany(k => k.value.index_2).Where(t => t.key == type).Select(t => t.value).FirstOrDefault();
+
+        /// <summary>Sets a statistic of the save (hundredths), adding its entries as needed.</summary>
+        public static void SetStat(AllInfo save, int hero, int kind, int type, int value)
+        {
+            var h = save.Statistics.index.FirstOrDefault(e => e.key == hero);
+            if (h == null) save.Statistics.index.Add(h = new AllInfoProto.Statistics.IndexEntry { key = hero, value = new Statistic() });
+            var k = h.value.index.FirstOrDefault(e => e.key == kind);
+            if (k == null) h.value.index.Add(k = new Statistic.IndexEntry { key = kind, value = new Statistic_2() });
+            var t = k.value.index_2.FirstOrDefault(e => e.key == type);
+            if (t == null) k.value.index_2.Add(t = new Statistic_2.Index2Entry { key = type });
+            t.value = value;
+        }
+
+        /// <summary>The player's UID as the client makes it (OnlyCode.IntIndex): its first two letters as numbers, then the ID in 6 digits.</summary>
+        public static long Uid(AllInfo save)
+        {
+            string number = "";
+            foreach (int c in save.OnlyCode.ToLower().Substring(0, 2).Select(c => (int)c))
+            {
+                int n = c > 96 ? c - 96 : c > 30 ? c - 30 : c;
+                number += n.ToString("00");
+            }
+            return long.Parse(number) * 1000000 + save.ID;
+        }
+
+        /// <summary>Logic_RankList, the kind as a little-endian int: 1 honour (RANK_FAME), 2 best win streak (RANK_WIN); the top 100 accounts.</summary>
+        void RankList(Session session, byte[] bytes)
+        {
+            bool fame = BitConverter.ToInt32(bytes, 0) == 1;
+            var list = new DataServerMessage.RankList();
+            lock (server.State)
+                list.players.AddRange(server.State.Accounts.Values.Select(a => a.Save)
+                    .Select(s => new Player { ID = Uid(s), Name = s.Name, Icon = s.IconPath, Score = fame ? s.Honor : Stat(s, 255, 1, 1004) })
+                    .OrderByDescending(p => p.Score).ThenBy(p => p.ID).Take(100));
+            session.Send(fame ? ResponseCode.GAMECONTROL_RESPONSE_RANK_FAME : ResponseCode.GAMECONTROL_RESPONSE_RANK_WIN, Wire.Serialize(list));
         }
     }
 }

@@ -80,6 +80,7 @@ namespace GameServer
             logic = new Dictionary<LogicRequestCode, Action<Session, byte[]>>
             {
                 [LogicRequestCode.Logic_Name] = Name,
+                [LogicRequestCode.Logic_RankList] = RankList,
                 [(LogicRequestCode)NewPlayerLogic.Code] = NewPlayer,
             };
         }

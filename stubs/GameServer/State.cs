@@ -97,7 +97,6 @@ namespace GameServer
                 Timer = new AllInfoProto.Timer(),
                 RegisterTime = Now,
             };
-            DataService.Stock(save);
             foreach (var hero in new[] { HeroType.Sniper, HeroType.Revolver, HeroType.Bazooka })
             {
                 var role = new RoleInfo { ID = hero, IsLock = tutorial, CurrentSkin = (int)hero * 1000 + 1 };
@@ -105,6 +104,7 @@ namespace GameServer
                 save.Own.Own.Add(new PlayerOwn.OwnEntry { key = (int)hero, value = role });
                 save.FightConfig.FightConfig.Add(hero);
             }
+            DataService.Stock(save);
             return save;
         }
     }
