@@ -70,6 +70,23 @@ public static partial class Scenes
             Labels(p, "BoxResult/Btn_Confirm");
         });
         PrefabParts.Define(MainUI + "BoxResultItem$", p => Part<BoxResultItem>(p));
+        PrefabParts.Define(MainUI + "RankPanel$", p =>
+        {
+            Part<RankPanel>(p);
+            Part<RankScroll>(p, "Ground/Content/RankItemScroll");
+            ScrollRect scroll = p.transform.Find("Ground/Content/RankItemScroll/Scroll").gameObject.AddComponent<ScrollRect>();
+            scroll.content = (RectTransform)p.transform.Find("Ground/Content/RankItemScroll/Scroll/Viewport/Content");
+            foreach (string tab in Enum.GetNames(typeof(RankType)))
+                if (tab != "Empty")
+                {
+                    p.transform.Find("Ground/Content/ButtonsScroll/" + tab).gameObject.AddComponent<Button>();
+                    Labels(p, "Ground/Content/ButtonsScroll/" + tab);
+                }
+            GameObject time = p.transform.Find("Bottom/Btn_Get/Time").gameObject;
+            time.AddComponent<Text>();
+            Part<RankTime>(time);
+        });
+        PrefabParts.Define(MainUI + "RankItem2.0$", p => Part<RankItem>(p));
         PrefabParts.Define(MainUI + "Open_Item_eff$", p =>
         {
             Part<CommonEffect>(p);

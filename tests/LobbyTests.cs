@@ -33,9 +33,9 @@ public class LobbyTests : IDisposable
     /// <summary>Presses the menu panel's button for the panel and returns that panel.</summary>
     static PanelBase Press(string panel)
     {
-        BoothManager.Instance.panelDict["MainPanel"].transform.Find("Buttons/Btn-" + panel).GetComponent<Button>().onClick.Invoke();
+        BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn-" + panel).GetComponent<Button>().onClick.Invoke();
         Engine.Step();
-        return BoothManager.Instance.panelDict[panel];
+        return BoothManager.Instance.GetPanel(panel);
     }
 
     static Button Button(Component panel, string path) => panel.transform.Find(path).GetComponent<Button>();
@@ -160,6 +160,45 @@ public class LobbyTests : IDisposable
         RevealAndConfirm(2);
         Assert.Equal(3, Static.Shop.Boxlist.Count);
         Assert.Equal(3, account.Save.Blist.box.Count);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>Both leaderboards with the own row, the rank level from honour, and the rank reward once per cooldown.</summary>
+    [Fact]
+    public void RankShowsLeaderboardsAndGivesTheRewardOncePerCooldown()
+    {
+        foreach (var (name, honor) in new[] { ("rival1", 900), ("rival2", 100) })
+        {
+            var rival = server.State.AddAccount(name, "password01", tutorial: false);
+            rival.Save.Name = name;
+            rival.Save.Honor = honor;
+            GameServer.DataService.SetStat(rival.Save, 255, 1, 1004, honor * 10);
+        }
+        var account = EnterMain(save => save.Honor = 650);
+        Assert.Equal(5, RankFameManager.Instance.CurrentRank);
+        var rank = (RankPanel)Press("RankPanel");
+        Assert.True(Harness.Until(() => rank.HonorList.Count == 3 && rank.WinList.Count == 3));
+        Engine.Step(20);
+        Func<int, string> row = i => rank.transform.Find("Ground/Content/RankItemScroll/Scroll/Viewport/Content").GetChild(i).Find("Ground/Name").GetComponent<Text>().text;
+        Assert.Equal(new[] { "rival1", "Ace", "rival2" }, new[] { row(0), row(1), row(2) });
+        Assert.Equal("No.2", rank.transform.Find("Ground/Content/Playerinfo/Ground/Image/Text").GetComponent<Text>().text);
+        Assert.Equal("3000", rank.transform.Find("Ground/Content/FameReward/Ground/Coin/Number").GetComponent<Text>().text);
+
+        lock (server.State) server.Sessions[0].Send(DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RANK_WIN, GameServer.Wire.Serialize(new DataServerMessage.RankList()));
+        Assert.True(Harness.Until(() => rank.WinList.Count == 0));
+        Button(rank, "Ground/Content/ButtonsScroll/Streaking").onClick.Invoke();
+        Button(rank, "Bottom/Btn_Get").onClick.Invoke();
+        Assert.True(Harness.Until(() => Static.Shop.Boxlist[0].StartTime > 0 && BoxOpenPanel.Instance != null && BoxOpenPanel.Instance.gameObject.activeSelf));
+        Assert.True(account.Save.Blist.box[0].StartTime > 0);
+        Assert.Equal(account.Save.GoldCoin, Static.Player.GoldCoin);
+        Button(BoxOpenPanel.Instance, "BoxItem/Btn_Skip").onClick.Invoke();
+        Button(BoxResultPanel.Instance, "BoxResult/Btn_Confirm").onClick.Invoke();
+        Assert.True(Harness.Until(() => rank.WinList.Count == 3));
+
+        int coins = Static.Player.GoldCoin;
+        Button(rank, "Bottom/Btn_Get").onClick.Invoke();
+        Engine.Step(20);
+        Assert.Equal(coins, Static.Player.GoldCoin);
         Assert.Empty(Engine.Exceptions);
     }
 }

@@ -190,10 +190,10 @@ public class RankPanel : PanelBase
         Btn_Back.onClick.AddListener(ClickBack);
 
         Btn_Get = transform.Find("Bottom/Btn_Get").GetComponent<Button>();
-        Btn_Get.gameObject.SetActive(false);
         Btn_Get.onClick.AddListener(ClickGet);
         GetTime = Btn_Get.GetComponentInChildren<RankTime>();
         GetTime.InitShopTime();
+        Btn_Get.gameObject.SetActive(false);
         Ground = this.transform.Find("Ground").GetComponent<Image>();
 
 
