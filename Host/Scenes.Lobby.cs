@@ -9,12 +9,20 @@ public static partial class Scenes
 {
     const string MainUI = @"/ui/mainuiscene(\.assetbundle)?/";
 
-    /// <summary>The menu panel's buttons: "X-&lt;Panel&gt;" opens that panel; Btn_Match starts a match.</summary>
+    /// <summary>The menu panel's buttons: "X-&lt;Panel&gt;" opens that panel; Btn_Match starts a match, Btn_Setting opens the sound settings.</summary>
     public static readonly string[] MenuButtons =
     {
         "Btn-ShopPanel", "Btn-BoxPanel", "Btn-RankPanel", "Btn-AchievementPanel", "Btn-TitlePanel",
-        "Btn-MailBoxPanel", "Btn-HandbookPanel", "Btn-StudioPanel", "Btn-PlayerPanel", "Btn_Match",
+        "Btn-MailBoxPanel", "Btn-HandbookPanel", "Btn-StudioPanel", "Btn-PlayerPanel", "Btn_Match", "Btn_Setting",
     };
+
+    /// <summary>Buttons at the paths under a scroll view's content (a ScrollRect at the path before "/Viewport/Content/").</summary>
+    static void Buttons(GameObject prefab, string content, params string[] paths)
+    {
+        ScrollRect scroll = prefab.transform.Find(content.Substring(0, content.Length - "/Viewport/Content/".Length)).gameObject.AddComponent<ScrollRect>();
+        scroll.content = (RectTransform)prefab.transform.Find(content.TrimEnd('/'));
+        foreach (string path in paths) prefab.transform.Find(content + path).gameObject.AddComponent<Button>();
+    }
 
     static void Lobby()
     {
@@ -26,9 +34,35 @@ public static partial class Scenes
             Root("TipPanel", typeof(TipPanel));
             Root("LabPanel", typeof(LabPanel));
             Part<MatchManager>(Root("MatchManager"));
-            Root("UIRoot", typeof(Canvas), typeof(UIRoot));
+            GameObject mini = Root("UIRoot", typeof(Canvas), typeof(UIRoot)).transform.Find("SettingPanelMini").gameObject;
+            mini.SetActive(false);
+            mini.AddComponent<SettingPanelMini>();
         });
 
+        const string settings = "^Resources/SettingPanel/";
+        PrefabParts.Define(settings + "MainSetting$", p => Part<Setting.MainSetting>(p));
+        PrefabParts.Define(settings + "Spage$", p =>
+        {
+            Part<Setting.SPage>(p);
+            p.transform.Find("ScrollRect").gameObject.AddComponent<ScrollRect>();
+            p.transform.Find("ScrollRect/Viewport/Content");
+        });
+        PrefabParts.Define(settings + "Tag$", p =>
+        {
+            p.AddComponent<Button>();
+            Labels(p, "");
+        });
+        PrefabParts.Define(settings + "SToggle$", p =>
+        {
+            p.AddComponent<Toggle>();
+            Part<Setting.SToggle>(p);
+            Labels(p, "");
+        });
+        PrefabParts.Define(settings + "SToggleGroup$", p =>
+        {
+            Part<Setting.SToggleGroup>(p);
+            Labels(p, "");
+        });
         PrefabParts.Define(MainUI + "MainPanel$", p =>
         {
             Part<HotUpdatePanel>(p);
@@ -87,6 +121,53 @@ public static partial class Scenes
             Part<RankTime>(time);
         });
         PrefabParts.Define(MainUI + "RankItem2.0$", p => Part<RankItem>(p));
+        PrefabParts.Define(MainUI + "AchievementPanel$", p =>
+        {
+            Part<AchievementPanel>(p);
+            Part<AchievemntRewardDetail>(p, "RewardDetail");
+            Part<AchievementScroll>(p, "AchievementGround/ItemScroll");
+            ScrollRect scroll = p.transform.Find("AchievementGround/ItemScroll").gameObject.AddComponent<ScrollRect>();
+            scroll.content = (RectTransform)p.transform.Find("AchievementGround/ItemScroll/Viewport/Content");
+        });
+        PrefabParts.Define(MainUI + "AchievementItem 2.0$", p => Part<AchievementItem>(p));
+        PrefabParts.Define(MainUI + "AchievementReward$", p => Part<AchievementReward>(p));
+        PrefabParts.Define(MainUI + "TitlePanel$", p =>
+        {
+            Part<TitlePanel>(p);
+            for (int i = 0; i < 5; i++) Part<TitleBlank>(p, "Ground/Editor/Blanks/Blank" + i);
+            Labels(p, "Bottom/Btn_Back", "Bottom/Btn_Sure", "Bottom/Btn_Settle", "Bottom/Btn_DeletePattern_Delete", "Bottom/Btn_DeletePattern_Back", "Ground/Editor/Content/Btn_Clear");
+            p.transform.Find("Ground/Scroll View").gameObject.AddComponent<ScrollRect>();
+            p.transform.Find("Ground/Scroll View/Scrollbar/Sliding Area");
+        });
+        PrefabParts.Define(MainUI + "TitleItem$", p => Part<TitleItem>(p));
+        PrefabParts.Define(MainUI + "MailBoxPanel$", p =>
+        {
+            Part<MailBoxPanel>(p);
+            Part<MailBoxRead>(p, "ReadPanel");
+            Labels(p, "Bottom/Btn_Back", "Bottom/Btn_Get", "ReadPanel/Ground/Pattern_Attachment/Btn_Close", "ReadPanel/Ground/Pattern_Attachment/Btn_Get",
+                "ReadPanel/Ground/Pattern_Text/Btn_Confirm");
+        });
+        PrefabParts.Define(MainUI + "MailBoxItem$", p => Part<MailBoxItem>(p));
+        PrefabParts.Define(MainUI + "HandbookPanel$", p =>
+        {
+            Part<HandbookPanel>(p);
+            Buttons(p, "Ground/Contain/Type/Scroll View/Viewport/Content/", "Hero/Btn", "Basic/Btn");
+            Buttons(p, "Ground/Contain/Kind/Scroll View/Viewport/Content/", "Kind0/Btn", "Kind1/Btn", "Kind2/Btn");
+        });
+        PrefabParts.Define(MainUI + "StudioPanel$", p =>
+        {
+            Part<StudioPanel>(p);
+            for (int i = 0; i < 3; i++) p.transform.Find("Ground/Content/ProjectScroll/project" + i + "/Btn").gameObject.AddComponent<Button>();
+        });
+        PrefabParts.Define(MainUI + "PlayerPanel$", p =>
+        {
+            Part<PlayerPanel>(p);
+            Part<PlayerItem>(p, "Ground/InfoGround/Win");
+            Part<PlayerItem>(p, "Ground/InfoGround/Total");
+            Part<PlayerIcon>(p, "ChangeIcon");
+            Buttons(p, "ChangeIcon/Ground/IconScroll/Viewport/Content/", "Icon0", "Icon1");
+            Labels(p, "Ground/Btn_Icon", "ChangeName/Ground/Btn_Confirm", "ChangeName/Ground/Btn_Cancel", "ChangeIcon/Ground/Btn_Confirm");
+        });
         PrefabParts.Define(MainUI + "Open_Item_eff$", p =>
         {
             Part<CommonEffect>(p);

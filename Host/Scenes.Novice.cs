@@ -72,7 +72,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The right tower: it moves the bottles (Blue, Red, Green, the Apple falling from InitPos onto its shelf), the
-    /// box that takes five hits, and the gold box of the end; bottles are triggers, the boxes are hit like a body.
+    /// box that takes five hits, and the gold box of the end, all where its hero's gun would be; bottles are
+    /// triggers, the boxes are hit like a body.
     /// </summary>
     static void Bottles(Transform tower)
     {
@@ -81,29 +82,30 @@ public static partial class Scenes
         NoviceBottle bottles = Part<NoviceBottle>(tower.gameObject, "Bottle");
         ai.bottle = bottles;
         bottles.aiTower = ai;
-        foreach (var (name, height) in new[] { ("Blue", 7.4f), ("Red", 9.6f), ("Green", 8.5f), ("Apple", 10.3f) })
+        foreach (string name in new[] { "Blue", "Red", "Green", "Apple" })
         {
             Transform t = bottles.transform.Find(name);
-            t.localPosition = new Vector3(0, height, 0);
+            t.localPosition = new Vector3(0, 8.7f, 0);
             Bottle bottle = name == "Apple" ? t.gameObject.AddComponent<AppleBottle>() : t.gameObject.AddComponent<Bottle>();
             t.gameObject.AddComponent<SpriteRenderer>().size = new Vector2(1, 1);
             BoxCollider trigger = t.gameObject.AddComponent<BoxCollider>();
             trigger.isTrigger = true;
             trigger.size = new Vector3(0.8f, 1, 1);
+            if (name == "Apple") trigger.center = new Vector3(0, 0.5f, 0);
         }
         Transform apple = bottles.transform.Find("Apple");
         apple.GetComponent<AppleBottle>().InitPos = bottles.transform.Find("AppleInit");
-        apple.GetComponent<AppleBottle>().InitPos.localPosition = new Vector3(0, 12, 0);
+        apple.GetComponent<AppleBottle>().InitPos.localPosition = new Vector3(0, 11, 0);
         Transform shelf = bottles.transform.Find("Shelf");
-        shelf.localPosition = new Vector3(0, 9.6f, 0);
+        shelf.localPosition = new Vector3(0, 8.1f, 0);
         shelf.gameObject.AddComponent<BoxCollider>().size = new Vector3(1, 0.2f, 1);
         Transform box = bottles.transform.Find("Box");
-        box.localPosition = new Vector3(0, 8.5f, 0);
+        box.localPosition = new Vector3(0, 8.7f, 0);
         bottles.boxBottle = box.gameObject.AddComponent<BoxBottle>();
         for (int i = 0; i < 5; i++) box.Find("New Sprite/New Sprite" + (i == 0 ? "" : " (" + i + ")"));
         Body(box, new Vector3(1.2f, 1.2f, 1));
         Transform gold = tower.Find("GoldBox");
-        gold.localPosition = new Vector3(0, 8.5f, 0);
+        gold.localPosition = new Vector3(0, 8.7f, 0);
         gold.gameObject.AddComponent<NoviceGoldBox>();
         Body(gold, new Vector3(1.6f, 1.6f, 1));
     }

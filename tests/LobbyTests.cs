@@ -201,4 +201,129 @@ public class LobbyTests : IDisposable
         Assert.Equal(coins, Static.Player.GoldCoin);
         Assert.Empty(Engine.Exceptions);
     }
+
+    /// <summary>The list from the Achieve tables and the statistics (finished first), a claimed reward, and the server's checks on a claim.</summary>
+    [Fact]
+    public void AchievementsListAndClaimRewards()
+    {
+        var account = EnterMain(save =>
+        {
+            GameServer.DataService.SetStat(save, 255, 0, (int)Statistics.Type.Win, 1000);
+            GameServer.DataService.SetStat(save, 255, 0, (int)Statistics.Type.Hit, 10000);
+            GameServer.DataService.SetStat(save, 255, 0, (int)Statistics.Type.HeadShot, 500);
+        });
+        var panel = (AchievementPanel)Press("AchievementPanel");
+        Func<int, Transform> item = i => panel.transform.Find("AchievementGround/ItemScroll/Viewport/Content").GetChild(i).Find("Ground");
+        Func<int, string> text = i => item(i).Find("Name").GetComponent<Text>().text + " " + item(i).Find("Btn_Get/Text").GetComponent<Text>().text + " " + item(i).Find("Slider/Text").GetComponent<Text>().text;
+        Assert.Equal("初露锋芒 领取 10/10", text(0));
+        Assert.Equal("神枪手 未完成 5/100", text(1));
+
+        int coins = Static.Player.GoldCoin;
+        item(0).Find("Btn_Get").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => Static.Player.Unlocked_Achievements.Contains(101)));
+        Assert.Equal(coins + 100, Static.Player.GoldCoin);
+        Assert.Equal(coins + 100, account.Save.GoldCoin);
+        Button(BoxOpenPanel.Instance, "BoxItem/Btn_Skip").onClick.Invoke();
+        Button(BoxResultPanel.Instance, "BoxResult/Btn_Confirm").onClick.Invoke();
+        Engine.Step();
+        Assert.Equal("身经百战 未完成 10/50", text(0));
+
+        Static.Achieve.Statistic.Add(SHeroType.Summary, Statistics.Type.HeadShot, 5);
+        Button(panel, "AchievementGround/Btn_Back").onClick.Invoke();
+        Press("AchievementPanel");
+        Assert.Equal("神枪手 领取", text(0).Substring(0, 6));
+        coins = Static.Player.GoldCoin;
+        item(0).Find("Btn_Get").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => Static.Achieve.Statistic.GetValue(SHeroType.Summary, Statistics.Kind.Add, Statistics.Type.HeadShot) == 5));
+        Assert.Equal("身经百战 未完成 10/50", text(0));
+        Assert.Equal(coins, Static.Player.GoldCoin);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>Compose a title from blanks and save it, delete an owned title, fill the blanks at random and save that.</summary>
+    [Fact]
+    public void TitlesComposeDeleteAndFillAtRandom()
+    {
+        var account = EnterMain(save => { save.Honor = 650; save.Titles.Titles.AddRange(new[] { 1, 2, 3, 4 }); });
+        var panel = (TitlePanel)Press("TitlePanel");
+        Func<TitleItem[]> items = () => panel.transform.Find("Ground/Scroll View/Viewport/Content").GetComponentsInChildren<TitleItem>();
+        Assert.Equal(4, items().Length);
+        Func<string, Button> button = path => Button(panel, path);
+
+        button("Ground/Editor/Blanks/Blank0/Btn_Change").onClick.Invoke();
+        Button(items()[2], "Btn").onClick.Invoke();
+        button("Ground/Editor/Blanks/Blank1/Btn_Change").onClick.Invoke();
+        Button(items()[0], "Btn").onClick.Invoke();
+        Assert.Equal("神秘的勇敢的", panel.transform.Find("Ground/Editor/Content/PreTitle").GetComponent<Text>().text);
+        button("Bottom/Btn_Sure").onClick.Invoke();
+        Assert.True(Harness.Until(() => !panel.gameObject.activeSelf));
+        Assert.Equal(new[] { 3, 1, -1, -1, -1 }, Static.Player.Title.title);
+        Assert.Equal(new[] { 3, 1, -1, -1, -1 }, account.Save.Titlebean.Titlebean);
+
+        Press("TitlePanel");
+        Engine.Step();
+        button("Bottom/Btn_Settle").onClick.Invoke();
+        Button(items()[3], "Btn").onClick.Invoke();
+        button("Bottom/Btn_DeletePattern_Delete").onClick.Invoke();
+        Assert.True(Harness.Until(() => Static.Player.Unlocked_Title.Count == 3));
+        Assert.Equal(new[] { 1, 2, 3 }, account.Save.Titles.Titles);
+        button("Bottom/Btn_DeletePattern_Back").onClick.Invoke();
+
+        button("Ground/Editor/Content/Random").onClick.Invoke();
+        button("Bottom/Btn_Sure").onClick.Invoke();
+        Assert.True(Harness.Until(() => !panel.gameObject.activeSelf));
+        Assert.Equal(1, account.Save.Titlebean.IsRandom);
+        Assert.Equal(new[] { 1, 2, 3 }, account.Save.Titlebean.Titlebean.Where(t => t >= 0).OrderBy(t => t));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>Mail lists and reads; the handbook pages by type and kind, and leads to the tutorial; the studio and the player panel open.</summary>
+    [Fact]
+    public void MailHandbookStudioAndPlayerPanels()
+    {
+        EnterMain();
+        var mail = Press("MailBoxPanel");
+        Transform letters = mail.transform.Find("Ground/Content/BackGround/Scroll View/Viewport/Content");
+        Assert.Equal(5, letters.childCount);
+        letters.GetChild(2).GetComponent<Button>().onClick.Invoke();
+        Assert.True(mail.transform.Find("ReadPanel").gameObject.activeSelf);
+        Assert.Equal("时间：", mail.transform.Find("ReadPanel/Ground/Time").GetComponent<Text>().text);
+        BoothManager.Instance.PanelPop();
+
+        var handbook = Press("HandbookPanel");
+        Func<string> content = () => handbook.transform.Find("Ground/Contain/Content/Text").GetComponent<Text>().text;
+        Assert.Equal("狙击手擅长远距离射击。", content());
+        Button(handbook, "Ground/Contain/Kind/Scroll View/Viewport/Content/Kind1/Btn").onClick.Invoke();
+        Assert.Equal("左轮枪手出手迅速。", content());
+        Assert.False(handbook.transform.Find("Ground/Contain/Kind/Scroll View/Viewport/Content/Kind2").gameObject.activeSelf);
+        Button(handbook, "Ground/Contain/Type/Scroll View/Viewport/Content/Basic/Btn").onClick.Invoke();
+        Assert.Equal("拖动瞄准，松开射击。", content());
+        Button(handbook, "Bottom/Btn_Back").onClick.Invoke();
+        Assert.False(handbook.gameObject.activeSelf);
+
+        var studio = Press("StudioPanel");
+        Button(studio, "Ground/Content/ProjectScroll/project1/Btn").onClick.Invoke();
+        Assert.Equal("未解锁", studio.transform.Find("Ground/Content/Detail/CurrentContent").GetComponent<Text>().text);
+        Button(studio, "Bottom/Btn_Back").onClick.Invoke();
+        Assert.False(studio.gameObject.activeSelf);
+
+        var player = Press("PlayerPanel");
+        Input.SetKey(KeyCode.A, true);
+        Engine.Step();
+        Input.SetKey(KeyCode.A, false);
+        Assert.Equal("胜场", player.transform.Find("Ground/InfoGround/Win/Text").GetComponent<Text>().text);
+        Button(player, "Ground/Btn_Icon").onClick.Invoke();
+        Button(player, "ChangeIcon/Ground/IconScroll/Viewport/Content/Icon1").onClick.Invoke();
+        Button(player, "ChangeIcon/Ground/Btn_Confirm").onClick.Invoke();
+        Assert.Same(player.transform.Find("ChangeIcon/Ground/IconScroll/Viewport/Content/Icon1").GetComponent<Image>().sprite,
+            player.transform.Find("Ground/Icon/Image").GetComponent<Image>().sprite);
+        BoothManager.Instance.PanelPop();
+
+        Press("HandbookPanel");
+        Button(BoothManager.Instance.GetPanel("HandbookPanel"), "Bottom/Btn_Guide").onClick.Invoke();
+        Engine.Step(2);
+        Assert.Equal("Novice", LoadingScene.sceneName);
+        Assert.Equal("Loading1", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+        Assert.Empty(Engine.Exceptions);
+    }
 }

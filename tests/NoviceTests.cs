@@ -39,6 +39,7 @@ public class NoviceTests : IDisposable
 
     // ---- The fighters' animation clips: Unity calls their events' methods on the animated hero.
 
+    int frame;
     readonly Dictionary<NoviceShootBase, (NoviceState state, int frames)> clips = new Dictionary<NoviceShootBase, (NoviceState, int)>();
 
     static void Event(NoviceShootBase hero, string method) =>
@@ -51,6 +52,7 @@ public class NoviceTests : IDisposable
     void Frame()
     {
         Engine.Step();
+        if (++frame % 1000 == 0) { server.SendHeartBeat(); Thread.Sleep(30); }
         foreach (NoviceShootBase hero in new NoviceShootBase[] { Novice?.leftPlayer, Novice?.rightPlayer })
         {
             if (hero == null || hero.currentNoviceShootManager?.currentNoviceState == null) continue;
@@ -119,20 +121,23 @@ public class NoviceTests : IDisposable
         return true;
     }
 
+    static void Log(string line) => System.IO.File.AppendAllText("/tmp/novice-progress.log", line + "\n");
+
     [Fact]
     public void Explore()
     {
         Enter();
         int last = 0;
-        for (int i = 0; i < 3000 && Step < 6; i++)
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        for (int i = 0; i < 3000 && Step < 6 && clock.Elapsed.TotalSeconds < 120; i++)
         {
-            if (Step != last) { output.WriteLine(i + ": step " + Step + " ex " + Engine.Exceptions.Count); last = Step; }
+            if (Step != last) { Log(i + ": step " + Step + " ex " + Engine.Exceptions.Count); last = Step; }
             if (Tip()) continue;
             if (Step == 4 && Novice.playerOperationPanel.gameObject.activeSelf) Bottles();
             Frame();
         }
-        output.WriteLine("end step " + Step);
-        foreach (var e in Engine.Exceptions.Take(5)) output.WriteLine(e.ToString());
+        Log("end step " + Step);
+        foreach (var e in Engine.Exceptions.Take(5)) Log(e.ToString());
     }
 
     /// <summary>Step 4: the bottles one by one as they come up on the right tower, then the box as it moves.</summary>
@@ -156,10 +161,10 @@ public class NoviceTests : IDisposable
                 if (target == null) { Frame(); continue; }
                 float y = float.NaN;
                 Run(() => { bool still = target.position.y == y; y = target.position.y; return still; }, 3);
-                MoveTo(() => target.position.y);
+                MoveTo(() => target.position.y + target.GetComponent<BoxCollider>().center.y);
             }
-            output.WriteLine("shot " + shot + " muzzle " + Muzzle + " box " + box.gameObject.activeSelf + " bullets " + Novice.leftPlayer.currentBullet);
-            Shoot();
+            Log("shot " + shot + " muzzle " + Muzzle + " box " + box.gameObject.activeSelf + " bullets " + Novice.leftPlayer.currentBullet);
+Shoot();
             Wait(0.6f);
         }
     }

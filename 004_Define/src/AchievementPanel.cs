@@ -42,6 +42,8 @@ public class AchievementPanel : PanelBase{
 
 	public override void OnPanelEnter()
 	{
+        // Shown first: the scroll view is found among the active children.
+        transform.gameObject.SetActive(true);
         // The list cannot be dragged or flung while the panel scales in. SetScrollstop restores
         // elastic movement with inertia when the tween completes.
         SetScrollMove();
@@ -54,7 +56,6 @@ public class AchievementPanel : PanelBase{
         // The online-time statistic is refreshed before showedList is built, so goals based on it
         // are judged against the current value.
         Static.Achieve.Statistic.SetMax(SHeroType.Summary, Statistics.Type.OnLineTime, (DateTime.Now - Static.Shop.LastHttpOperateTime).Minutes);
-        transform.gameObject.SetActive(true);
         // showedList must be rebuilt before Setcontent, because Initscroll takes its entries and
         // count from it.
         showedList = AchievementUtil.Instance.GetShowedIndexList();

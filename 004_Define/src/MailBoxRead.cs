@@ -20,8 +20,7 @@ public class MailBoxRead : MonoBehaviour
     Text RewardTitle;
     List<BoxResultItem> RewardList;
     /// <summary>
-    /// Must run before ShowUP; MainTitle, Content, RewardObject and RewardTitle are not looked up
-    /// here, so SetContent depends on them being set elsewhere.
+    /// Must run before ShowUP.
     /// </summary>
     public void InitRead()
     {
@@ -35,6 +34,10 @@ public class MailBoxRead : MonoBehaviour
         Btn_Get.onClick.AddListener(ClickGot);
         TimeWord = transform.Find("Ground/Time").GetComponent<Text>();
         From = transform.Find("Ground/From").GetComponent<Text>();
+        MainTitle = transform.Find("Ground/Title").GetComponent<Text>();
+        Content = transform.Find("Ground/Content").GetComponent<Text>();
+        RewardObject = transform.Find("Ground/Pattern_Attachment").gameObject;
+        RewardTitle = transform.Find("Ground/Pattern_Attachment/Title").GetComponent<Text>();
     }
     /// <summary>
     /// The root is reset to full scale while Ground starts at zero, so each opening replays the

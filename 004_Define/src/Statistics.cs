@@ -11,17 +11,20 @@ using AllInfoProto;
 /// </summary>
 public class Statistics
 {
+    [ProtoBuf.ProtoContract]
     public class HeroDic
     {
-        public Dictionary<SHeroType, KindDic> Dic = new Dictionary<SHeroType, KindDic>();
+        [ProtoBuf.ProtoMember(1)] public Dictionary<SHeroType, KindDic> Dic = new Dictionary<SHeroType, KindDic>();
     }
+    [ProtoBuf.ProtoContract]
     public class KindDic
     {
-        public Dictionary<Kind, TypeDic> Dic = new Dictionary<Kind, TypeDic>();
+        [ProtoBuf.ProtoMember(1)] public Dictionary<Kind, TypeDic> Dic = new Dictionary<Kind, TypeDic>();
     }
+    [ProtoBuf.ProtoContract]
     public class TypeDic
     {
-        public Dictionary<Type, int> Dic = new Dictionary<Type, int>();
+        [ProtoBuf.ProtoMember(1)] public Dictionary<Type, int> Dic = new Dictionary<Type, int>();
     }
 
     public enum Kind : int

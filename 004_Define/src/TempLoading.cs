@@ -46,6 +46,8 @@ public class TempLoading : MonoBehaviour
                 Time=0,
                 Left =new Define.BattleInfo()
                 {
+                    tower = new Define.Tower(350),
+                    state = new Logic.State(Static.Battle.GameStart),
                     herolist=new List<Define.Shero>()
                     {
                          new Define.Shero(0, Static.Battle.templeft.Heros[0], Static.Battle.templeft.Fame),
@@ -55,6 +57,8 @@ public class TempLoading : MonoBehaviour
                 },
                 Right = new Define.BattleInfo()
                 {
+                    tower = new Define.Tower(350),
+                    state = new Logic.State(Static.Battle.GameStart),
                     herolist=new List<Define.Shero>()
                     {
                          new Define.Shero(0, Static.Battle.tempright.Heros[0], Static.Battle.tempright.Fame),

@@ -12,11 +12,11 @@ using DataServerMessage;
 using Box = AllInfoProto.Box;
 using BoxList = AllInfoProto.BoxList;
 using BoxRequest = DataServerMessage.BoxRequest;
-using LogicRequestCode = AllInfoProto.LogicRequestCode;
 using PropKind = AllInfoProto.PropKind;
 using Shop = AllInfoProto.Shop;
 using Shop_Page = AllInfoProto.Shop_Page;
 using ShopThing = AllInfoProto.ShopThing;
+using Title = AllInfoProto.Title;
 
 namespace GameServer
 {
@@ -259,6 +259,78 @@ namespace GameServer
                     .Select(s => new Player { ID = Uid(s), Name = s.Name, Icon = s.IconPath, Score = fame ? s.Honor : Stat(s, 255, 1, 1004) })
                     .OrderByDescending(p => p.Score).ThenBy(p => p.ID).Take(100));
             session.Send(fame ? ResponseCode.GAMECONTROL_RESPONSE_RANK_FAME : ResponseCode.GAMECONTROL_RESPONSE_RANK_WIN, Wire.Serialize(list));
+        }
+    
+        /// <summary>The achievements (as the client's Achieve tables): each condition a statistic (all heroes, summed) at least a count, and the reward.</summary>
+        static readonly Dictionary<int, (int type, int count)[]> Achievements = new Dictionary<int, (int, int)[]>
+        {
+            [101] = new[] { (2, 10) }, [102] = new[] { (2, 50) }, [201] = new[] { (15, 100), (25, 10) },
+            [401] = new[] { (10, 100) }, [501] = new[] { (47, 10) }, [601] = new[] { (8, 1000) },
+        };
+        static readonly Dictionary<int, ShopThing[]> AchievementRewards = new Dictionary<int, ShopThing[]>
+        {
+            [101] = new[] { Thing(PropKind.GOLDCOIN, 0, 100, 0) },
+            [102] = new[] { Thing(PropKind.GOLDCOIN, 0, 500, 0), Thing(PropKind.TITLE, 2, 1, 0) },
+            [201] = new[] { Thing(PropKind.GOLDCOIN, 0, 300, 0), Thing(PropKind.RUBY, 0, 10, 0) },
+            [401] = new[] { Thing(PropKind.GOLDCOIN, 0, 200, 0) }, [501] = new[] { Thing(PropKind.GOLDCOIN, 0, 200, 0) },
+            [601] = new[] { Thing(PropKind.GOLDCOIN, 0, 200, 0) },
+        };
+
+        /// <summary>
+        /// Achievement, the id as decimal text: claimed already, ACHIEVEMENT_FINISHED with the claimed list; conditions not met,
+        /// ACHIEVEMENT_UNFINISHED with the save's statistics; else the reward is credited (ACHIEVEMENT, the PropList).
+        /// </summary>
+        void Achievement(Session session, Request request)
+        {
+            int.TryParse(Encoding.UTF8.GetString(request.Requestbys ?? new byte[0]), out int id);
+            AllInfo save = session.Account.Save;
+            lock (server.State)
+            {
+                if (!Achievements.TryGetValue(id, out var conditions)) return;
+                if (save.Achievements.Achieves.Contains(id))
+                    session.Send(ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT_FINISHED, Wire.Serialize(save.Achievements));
+                else if (conditions.Any(c => Stat(save, 255, 0, c.type) < c.count * 100))
+                    session.Send(ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT_UNFINISHED, Wire.Serialize(save.Statistics));
+                else
+                {
+                    var list = new PropList();
+                    list.things.AddRange(AchievementRewards[id].Select(t => Thing(t.Kind, t.ID, t.Num, 0)));
+                    foreach (var thing in list.things) Credit(save, thing);
+                    save.Achievements.Achieves.Add(id);
+                    session.Send(ResponseCode.GAMECONTROL_RESPONSE_ACHIEVEMENT, Wire.Serialize(list));
+                }
+            }
+        }
+    
+        /// <summary>Logic_TitleChange: the composed title (up to 5 owned title ids, -1 for a blank) is saved and echoed (SETTITLE); one not owned, SETTITLE_FAILED.</summary>
+        void TitleChange(Session session, byte[] bytes)
+        {
+            var title = Wire.Deserialize<Title>(bytes);
+            AllInfo save = session.Account.Save;
+            lock (server.State)
+            {
+                if (title.Titlebean.Count > 5 || title.Titlebean.Any(t => t >= 0 && !save.Titles.Titles.Contains(t)))
+                {
+                    session.Send(ResponseCode.GAMECONTROL_RESPONSE_SETTITLE_FAILED);
+                    return;
+                }
+                save.Titlebean = title;
+                session.Send(ResponseCode.GAMECONTROL_RESPONSE_SETTITLE, Wire.Serialize(title));
+            }
+        }
+
+        /// <summary>Logic_DeleteTitle: the listed titles leave the owned ones and the composed title (DELETETITLE).</summary>
+        void DeleteTitle(Session session, byte[] bytes)
+        {
+            var list = Wire.Deserialize<TitleList>(bytes);
+            AllInfo save = session.Account.Save;
+            lock (server.State)
+            {
+                save.Titles.Titles.RemoveAll(list.titles.Contains);
+                for (int i = 0; i < save.Titlebean.Titlebean.Count; i++)
+                    if (list.titles.Contains(save.Titlebean.Titlebean[i])) save.Titlebean.Titlebean[i] = -1;
+            }
+            session.Send(ResponseCode.GAMECONTROL_RESPONSE_DELETETITLE);
         }
     }
 }

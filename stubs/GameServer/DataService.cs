@@ -8,8 +8,8 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using DataServerMessage;
-using LogicRequest = AllInfoProto.LogicRequest;
-using LogicRequestCode = AllInfoProto.LogicRequestCode;
+using LogicRequest = DataServerMessage.LogicRequest;
+using LogicRequestCode = DataServerMessage.LogicRequestCode;
 
 namespace GameServer
 {
@@ -75,12 +75,15 @@ namespace GameServer
                 [RequestCode.Shop_Business] = ShopBusiness,
                 [RequestCode.AdBusiness] = AdStarted,
                 [RequestCode.BoxControl] = BoxControl,
+                [RequestCode.Achievement] = Achievement,
                 [RequestCode.Reconnection] = Reconnect,
             };
             logic = new Dictionary<LogicRequestCode, Action<Session, byte[]>>
             {
                 [LogicRequestCode.Logic_Name] = Name,
                 [LogicRequestCode.Logic_RankList] = RankList,
+                [LogicRequestCode.Logic_TitleChange] = TitleChange,
+                [LogicRequestCode.Logic_DeleteTitle] = DeleteTitle,
                 [(LogicRequestCode)NewPlayerLogic.Code] = NewPlayer,
             };
         }

@@ -1,4 +1,4 @@
-// Stand-in for the upload server (UploadData.Server, HTTP port 80): the PvE form POST "PVE" = JSON {"bys":[...]} holding a protobuf LevelControl, answered with a protobuf Response; and WaitForServer's "ASKSTATE" (port 8080), answered 200.
+// Stand-in for the upload server (UploadData.Server, HTTP port 80): the PvE form POST "PVE" = JSON {"bys":[...]} holding a protobuf LevelControl, answered with a protobuf Response; the battle result "CONTROL" (a GameControl the same way); and WaitForServer's "ASKSTATE" (port 8080), answered 200.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -42,9 +42,27 @@ namespace GameServer
         [ProtoMember(1)] public List<Reward> list = new List<Reward>();
     }
 
+    /// <summary>The client's Define.GameControl, as far as the result upload fills it (state 12: SETTLEMENT).</summary>
+    [ProtoContract]
+    public sealed class GameControl
+    {
+        [ProtoMember(1)] public int State;
+        [ProtoMember(2)] public string DeviceUniqueIdentifier;
+        [ProtoMember(3)] public string Winer;
+    }
+
+    /// <summary>The client's Define.Settlement, as far as this stand-in fills it.</summary>
+    [ProtoContract]
+    sealed class GameSettlement
+    {
+        [ProtoMember(6)] public long ServerTime;
+    }
+
     public sealed class UploadService
     {
         public const int EnterLevel = 2300, SettlementSuccess = 2306;
+        // Define.ControlState.SETTLEMENT; Define.ResponseCode GAMECONTROL_RESPONSE_DATAILLEGAL and _SETTITLE (FinishPanel reads the latter as a settled result).
+        const int Settlement = 12, DataIllegal = 4003, Settled = 4008;
         const int Fame = 1, GoldCoin = 11;
         readonly HttpServer http;
 
@@ -62,11 +80,36 @@ namespace GameServer
             var form = Encoding.ASCII.GetString(request.Body).Split('&').Select(p => p.Split('='))
                 .ToDictionary(p => WebUtility.UrlDecode(p[0]), p => p.Length > 1 ? WebUtility.UrlDecode(p[1]) : "");
             if (request.Method == "POST" && form.ContainsKey("ASKSTATE")) return HttpReply.Of(new byte[0]);
+            if (request.Method == "POST" && form.TryGetValue("CONTROL", out string result)) return Control(result);
             if (request.Method != "POST" || !form.TryGetValue("PVE", out string json)) return HttpReply.Error(404);
             byte[] bys = JObject.Parse(json)["bys"].Select(b => (byte)(int)b).ToArray();
             var control = Serializer.Deserialize<LevelControl>(new MemoryStream(bys));
             lock (Levels) Levels.Add(control);
             var response = control.State == 1 ? Settle(control.Value) : new PveResponse { Code = EnterLevel };
+            var body = new MemoryStream();
+            Serializer.Serialize(body, response);
+            return HttpReply.Of(body.ToArray());
+        }
+
+        /// <summary>Every battle-result request (FinishPanel's "CONTROL"), in order.</summary>
+        public List<GameControl> Controls { get; } = new List<GameControl>();
+
+        /// <summary>
+        /// "CONTROL" = JSON {"bys":[...]} holding a protobuf GameControl: a winner's SETTLEMENT is answered with
+        /// the settlement (the server's time, no new weapons) under the code FinishPanel reads; anything else is illegal data.
+        /// </summary>
+        HttpReply Control(string json)
+        {
+            byte[] bys = JObject.Parse(json)["bys"].Select(b => (byte)(int)b).ToArray();
+            var control = Serializer.Deserialize<GameControl>(new MemoryStream(bys));
+            lock (Controls) Controls.Add(control);
+            var response = new PveResponse { Code = DataIllegal };
+            if (control.State == Settlement && !string.IsNullOrEmpty(control.Winer))
+            {
+                var settlement = new MemoryStream();
+                Serializer.Serialize(settlement, new GameSettlement { ServerTime = State.Now });
+                response = new PveResponse { Code = Settled, bys = settlement.ToArray() };
+            }
             var body = new MemoryStream();
             Serializer.Serialize(body, response);
             return HttpReply.Of(body.ToArray());

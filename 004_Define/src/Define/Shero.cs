@@ -95,9 +95,12 @@ namespace Define
             type = (HeroType)info.Type;
             Index = index;
             SkillCost = (int)raw.Skill.SkillCost;
-            // Max HP is scaled by the fame bonus. HP_ still defaults to 1 here.
+            // Max HP is scaled by the fame bonus; the hero starts at full HP.
             MaxHP = (int)(raw.BodyInfo.Hp*Fame.GetFromFame(fame).HPAdd);
             Bullet = (int)raw.BulletInfo.MaxBullet;
+            HP_ = MaxHP;
+            Shield = new Shield();
+            Robust = new Robust(this, raw.WeaponInfo.Robust, raw.WeaponInfo.RobustTime, raw.WeaponInfo.MinAngle);
         }
 
         [JsonIgnore]

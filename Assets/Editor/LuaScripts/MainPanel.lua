@@ -1,4 +1,5 @@
--- The menu panel (a HotUpdatePanel): each button named "X-<Panel>" opens that panel through BoothManager, Btn_Match starts a match.
+-- The menu panel (a HotUpdatePanel): each button named "X-<Panel>" opens that panel through BoothManager,
+-- Btn_Match starts a match, Btn_Setting shows the sound settings placed under the UIRoot.
 csharpCallLuaMainPanel = LuaObject({
     onStart = function(self, panel)
         local buttons = GetComponentsInChildren(panel, typeof(CS.UnityEngine.UI.Button))
@@ -6,6 +7,8 @@ csharpCallLuaMainPanel = LuaObject({
             local button = buttons[i]
             if button.name == "Btn_Match" then
                 button.onClick:AddListener(function() CS.MatchManager.Instance:StartMatch() end)
+            elseif button.name == "Btn_Setting" then
+                button.onClick:AddListener(function() CS.UIRoot.Instance.transform:Find("SettingPanelMini").gameObject:SetActive(true) end)
             elseif string.find(button.name, "-", 1, true) then
                 CS.BoothManager.Instance:RegisterPushPanelButtonEvent(button, panel.transform.parent)
             end

@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>The test lobby (TempMatch, TempLoading), the match panels of the main menu, the fight's end panel and the result upload.</summary>
+public class MatchPanelTests : IDisposable
+{
+    readonly Server server = new Server().Start();
+
+    /// <summary>The tables, texts and bundles the start has loaded; the game's match state at rest.</summary>
+    public MatchPanelTests()
+    {
+        Harness.NewRun();
+        foreach (var region in new[] { "华北1", "华南1", "华东1" })
+            foreach (var field in new[] { "ServerInfo.", "GameInit." }) PlayerPrefs.SetString(field + region, Server.Host);
+        if (!Data.Inited) Data.InitData();
+        var boot = new GameObject("Boot").AddComponent<Boot>();
+        if (!AssetBundleManager.Instance.isLoadConfig) AssetBundleManager.Instance.LoadConfig(boot);
+        if (!Multilingual.isFinish) Multilingual.LoadFromAssetBundle(boot);
+        Assert.True(Engine.RunUntil(() => Multilingual.isFinish, 100));
+        Static.Match.GameState = MatchState.Idle;
+        Static.Battle.RoomID = 0;
+        Static.Game.inited = false;
+    }
+
+    class Boot : MonoBehaviour { }
+
+    public void Dispose()
+    {
+        if (Static.Server.NetStateManager != null) Static.Server.NetStateManager.Quit = true;
+        Static.Match.GameState = MatchState.Idle;
+        Static.Game.Quit();
+        server.Stop();
+    }
+
+    [Fact]
+    public void TestLobbyJoinsATestMatchWithThePickedHeroesAndLoadsTheFight()
+    {
+        Harness.Load("TempMatch");
+        TempMatch lobby = GameObject.Find("TempMatch").GetComponent<TempMatch>();
+        foreach (HeroType h in new[] { HeroType.Sniper, HeroType.Sniper, HeroType.Bazooka, HeroType.Revolver, HeroType.Police })
+            lobby.Buttons[(int)h].onClick.Invoke();
+        Assert.Equal((HeroType.Sniper, HeroType.Bazooka, HeroType.Revolver), (lobby.LeftPlayer.Hero1, lobby.LeftPlayer.Hero2, lobby.LeftPlayer.Hero3));
+        lobby.TryMatch();
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Fight", 10));
+        Room room = server.Match.Rooms.Single();
+        Assert.Equal(new[] { HeroType.Sniper, HeroType.Bazooka, HeroType.Revolver }, room.Players[0].Heros.Select(h => (HeroType)h.Type));
+        Engine.RunFor(1);
+        FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
+        Assert.Equal(new[] { Role.Sniper, Role.Bazooka, Role.Revolver }, fight.player.group.Select(h => h.role));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    [Fact]
+    public void TestLoadingBuildsTheOneRoundBattleLocallyAndOpensTheFight()
+    {
+        (Static.Player.OnlyCode, Static.Player.ID) = ("tester", 1);
+        Harness.Load("TempLoading");
+        Assert.True(Engine.Exceptions.Count == 0, string.Join("\n", Engine.Exceptions));
+        Assert.Equal(MatchState.Loading, Static.Match.GameState);
+        Engine.RunFor(2);
+        Assert.Equal("TempLoading", SceneManager.GetActiveScene().name);
+        Engine.RunFor(1.5f);
+        Assert.Equal("Fight", SceneManager.GetActiveScene().name);
+        Engine.RunFor(1);
+        FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
+        Assert.Equal(new[] { Role.Revolver, Role.Sniper, Role.Bazooka }, fight.player.group.Select(h => h.role));
+        Assert.Equal(new[] { Role.Sniper, Role.Revolver, Role.Bazooka }, fight.enemy.group.Select(h => h.role));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>The older networking battle's end (FinishPanel): a loss leaves at once and uploads nothing; a win uploads the result and its main-menu button waits for the answer.</summary>
+    [Fact]
+    public void NetworkBattleEndUploadsAWinBeforeGoingBackAndALossNot()
+    {
+        var upload = new UploadService().Start(80);
+        try
+        {
+            var boot = GameObject.Find("Boot").GetComponent<Boot>();
+            AssetBundleManifestManager.Instance.LoadManifest(boot);
+            var bundles = new[] { "Common", "Buff", "Sniper", "Revolver", "Police" }.Select(b => ("BattleGround", b)).Append(("UI", "PVP")).ToList();
+            foreach (var (type, name) in bundles) AssetBundleManager.Instance.LoadAssetBundle(type, name, null, null, boot);
+            Assert.True(Engine.RunUntil(() => bundles.All(b => AssetBundleManager.Instance.IsFinish(b.Item1, b.Item2)), 100));
+            new GameObject("GameInit").AddComponent<GameInit>();
+            (Static.Player.OnlyCode, Static.Player.Honor, Static.Achieve.Updated) = ("tester", 100, false);
+            Static.Shop.Boxlist = Enumerable.Range(0, 7).Select(i => new AllInfoProto.Box { Cost = i == 4 ? -1 : 3 }).ToList();
+
+            FinishPanel panel = EndNetworkBattle(1);
+            Assert.Equal("-10", panel.transform.Find("Lose/RenownIcon/Text").GetComponent<Text>().text);
+            panel.transform.Find("Btn-MainMenu").GetComponent<Button>().onClick.Invoke();
+            Engine.Step(2);
+            Assert.Equal(("New Scene", 90), (SceneManager.GetActiveScene().name, Static.Player.Honor));
+
+            panel = EndNetworkBattle(0);
+            panel.transform.Find("Btn-MainMenu").GetComponent<Button>().onClick.Invoke();
+            Engine.RunFor(1);
+            Assert.Equal("networking", SceneManager.GetActiveScene().name);
+            Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "New Scene", 10));
+            GameControl sent = upload.Controls.Single();
+            Assert.Equal((12, "tester", SystemInfo.deviceUniqueIdentifier), (sent.State, sent.Winer, sent.DeviceUniqueIdentifier));
+            Assert.Equal((100, 4, 4, true), (Static.Player.Honor, Static.Shop.Boxlist[2].Cost, Static.Shop.NewBox, Static.Achieve.Updated));
+            Assert.Empty(Engine.Exceptions);
+        }
+        finally { upload.Stop(); }
+    }
+
+    /// <summary>A connected networking battle (the battle server's GameInfo, the last end cleared as its handoff does) that the battle server has just ended.</summary>
+    static FinishPanel EndNetworkBattle(int winner)
+    {
+        var player = new Proto.ServerMatchInfo { TowerSkin = 1, Heros = { new Proto.Hero((int)HeroType.Sniper, 2), new Proto.Hero((int)HeroType.Revolver, 1001), new Proto.Hero((int)HeroType.Police, 6001) } };
+        var start = new Proto.GameStartInfo { Playerlist = { player, player }, roundlist = { new Proto.Round { Left = Side(), Right = Side() } } };
+        (Static.Match.GameState, Static.Battle.TempGGinfo) = (MatchState.Confirming, null);
+        Processer.GameInfo(ProtobufHelper.Instance.Serialize(start), null);
+        Harness.Load("networking");
+        Engine.RunFor(0.5f);
+        Static.Battle.TempGGinfo = new Proto.GGInfo { Winner = winner, Win = new Proto.Wealth(100, 10, 0), Lose = new Proto.Wealth(0, -10, 0) };
+        Engine.Step(2);
+        return UiController.Instance.finishPanel;
+    }
+
+    static Proto.BattleInfo Side()
+    {
+        var info = new Proto.BattleInfo { tower = new Proto.Tower { Movement = new Proto.TowerMove() }, energy = new Proto.Energy(), wrath = new Proto.Wrath(), state = new Proto.State() };
+        for (int i = 0; i < 3; i++) info.herolist.Add(new Proto.Shero { HP_ = 100, Bullet = 6, Params = new Proto.PropertyParams(), Shield = new Proto.Shield(), Robust = new Proto.Robust() });
+        return info;
+    }
+}
