@@ -326,4 +326,45 @@ public class LobbyTests : IDisposable
         Assert.Equal("Loading1", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
         Assert.Empty(Engine.Exceptions);
     }
+
+    /// <summary>The settings: pages by tag, a log flag and the decimal mark kept in PlayerPrefs, the language stepped; the menu's sound settings.</summary>
+    [Fact]
+    public void SettingsPagesAndSound()
+    {
+        EnterMain();
+        Static.Config.OpenSettingPanel();
+        Engine.Step();
+        var settings = Static.Eternal.Instance.MainSetting;
+        Assert.Equal(new[] { "UI_General", "Log" }, settings.PageList.Select(p => p.PageName_Code));
+        settings.TagGroup.GetChild(1).GetComponent<Button>().onClick.Invoke();
+        var fadeout = settings.PageList[1].GetComponentsInChildren<Setting.SToggle>().Single(t => t.PlayerPref == "LogFadeout");
+        fadeout.GetComponent<Toggle>().isOn = true;
+        fadeout.Click();
+        Assert.Equal(1, PlayerPrefs.GetInt("LogFadeout"));
+        Assert.True(Debug.LogFadeout);
+        settings.TagGroup.GetChild(0).GetComponent<Button>().onClick.Invoke();
+        var language = settings.PageList[0].GetComponentInChildren<Setting.SToggleGroup>();
+        var before = Language.Current;
+        language.Next();
+        Assert.NotEqual(before, Language.Current);
+        Assert.Equal((int)Language.Current, PlayerPrefs.GetInt("Language"));
+        language.Previous();
+        Assert.Equal(before, Language.Current);
+        fadeout.GetComponent<Toggle>().isOn = false;
+        fadeout.Click();
+
+        BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Setting").GetComponent<Button>().onClick.Invoke();
+        var mini = UIRoot.Instance.transform.Find("SettingPanelMini");
+        Assert.True(mini.gameObject.activeSelf);
+        Button(mini, "PanelBg/bgm/Image").onClick.Invoke();
+        Assert.False(SoundManager.soundConfig.isOpenBgm);
+        mini.Find("PanelBg/soundEffect/musicProgress").GetComponent<Slider>().value = 0.5f;
+        Assert.Equal(0.5f, SoundManager.soundConfig.musicEffectVolume);
+        Button(mini, "PanelBg/bgm/Image").onClick.Invoke();
+        Assert.True(SoundManager.soundConfig.isOpenBgm);
+        Button(mini, "PanelBg/btn-off").onClick.Invoke();
+        Assert.False(mini.gameObject.activeSelf);
+        Assert.Contains("\"musicEffectVolume\":0.5", System.IO.File.ReadAllText(PathUnit.GetPathByPlatform() + "SoundConfig.text"));
+        Assert.Empty(Engine.Exceptions);
+    }
 }

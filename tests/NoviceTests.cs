@@ -126,6 +126,7 @@ public class NoviceTests : IDisposable
     [Fact]
     public void Explore()
     {
+        System.IO.File.WriteAllText("/tmp/novice-progress.log", "run " + DateTime.Now + "\n");
         Enter();
         int last = 0;
         var clock = System.Diagnostics.Stopwatch.StartNew();
@@ -163,7 +164,7 @@ public class NoviceTests : IDisposable
                 Run(() => { bool still = target.position.y == y; y = target.position.y; return still; }, 3);
                 MoveTo(() => target.position.y + target.GetComponent<BoxCollider>().center.y);
             }
-            Log("shot " + shot + " muzzle " + Muzzle + " box " + box.gameObject.activeSelf + " bullets " + Novice.leftPlayer.currentBullet);
+            Log("shot " + shot + " muzzle " + Muzzle + " right " + Novice.rightTower.position.y + " box " + box.gameObject.activeSelf + " bullets " + Novice.leftPlayer.currentBullet);
 Shoot();
             Wait(0.6f);
         }

@@ -95,15 +95,18 @@ namespace Setting
                 // Page 0 starts active, matching Current's initial value of 0.
                 Taglist[0].image.sprite = Tag_Active;
             }
+            // Pages stay active while their items are added (those look up their labels among
+            // active children); now only page 0 is shown.
+            for (int i = 0; i < PageList.Count; i++)
             {
-                PageList[0].gameObject.SetActive(true);
+                PageList[i].gameObject.SetActive(i == 0);
             }
             // Moving to the first sibling draws the panel beneath its sibling UI.
             transform.SetAsFirstSibling();
         }
         /// <summary>
-        /// Pages start inactive so that only the page picked by EndAddPage or a tab click is
-        /// visible.
+        /// Pages stay active until EndAddPage, which shows only the first; a tab click shows
+        /// another.
         /// </summary>
         private SPage CreatePage(string code)
         {
@@ -119,7 +122,6 @@ namespace Setting
             // Init must run before any Add call, since it looks up the Content and Viewport that
             // items are placed into.
             spage.Init();
-            pageobj.SetActive(false);
             return spage;
         }
 
