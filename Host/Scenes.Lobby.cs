@@ -66,6 +66,7 @@ public static partial class Scenes
         PrefabParts.Define(MainUI + "MainPanel$", p =>
         {
             Part<HotUpdatePanel>(p);
+            Part<CoinPanel>(p, "CoinPanel");
             foreach (string b in MenuButtons) p.transform.Find("Buttons/" + b).gameObject.AddComponent<Button>();
         });
         PrefabParts.Define(MainUI + "ShopPanel$", p =>

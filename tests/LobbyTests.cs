@@ -367,4 +367,38 @@ public class LobbyTests : IDisposable
         Assert.Contains("\"musicEffectVolume\":0.5", System.IO.File.ReadAllText(PathUnit.GetPathByPlatform() + "SoundConfig.text"));
         Assert.Empty(Engine.Exceptions);
     }
+
+    /// <summary>With the titles full, the shop refuses a title and a box asks twice (full, then confirm) before it opens; the menu's coins roll to the balance.</summary>
+    [Fact]
+    public void FullTitlesBlockTheShopAndWarnBeforeABox()
+    {
+        var account = EnterMain(save =>
+        {
+            save.GoldCoin = 5000;
+            save.Titles.Titles.AddRange(Enumerable.Range(1000, 500));
+            save.Shops.Shops[0].value.thing[0] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.TITLE, ID = 101, Num = 1, Price = 900 };
+        });
+        Transform coins = BoothManager.Instance.GetPanel("MainPanel").transform.Find("CoinPanel/Coin/Text");
+        Assert.True(Harness.Until(() => coins.GetComponent<Text>().text == "5000", 5));
+        Transform tips = GameObject.Find("TipPanel").transform;
+
+        var shop = Press("ShopPanel");
+        Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
+        Assert.True(tips.Find("TipPanel2").gameObject.activeSelf);
+        Assert.False(shop.transform.Find("WarnningGround").gameObject.activeSelf);
+        Button(tips, "TipPanel2/TipPanel/btn-confirm").onClick.Invoke();
+        Button(shop, "ShopBottom/Btn_Back").onClick.Invoke();
+
+        var boxes = Press("BoxPanel");
+        Button(boxes, "Ground/Contain/FreeSupply/Image").onClick.Invoke();
+        Button(boxes, "Detail/Ground/Buttons/Open").onClick.Invoke();
+        Assert.True(tips.Find("TipPanel2").gameObject.activeSelf);
+        Button(tips, "TipPanel2/TipPanel/btn-confirm").onClick.Invoke();
+        Assert.True(tips.Find("TipPanel").gameObject.activeSelf);
+        Assert.False(Harness.Until(() => BoxOpenPanel.Instance != null && BoxOpenPanel.Instance.gameObject.activeSelf, 0.5));
+        Button(tips, "TipPanel/TipPanel/btn-confirm").onClick.Invoke();
+        Assert.True(Harness.Until(() => BoxOpenPanel.Instance != null && BoxOpenPanel.Instance.gameObject.activeSelf));
+        Assert.Equal(5000, account.Save.GoldCoin - 500);
+        Assert.Empty(Engine.Exceptions);
+    }
 }

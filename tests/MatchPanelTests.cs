@@ -73,6 +73,39 @@ public class MatchPanelTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
+    /// <summary>
+    /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end panel with the data
+    /// server's settlement (no coins on a loss); its next button shows the matching cover, whose faces start a new match and load it.
+    /// </summary>
+    [Fact]
+    public void ALostFightShowsTheEndPanelAndItsNextButtonMatchesAgain()
+    {
+        Account account = server.State.AddAccount("tester", "pw", tutorial: false);
+        (Static.Player.OnlyCode, Static.Player.ID, Static.Server.MatchAddress) = ("tester", account.ID, Server.Host);
+        Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
+        Static.Server.dataServers["Data01"] = new DataServerMessage.DataServer { IP = Server.Host };
+        Harness.Load("TempLoading");
+        Engine.RunFor(3.5f);
+        FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
+        GameObject cover = fight.fU.coverCanvas2.gameObject;
+        MatchFace faces = cover.transform.Find("Faces").gameObject.AddComponent<MatchFace>();
+        (faces.bigFaces, faces.matchFaceL, cover.gameObject.activeSelf) = (fight.p.bigFaces, fight.fU.matchFaceL, false);
+
+        FightManager.settlement = new DataServerMessage.FightSettlement { Settlement = new DataServerMessage.SingleSettlement { Coin = 50, Fame = -10 } };
+        Processer.GameEnd(ProtobufHelper.Instance.Serialize(new Proto.GGInfo { Winner = 1 }));
+        Engine.Step(2);
+        Assert.True(fight.coverCanvas.gameObject.activeSelf);
+        Assert.Equal(("+0", "-10"), (fight.fU.goldNum.text, fight.fU.fameNum.text));
+
+        fight.fU.NextBtnUp();
+        Engine.RunFor(14);
+        Assert.Empty(server.Match.Rooms);
+        Engine.RunFor(1.1f);
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Loading", 10));
+        Assert.Equal("Tester", server.Match.Rooms.Single().Players[0].Name);
+        Assert.Empty(Engine.Exceptions);
+    }
+
     /// <summary>The older networking battle's end (FinishPanel): a loss leaves at once and uploads nothing; a win uploads the result and its main-menu button waits for the answer.</summary>
     [Fact]
     public void NetworkBattleEndUploadsAWinBeforeGoingBackAndALossNot()
