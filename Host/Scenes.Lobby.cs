@@ -1,6 +1,7 @@
 // The lobby's scenes: "Main" (UIRoot, whose Lua opens the menu panel and through it the others) and "Award";
 // and the parts of the main-menu bundle's prefabs (UI/MainUIScene) the code relies on, which the repo does not hold.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -29,15 +30,20 @@ public static partial class Scenes
         SceneManager.RegisterScene("Main", () =>
         {
             Camera();
-            Root("AdvertisementManager", typeof(AdvertisementManager));
             Root("WaitPanel", typeof(WaitPanel));
-            Root("TipPanel", typeof(TipPanel));
             Root("LabPanel", typeof(LabPanel));
             Part<MatchManager>(Root("MatchManager"));
             GameObject mini = Root("UIRoot", typeof(Canvas), typeof(UIRoot)).transform.Find("SettingPanelMini").gameObject;
             mini.SetActive(false);
             mini.AddComponent<SettingPanelMini>();
         });
+
+        SceneManager.RegisterScene("Award", Award);
+
+        // A hero's bone source holds its skins, "<hero>All_<skin>"; its avatar is a MyAvatar.
+        PrefabParts.Define(@"/hero/\w+(\.assetbundle)?/\w+BoneSource$", p =>
+            p.transform.Find(p.name.Replace("BoneSource", "") + "All_Default").gameObject.AddComponent<SkinnedMeshRenderer>());
+        PrefabParts.Define(@"/hero/\w+(\.assetbundle)?/\w+Bone$", p => Part<MyAvatar>(p));
 
         const string settings = "^Resources/SettingPanel/";
         PrefabParts.Define(settings + "MainSetting$", p => Part<Setting.MainSetting>(p));
@@ -184,4 +190,93 @@ public static partial class Scenes
             for (int i = 0; i < 3; i++) p.transform.Find("Background/ItemGround/ItemCore/WEAPON/Stargroup/Star" + i).gameObject.AddComponent<Image>();
         });
     }
+
+    /// <summary>
+    /// The award round: the prize wall (AwardManager with its 15 prize bottles on a scrolling strip, the prize sprites of
+    /// AwardPrefabs), its UI (AwardUI: clocks, covers, prize bar, result screen) and the local player with its revolver;
+    /// their inspector references set before they wake, as a scene file has them.
+    /// </summary>
+    static void Award()
+    {
+        Camera();
+        GameObject wall = Root("AwardManager"), canvas = Root("AwardUI", typeof(Canvas)), local = Root("LocalPlayer");
+        foreach (GameObject root in new[] { wall, canvas, local }) root.SetActive(false);
+
+        AwardManager manager = Part<AwardManager>(wall);
+        AwardPrefabs prizes = manager.p = Part<AwardPrefabs>(wall);
+        prizes.boxSprs = Sprites(3); prizes.towerSprs = Sprites(32); prizes.skinSprs = Sprites(56); prizes.weaponSprs = Sprites(50);
+        prizes.starSprs = Sprites(3); prizes.propSprs = Sprites(7); prizes.rankSprs = Sprites(10);
+        Part<AwardScrolling>(wall, "Strip");
+        manager.awardSprs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Award", 15);
+        manager.awardLvs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Lv", 15);
+        foreach (SpriteRenderer prize in manager.awardSprs)
+        {
+            prize.transform.parent.tag = "Bottle";
+            prize.transform.parent.gameObject.AddComponent<BoxCollider>();
+        }
+        manager.hitAudio = wall.AddComponent<AudioSource>();
+
+        AwardUI ui = manager.aU = Part<AwardUI>(canvas);
+        ui.aM = manager;
+        ui.reloadCover = canvas.transform.Find("ReloadCover").gameObject;
+        ui.refreshCover = canvas.transform.Find("RefreshCover").gameObject;
+        ui.loadCover = canvas.transform.Find("LoadCover").gameObject;
+        One<ParticleSystem>(ui.loadCover, "VFX");
+        foreach (GameObject cover in new[] { ui.reloadCover, ui.refreshCover, ui.loadCover }) cover.SetActive(false);
+        ui.black = One<Smooth>(canvas, "Black");
+        ui.moveBtn = One<Button>(canvas, "MoveBtn");
+        One<Image>(ui.moveBtn.gameObject, "Icon");
+        ui.moveSprs = Sprites(2);
+        ui.talkBoxP = canvas.transform.Find("TalkBox").gameObject;
+        ui.talkBoxP.SetActive(false);
+        ui.talkBoxP.AddComponent<TalkBox>();
+        One<Image>(ui.talkBoxP, "Bg");
+        One<Text>(ui.talkBoxP, "Text");
+        ui.uIBox = canvas.transform;
+        ui.gTimeText = One<Text>(canvas, "GameTime");
+        ui.refreshBtn = One<Button>(canvas, "RefreshBtn");
+        ui.rTimeText = One<Text>(canvas, "RefreshBtn/Time");
+        ui.getSprs = Many<Image>(canvas, "Bar/Get{0}/Award", 3);
+        ui.getLvs = Many<Image>(canvas, "Bar/Get{0}/Lv", 3);
+        ui.getRanks = Many<Image>(canvas, "Bar/Get{0}/Rank", 3);
+        ui.getVFXs = Many<ParticleSystem>(canvas, "Bar/Get{0}/VFX", 3);
+        ui.coverCanvas1 = One<Canvas>(canvas, "Result");
+        ui.coverCanvas1.gameObject.SetActive(false);
+        ui.winVFX = One<ParticleSystem>(canvas, "Result/WinVFX");
+        ui.winVFX.gameObject.AddComponent<AudioSource>();
+        ui.resultSprs = Many<Image>(canvas, "Result/Award{0}/Image", 3);
+        ui.resultLvs = Many<Image>(canvas, "Result/Award{0}/Lv", 3);
+        ui.resultRanks = Many<Image>(canvas, "Result/Award{0}/Rank", 3);
+        ui.resultTexts = Many<Text>(canvas, "Result/Award{0}/Text", 3);
+        ui.playName = One<Text>(canvas, "Result/Name");
+        ui.goldNum = One<Text>(canvas, "Result/Gold");
+        ui.fameNum = One<Text>(canvas, "Result/Fame");
+        ui.weaponImage = Many<Image>(canvas, "Result/Weapon{0}/Image", 3);
+        ui.weaponFill = Many<Image>(canvas, "Result/Weapon{0}/Fill", 3);
+        ui.weaponFill2 = Many<Image>(canvas, "Result/Weapon{0}/Fill2", 3);
+        ui.weaponText = Many<Text>(canvas, "Result/Weapon{0}/Text", 3);
+        ui.coverCanvas2 = One<Canvas>(canvas, "Next");
+        ui.coverCanvas2.gameObject.SetActive(false);
+
+        LocalPlayer player = manager.player = ui.player = Part<LocalPlayer>(local);
+        player.aM = manager;
+        player.aU = ui;
+        LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Revolver");
+        hero.aM = manager;
+        hero.player = player;
+        hero.firePoint = One<LineRenderer>(hero.gameObject, "FirePoint").transform;
+        hero.axis = hero.transform;
+        player.input = Part<MyInput>(local, "Input");
+        player.bulletIcons = Many<SpriteRenderer>(local, "Bullets/Bullet{0}", 11);
+        player.bulletSprs = Sprites(2);
+        player.touchVFXs = new[] { One<RectTransform>(canvas, "BlueTouch"), One<RectTransform>(canvas, "RedTouch") };
+        foreach (GameObject root in new[] { wall, canvas, local }) root.SetActive(true);
+    }
+
+    static T One<T>(GameObject parent, string path) where T : Component => parent.transform.Find(path).gameObject.AddComponent<T>();
+
+    static T[] Many<T>(GameObject parent, string pathFormat, int count) where T : Component =>
+        Enumerable.Range(0, count).Select(i => One<T>(parent, string.Format(pathFormat, i))).ToArray();
+
+    static Sprite[] Sprites(int count) => Enumerable.Range(0, count).Select(i => new Sprite { name = "Sprite" + i }).ToArray();
 }

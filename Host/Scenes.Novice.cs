@@ -85,7 +85,7 @@ public static partial class Scenes
         foreach (string name in new[] { "Blue", "Red", "Green", "Apple" })
         {
             Transform t = bottles.transform.Find(name);
-            t.localPosition = new Vector3(0, 8.7f, 0);
+            t.localPosition = new Vector3(name == "Apple" ? 1 : 0, 8.7f, 0);
             Bottle bottle = name == "Apple" ? t.gameObject.AddComponent<AppleBottle>() : t.gameObject.AddComponent<Bottle>();
             t.gameObject.AddComponent<SpriteRenderer>().size = new Vector2(1, 1);
             BoxCollider trigger = t.gameObject.AddComponent<BoxCollider>();
@@ -95,9 +95,9 @@ public static partial class Scenes
         }
         Transform apple = bottles.transform.Find("Apple");
         apple.GetComponent<AppleBottle>().InitPos = bottles.transform.Find("AppleInit");
-        apple.GetComponent<AppleBottle>().InitPos.localPosition = new Vector3(0, 11, 0);
+        apple.GetComponent<AppleBottle>().InitPos.localPosition = new Vector3(1, 11, 0);
         Transform shelf = bottles.transform.Find("Shelf");
-        shelf.localPosition = new Vector3(0, 8.1f, 0);
+        shelf.localPosition = new Vector3(1, 8.1f, 0);
         shelf.gameObject.AddComponent<BoxCollider>().size = new Vector3(1, 0.2f, 1);
         Transform box = bottles.transform.Find("Box");
         box.localPosition = new Vector3(0, 8.7f, 0);

@@ -15,7 +15,7 @@ public static partial class Scenes
         {
             Camera();
             Root("UIManagerCore", typeof(UIManagerCore));
-            Root("DontDestroyCanvas", typeof(DontDestroyCanvas));
+            Root("DontDestroyCanvas", typeof(DontDestroyCanvas), typeof(AdvertisementManager));
             Root("WaitPanel", typeof(WaitPanel));
             Root("TipPanel", typeof(TipPanel));
             Part<Eternal.Eternal>(Root("Eternal", typeof(Canvas)));

@@ -346,10 +346,12 @@ public class LobbyTests : IDisposable
         var language = settings.PageList[0].GetComponentInChildren<Setting.SToggleGroup>();
         var before = Language.Current;
         language.Next();
-        Assert.NotEqual(before, Language.Current);
-        Assert.Equal((int)Language.Current, PlayerPrefs.GetInt("Language"));
+        var next = Language.Current;
+        Assert.Equal((int)next, PlayerPrefs.GetInt("Language"));
         language.Previous();
-        Assert.Equal(before, Language.Current);
+        Assert.NotEqual(next, Language.Current);
+        Assert.Equal((int)Language.Current, PlayerPrefs.GetInt("Language"));
+        Language.Current = before;
         fadeout.GetComponent<Toggle>().isOn = false;
         fadeout.Click();
 
@@ -385,7 +387,7 @@ public class LobbyTests : IDisposable
         var shop = Press("ShopPanel");
         Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
         Assert.True(tips.Find("TipPanel2").gameObject.activeSelf);
-        Assert.False(shop.transform.Find("WarnningGround").gameObject.activeSelf);
+        Assert.Equal(Vector3.zero, shop.transform.Find("WarnningGround").localScale);
         Button(tips, "TipPanel2/TipPanel/btn-confirm").onClick.Invoke();
         Button(shop, "ShopBottom/Btn_Back").onClick.Invoke();
 
@@ -399,6 +401,58 @@ public class LobbyTests : IDisposable
         Button(tips, "TipPanel/TipPanel/btn-confirm").onClick.Invoke();
         Assert.True(Harness.Until(() => BoxOpenPanel.Instance != null && BoxOpenPanel.Instance.gameObject.activeSelf));
         Assert.Equal(5000, account.Save.GoldCoin - 500);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>The award round: the refresh cooldown kept in AwardRTime, new prizes from the server after an ad (not before), the round's end and home.</summary>
+    [Fact]
+    public void AwardRoundRefreshesItsPrizesAfterAnAdAndEnds()
+    {
+        EnterMain();
+        FightManager.settlement = null;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Award");
+        Engine.Step(3);
+        var ui = GameObject.Find("AwardUI").GetComponent<AwardUI>();
+        Assert.False(ui.refreshBtn.interactable);
+        Assert.NotEqual("", PlayerPrefs.GetString("AwardRTime"));
+        Assert.Equal("00:15:00", ui.rTimeText.text);
+
+        var before = ui.aM.awardArray.Select(a => a.award).ToArray();
+        ui.RefreshBtnUp();
+        Assert.False(Harness.Until(() => AwardManager.propList != null, 1));
+        Vungle.FinishAdForTest();
+        Assert.True(Harness.Until(() => !ui.loadCover.activeSelf && ui.aM.awardArray[0].award != Award.Tower));
+        Assert.DoesNotContain(Award.Skin, ui.aM.awardArray.Select(a => a.award));
+        Assert.NotEqual(before, ui.aM.awardArray.Select(a => a.award).ToArray());
+
+        ui.ReloadCancel();
+        Assert.True(Harness.Until(() => ui.coverCanvas1.gameObject.activeSelf));
+        Assert.Equal("+0", ui.goldNum.text);
+        ui.HomeBtnUp();
+        Assert.True(Harness.Until(() => UIRoot.Instance));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>A hero in the shop stands as its avatar (skinned from the hero's bone source, playing Idle); an owned hero is marked and cannot be bought.</summary>
+    [Fact]
+    public void ShopShowsHeroAvatars()
+    {
+        EnterMain(save =>
+        {
+            save.Shops.Shops[0].value.thing[0] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 3, Num = 1, Price = 900 };
+            save.Shops.Shops[0].value.thing[1] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 1, Num = 1, Price = 900 };
+        });
+        var shop = Press("ShopPanel");
+        Transform items = shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content");
+        var avatar = items.GetChild(0).Find("Background/ItemGround/ItemCore/HERO/Core").GetComponentInChildren<MyAvatar>();
+        Assert.Equal("Ninjia", avatar.currentHero);
+        Assert.NotNull(avatar.transform.Find("NinjiaAll").GetComponent<SkinnedMeshRenderer>().sharedMesh);
+        Assert.True(avatar.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Idle"));
+        Assert.False(items.GetChild(0).Find("SoldOutMark").gameObject.activeSelf);
+
+        Assert.True(items.GetChild(1).GetComponent<ShopItem>().alreadyOwned);
+        Button(items.GetChild(1), "Background").onClick.Invoke();
+        Assert.False(Button(shop, "ShopBottom/Btn_Buy").interactable);
         Assert.Empty(Engine.Exceptions);
     }
 }

@@ -42,7 +42,11 @@ public class MatchPanelTests : IDisposable
     {
         Harness.Load("TempMatch");
         TempMatch lobby = GameObject.Find("TempMatch").GetComponent<TempMatch>();
-        foreach (HeroType h in new[] { HeroType.Sniper, HeroType.Sniper, HeroType.Bazooka, HeroType.Revolver, HeroType.Police })
+        lobby.Buttons[(int)HeroType.Sniper].onClick.Invoke();
+        lobby.TryMatch();
+        Harness.Until(() => false, 0.3);
+        Assert.Empty(server.Match.Rooms);
+        foreach (HeroType h in new[] { HeroType.Sniper, HeroType.Bazooka, HeroType.Revolver, HeroType.Police })
             lobby.Buttons[(int)h].onClick.Invoke();
         Assert.Equal((HeroType.Sniper, HeroType.Bazooka, HeroType.Revolver), (lobby.LeftPlayer.Hero1, lobby.LeftPlayer.Hero2, lobby.LeftPlayer.Hero3));
         lobby.TryMatch();
@@ -73,6 +77,99 @@ public class MatchPanelTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
+    /// <summary>The main menu's search: its match button opens the matching panel, which joins the match; the cancel button, shown after a second, leaves it.</summary>
+    [Fact]
+    public void MainMenuMatchingPanelJoinsTheMatchAndItsCancelLeavesIt()
+    {
+        server.Match.PairAfter = TimeSpan.FromHours(1);
+        MatchingPanelManager manager = OpenMatching();
+        MatchingPanel matching = manager.MatchingPanel;
+        Assert.Equal((true, false, MatchState.Matching), (matching.gameObject.activeInHierarchy, matching.CancelBtn.activeSelf, Static.Match.GameState));
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 1));
+        Assert.Equal("Ace", server.Match.Rooms[0].Players[0].Name);
+        Engine.RunFor(1.1f);
+        Assert.True(matching.CancelBtn.activeSelf);
+        matching.Cancel();
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        Assert.Equal((MatchState.Idle, false), (Static.Match.GameState, manager.gameObject.activeSelf));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>The confirming panel of a found match: its cancel leaves the match (it is not handed to the battle); pressed again and confirmed, the match goes on to the battle.</summary>
+    [Fact]
+    public void ConfirmingPanelCancelLeavesTheFoundMatchAndConfirmGoesOn()
+    {
+        server.Match.PairAfter = TimeSpan.FromHours(1);
+        MatchingPanelManager manager = OpenMatching();
+        ConfirmingPanel confirming = manager.ConfirmingPanel;
+        Action release = HoldConfirming(manager);
+        Assert.Equal(("等待双方确认", false), (confirming.Text.text, manager.MatchingPanel.gameObject.activeSelf));
+        confirming.Cancel();
+        release();
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        Assert.False(manager.gameObject.activeSelf);
+
+        BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
+        release = HoldConfirming(manager);
+        confirming.Confirm();
+        Assert.Equal(("等待对方确认", false, true), (confirming.Text.text, confirming.Btn_Confirm.activeSelf, confirming.Confirmed));
+        release();
+        Assert.True(Harness.Until(() => Static.Match.GameState == MatchState.Loading));
+        Engine.Step();
+        Assert.Equal(("对方已准备完毕", true), (confirming.Text.text, server.Match.Rooms.Single().Confirmed));
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>
+    /// Lets the stand-in find the opponent, then holds the stand-in (its lock) while the game takes the news, until the
+    /// confirming panel shows: what the game sends meanwhile (its own CheckBack first) waits for the returned release.
+    /// </summary>
+    Action HoldConfirming(MatchingPanelManager manager)
+    {
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 1));
+        Room room = server.Match.Rooms[0];
+        var held = new System.Threading.ManualResetEventSlim();
+        var go = new System.Threading.ManualResetEventSlim();
+        lock (Client.OM.OrderDic)
+        {
+            server.Match.PairAfter = TimeSpan.Zero;
+            Assert.True(Harness.Until(() => { lock (server.Match) return room.Paired; }));
+            new System.Threading.Thread(() => { lock (server.Match) { held.Set(); go.Wait(); } }).Start();
+            held.Wait();
+            server.Match.PairAfter = TimeSpan.FromHours(1);
+        }
+        Assert.True(Harness.Until(() => manager.ConfirmingPanel.gameObject.activeInHierarchy));
+        return go.Set;
+    }
+
+    /// <summary>Logs in, enters the main menu and presses its match button (the menu's Lua calls MatchManager.StartMatch) for an online match, not the single test.</summary>
+    MatchingPanelManager OpenMatching()
+    {
+        server.State.AddAccount("lobby01", "password01", tutorial: false).Save.Name = "Ace";
+        Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"lobby01\":\"password01\"}}"), ("LastLogin", "lobby01#password01#" + server.DataServerName));
+        Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
+        Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => UIRoot.Instance && MatchManager.Instance));
+        MatchManager.Instance.MP = MatchingPrefab();
+        Static.Match.IsSingleTest = false;
+        BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
+        Engine.Step();
+        return MatchManager.Instance.MatchingPanel;
+    }
+
+    /// <summary>MatchManager.MP, the prefab "Main" gives it: the manager over its matching and confirming panels, which start hidden.</summary>
+    static GameObject MatchingPrefab()
+    {
+        PrefabParts.Define("^Resources/Main/MatchingPanelManager$", p =>
+        {
+            p.AddComponent<RectTransform>();
+            MatchingPanelManager manager = p.AddComponent<MatchingPanelManager>();
+            manager.MatchingPanel.gameObject.SetActive(false);
+            manager.ConfirmingPanel.gameObject.SetActive(false);
+        });
+        return Resources.Load<GameObject>("Main/MatchingPanelManager");
+    }
+
     /// <summary>
     /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end panel with the data
     /// server's settlement (no coins on a loss); its next button shows the matching cover, whose faces start a new match and load it.
@@ -81,6 +178,7 @@ public class MatchPanelTests : IDisposable
     public void ALostFightShowsTheEndPanelAndItsNextButtonMatchesAgain()
     {
         Account account = server.State.AddAccount("tester", "pw", tutorial: false);
+        account.Save.Name = "Tester";
         (Static.Player.OnlyCode, Static.Player.ID, Static.Server.MatchAddress) = ("tester", account.ID, Server.Host);
         Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
         Static.Server.dataServers["Data01"] = new DataServerMessage.DataServer { IP = Server.Host };
@@ -88,8 +186,9 @@ public class MatchPanelTests : IDisposable
         Engine.RunFor(3.5f);
         FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
         GameObject cover = fight.fU.coverCanvas2.gameObject;
+        cover.SetActive(false);
         MatchFace faces = cover.transform.Find("Faces").gameObject.AddComponent<MatchFace>();
-        (faces.bigFaces, faces.matchFaceL, cover.gameObject.activeSelf) = (fight.p.bigFaces, fight.fU.matchFaceL, false);
+        (faces.bigFaces, faces.matchFaceL) = (fight.p.bigFaces, fight.fU.matchFaceL);
 
         FightManager.settlement = new DataServerMessage.FightSettlement { Settlement = new DataServerMessage.SingleSettlement { Coin = 50, Fame = -10 } };
         Processer.GameEnd(ProtobufHelper.Instance.Serialize(new Proto.GGInfo { Winner = 1 }));

@@ -128,17 +128,64 @@ public class NoviceTests : IDisposable
     {
         System.IO.File.WriteAllText("/tmp/novice-progress.log", "run " + DateTime.Now + "\n");
         Enter();
-        int last = 0;
+        Play();
+        Log("end " + SceneManager.GetActiveScene().name + " " + (Novice ? Step : -1));
+        foreach (var e in Engine.Exceptions.Take(5)) Log(e.ToString());
+    }
+
+    /// <summary>Plays the tutorial from where it is to its end, as a player does: tips confirmed, buttons pressed, targets shot.</summary>
+    void Play()
+    {
         var clock = System.Diagnostics.Stopwatch.StartNew();
-        for (int i = 0; i < 3000 && Step < 6 && clock.Elapsed.TotalSeconds < 120; i++)
+        int last = 0;
+        while (SceneManager.GetActiveScene().name == "Novice" && Novice && clock.Elapsed.TotalSeconds < 200)
         {
-            if (Step != last) { Log(i + ": step " + Step + " ex " + Engine.Exceptions.Count); last = Step; }
+            if (Step != last) { Log(frame + ": step " + Step + " ex " + Engine.Exceptions.Count); last = Step; }
             if (Tip()) continue;
-            if (Step == 4 && Novice.playerOperationPanel.gameObject.activeSelf) Bottles();
+            switch (Step)
+            {
+                case 4: if (Novice.playerOperationPanel.gameObject.activeSelf) Bottles(); break;
+                case 5: Coins(); break;
+                case 8: if (Novice.noviceNinjiaBlackBg.gameObject.activeSelf) Click(Novice.noviceNinjiaBlackBg.blackNinjia); break;
+                case 10: Parry(); break;
+                case 13: MoveTo(() => Novice.rightPlayer.firePoint.position.y - 0.8f); break;
+                case 14: if (Novice.noviceRemberBlackBg.gameObject.activeSelf) Click(Novice.noviceRemberBlackBg.btn1); break;
+                case 15: if (Novice.buffButton.gameObject.activeSelf) { Click(Novice.buffButton.button); Wait(3.1f); } break;
+                case 17: Fight(); break;
+            }
             Frame();
         }
-        Log("end step " + Step);
-        foreach (var e in Engine.Exceptions.Take(5)) Log(e.ToString());
+    }
+
+    /// <summary>Step 5: the tower moves into the way of the nearest coin coming.</summary>
+    void Coins()
+    {
+        GameObject coin = new[] { "M", "L", "S" }.Select(n => GameObject.Find("UI_Novice_Gold_Eff_" + n + "(Clone)"))
+            .Where(c => c != null && c.transform.position.x < 7).OrderByDescending(c => c.transform.position.x).FirstOrDefault();
+        if (frame % 200 == 0) Log("coins " + NoviceStep5.coins?.Count + " coin " + coin?.transform.position + " sessions " + server.Sessions.Count + " recv " + string.Join(",", server.Sessions.SelectMany(x => x.Received).Distinct()));
+        if (coin != null) MoveTo(() => coin.transform.position.y);
+    }
+
+    /// <summary>Step 10: the ninja faces the opponent and parries each shot with the skill, sending it back.</summary>
+    void Parry()
+    {
+        NoviceSkillBlackBg prompt = Novice.noviceSkillBlackBg;
+        if (prompt.gameObject.activeSelf) Click(prompt.btn);
+        if (!prompt.isClick) return;
+        if (Math.Abs(Muzzle - Novice.rightPlayer.firePoint.position.y) > 0.2f) MoveTo(() => Novice.rightPlayer.firePoint.position.y);
+        if (State(Novice.rightPlayer) == NoviceState.Fire && State(Novice.leftPlayer) != NoviceState.Skill) Click(Novice.skillButton.button);
+    }
+
+    /// <summary>Step 17: shoots the opponent where it stands until it falls, takes the heal when offered, then shoots the gold box.</summary>
+    void Fight()
+    {
+        if (Novice.isPause) { Click(Novice.buffButton.button); return; }
+        Transform gold = Novice.rightTower.Find("GoldBox");
+        if (gold.gameObject.activeSelf) { MoveTo(() => gold.position.y); Shoot(); Wait(0.6f); return; }
+        if (Novice.rightPlayer == null || Novice.rightPlayer.currnetHp <= 0 || State(Novice.rightPlayer) == NoviceState.Move) return;
+        MoveTo(() => Novice.rightPlayer.firePoint.position.y);
+        Shoot();
+        Log("fight ai " + Novice.rightPlayer.currnetHp + " me " + Novice.leftPlayer.currnetHp);
     }
 
     /// <summary>Step 4: the bottles one by one as they come up on the right tower, then the box as it moves.</summary>
@@ -164,7 +211,6 @@ public class NoviceTests : IDisposable
                 Run(() => { bool still = target.position.y == y; y = target.position.y; return still; }, 3);
                 MoveTo(() => target.position.y + target.GetComponent<BoxCollider>().center.y);
             }
-            Log("shot " + shot + " muzzle " + Muzzle + " right " + Novice.rightTower.position.y + " box " + box.gameObject.activeSelf + " bullets " + Novice.leftPlayer.currentBullet);
 Shoot();
             Wait(0.6f);
         }

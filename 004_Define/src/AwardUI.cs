@@ -564,6 +564,7 @@ public class AwardUI : MonoBehaviour
         //重启相关
         RTimeStart(rTime);
         ClearAwardBar();
+        aM.ToAwarArray();
         aM.ShowAwardArray();
 
         //视线角色可移动

@@ -864,7 +864,7 @@ public class FightUI : MonoBehaviour
     {
         //gold
         goldNum.text = "+" + gold;
-        fameNum.text = "+" + fame;
+        fameNum.text = fame > 0 ? "+" + fame : fame.ToString();
 
         // Every weapon array passed in must be at least as long as weaponImage.
         for (int i = 0; i < weaponImage.Length; i++)

@@ -51,6 +51,7 @@ public class MatchingPanel : MonoBehaviour
         cancelshow = 0;
         CancelBtn.SetActive(false);
         Static.Match.GameState = MatchState.Matching;
+        Static.Server.Match = Static.Server.FirstMatch;
         // A failing first request is logged so activating the panel still completes.
         try
         {

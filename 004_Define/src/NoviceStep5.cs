@@ -111,8 +111,9 @@ public class NoviceStep5 : NoviceStepBase
         {
             playerRequest.Coins.Add(index);
         }
-        // Ends 2 seconds after the last coin of the list is gone.
-        if(coinNum == 0 && coinIndex == coins.Count)
+        // Ends 2 seconds after the live count reaches zero, which can come before every coin in
+        // the list has spawned.
+        if(coinNum == 0)
         {
             nextTime = timer + 2f;
         }

@@ -332,5 +332,48 @@ namespace GameServer
             }
             session.Send(ResponseCode.GAMECONTROL_RESPONSE_DELETETITLE);
         }
+    
+        /// <summary>The prize wall each account was last sent (15 prizes), for the award round's end.</summary>
+        readonly Dictionary<Account, List<ShopThing>> prizeWalls = new Dictionary<Account, List<ShopThing>>();
+
+        static List<ShopThing> NewPrizeWall(Random random) => Enumerable.Range(0, 15).Select(i =>
+        {
+            switch (random.Next(5))
+            {
+                case 0: return Thing(PropKind.GOLDCOIN, 0, 50 * random.Next(1, 10), 0);
+                case 1: return Thing(PropKind.RUBY, 0, random.Next(1, 10), 0);
+                case 2: return Thing(PropKind.BOX, 3 + random.Next(3), 1, 0, Wire.Serialize(new Box { BoxID = 3, BoxLevel = 30, Cost = 10 }));
+                case 3: return Thing(PropKind.ENERGY, 0, random.Next(1, 5), 0);
+                default: return Thing(PropKind.PROP, random.Next(1, 8), random.Next(1, 4), 0);
+            }
+        }).ToList();
+
+        /// <summary>
+        /// Logic_SettlementGame (the award round). Settlement_Init: a new prize wall (SETTLEMENT_GAME_INIT); Settlement_Fresh or
+        /// Settlement_Default, after an ad: a new wall (SETTLEMENT_GAME_FRESH), without one SETTLEMENT_GAME_LOST; Settlement_Finished:
+        /// the prizes hit (HitList, at most 3, indices into the last wall) are credited (SETTLEMENT_GAME_FINSHED, the PropList).
+        /// </summary>
+        void Settlement(Session session, byte[] bytes)
+        {
+            var request = Wire.Deserialize<SettlementRequest>(bytes);
+            lock (server.State)
+            {
+                prizeWalls.TryGetValue(session.Account, out var wall);
+                if (request.Code == SettlementCode.Settlement_Finished)
+                {
+                    var won = new PropList();
+                    if (wall != null) won.things.AddRange(request.HitList.Where(i => i >= 0 && i < wall.Count).Distinct().Take(3).Select(i => wall[i]));
+                    foreach (var thing in won.things) Credit(session.Account.Save, thing);
+                    prizeWalls.Remove(session.Account);
+                    session.Send(ResponseCode.SETTLEMENT_GAME_FINSHED, Wire.Serialize(won));
+                    return;
+                }
+                bool fresh = request.Code != SettlementCode.Settlement_Init;
+                if (fresh && !SpendAd(session)) { session.Send(ResponseCode.SETTLEMENT_GAME_LOST); return; }
+                var list = new PropList();
+                list.things.AddRange(prizeWalls[session.Account] = NewPrizeWall(new Random()));
+                session.Send(fresh ? ResponseCode.SETTLEMENT_GAME_FRESH : ResponseCode.SETTLEMENT_GAME_INIT, Wire.Serialize(list));
+            }
+        }
     }
 }

@@ -208,9 +208,7 @@ public class DataServerSend
         Request request = new Request();
         LogicRequest logic = new LogicRequest();
         SettlementRequest sr = new SettlementRequest();
-        // The code parameter is not read here: the request always goes out as SettlementCode.Settlement_Init
-        // under LogicRequestCode.Logic_SettlementGame.
-        sr.Code = SettlementCode.Settlement_Init;
+        sr.Code = code;
         // A null result sends an empty HitList rather than failing.
         if (result != null)
         {

@@ -5,5 +5,5 @@ LoadingSceneInit = { UI = { "Login" }, CommonAssets = { "Common" } }
 LoadingSceneLoginDispose = {}
 LoadingSceneNovice = { BattleGround = { "Common" } }
 LoadingSceneNoviceDispose = {}
-LoadingSceneMain = { UI = { "MainUIScene", "Common" } }
+LoadingSceneMain = { UI = { "MainUIScene", "Common" }, Hero = { "Sniper", "Revolver", "Bazooka", "Ninjia", "Firemagic", "Bowman", "Police", "Blackman", "Clown", "Qigong" } }
 LoadingSceneMainDispose = {}

@@ -1,4 +1,5 @@
--- The main menu's root (UIRoot): on start it opens the menu panel, "MainPanel", at the bottom of BoothManager's stack.
+-- The main menu's root (UIRoot): on start it loads the heroes' skins (AvatarSystem) and opens the menu panel, "MainPanel",
+-- at the bottom of BoothManager's stack.
 -- CS and typeof are xLua's; where the VM has none (NLua under the stand-in) they are made from luanet.
 if not CS then
     local function namespace(prefix)
@@ -39,5 +40,8 @@ function LuaObject(functions)
 end
 
 csharpCallLuaUILuaRoot = LuaObject({
-    onStart = function(self, root) CS.BoothManager.Instance:PanelPush("MainPanel", root.transform) end,
+    onStart = function(self, root)
+        CS.AvatarSystem.Instance:Init()
+        CS.BoothManager.Instance:PanelPush("MainPanel", root.transform)
+    end,
 })
