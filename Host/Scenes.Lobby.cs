@@ -1,5 +1,6 @@
 // The lobby's scenes: "Main" (UIRoot, whose Lua opens the menu panel and through it the others) and "Award";
-// and the parts of the main-menu bundle's prefabs (UI/MainUIScene) the code relies on, which the repo does not hold.
+// and the parts of the prefabs the code relies on, which the repo does not hold: the main-menu bundle's (UI/MainUIScene),
+// the settings' (Resources/SettingPanel) and the heroes' bone sources (Hero/<hero>).
 using System;
 using System.Linq;
 using UnityEngine;
@@ -11,7 +12,7 @@ public static partial class Scenes
     const string MainUI = @"/ui/mainuiscene(\.assetbundle)?/";
 
     /// <summary>The menu panel's buttons: "X-&lt;Panel&gt;" opens that panel; Btn_Match starts a match, Btn_Setting opens the sound settings.</summary>
-    public static readonly string[] MenuButtons =
+    static readonly string[] MenuButtons =
     {
         "Btn-ShopPanel", "Btn-BoxPanel", "Btn-RankPanel", "Btn-AchievementPanel", "Btn-TitlePanel",
         "Btn-MailBoxPanel", "Btn-HandbookPanel", "Btn-StudioPanel", "Btn-PlayerPanel", "Btn_Match", "Btn_Setting",
@@ -40,10 +41,9 @@ public static partial class Scenes
 
         SceneManager.RegisterScene("Award", Award);
 
-        // A hero's bone source holds its skins, "<hero>All_<skin>"; its avatar is a MyAvatar.
+        // A hero's bone source holds its skins, "<hero>All_<skin>".
         PrefabParts.Define(@"/hero/\w+(\.assetbundle)?/\w+BoneSource$", p =>
             p.transform.Find(p.name.Replace("BoneSource", "") + "All_Default").gameObject.AddComponent<SkinnedMeshRenderer>());
-        PrefabParts.Define(@"/hero/\w+(\.assetbundle)?/\w+Bone$", p => Part<MyAvatar>(p));
 
         const string settings = "^Resources/SettingPanel/";
         PrefabParts.Define(settings + "MainSetting$", p => Part<Setting.MainSetting>(p));
@@ -206,6 +206,7 @@ public static partial class Scenes
         AwardPrefabs prizes = manager.p = Part<AwardPrefabs>(wall);
         prizes.boxSprs = Sprites(3); prizes.towerSprs = Sprites(32); prizes.skinSprs = Sprites(56); prizes.weaponSprs = Sprites(50);
         prizes.starSprs = Sprites(3); prizes.propSprs = Sprites(7); prizes.rankSprs = Sprites(10);
+        prizes.nullSpr = new Sprite { name = "null" };
         Part<AwardScrolling>(wall, "Strip");
         manager.awardSprs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Award", 15);
         manager.awardLvs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Lv", 15);

@@ -49,11 +49,13 @@ public static partial class Scenes
             box.radius = 0.4f;
         });
         PrefabParts.Define(NoviceUI + "Par_Bottle_[^/]+_Hit$", Effect);
+        // The parry's zone reaches out ahead of the ninja, up to just short of its own body.
         PrefabParts.Define(@"/battleground(\.assetbundle)?/ninjia(\.assetbundle)?/Ninjia_Skill_Parry$", parry =>
         {
-            SphereCollider zone = parry.AddComponent<SphereCollider>();
+            BoxCollider zone = parry.AddComponent<BoxCollider>();
             zone.isTrigger = true;
-            zone.radius = 1.5f;
+            zone.center = new Vector3(-0.65f, 0, 0);
+            zone.size = new Vector3(1.9f, 3, 3);
         });
     }
 

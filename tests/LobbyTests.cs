@@ -1,9 +1,5 @@
 using System;
-using System.Collections.Concurrent;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -13,7 +9,7 @@ public class LobbyTests : IDisposable
 {
     readonly GameServer.Server server = new GameServer.Server().Start();
 
-    public void Dispose() { System.IO.File.WriteAllText("/tmp/o/exc.txt", string.Join("\n----\n", Engine.Exceptions)); server.Dispose(); }
+    public void Dispose() => server.Dispose();
 
     /// <summary>Logs the account in from the start and enters the main menu.</summary>
     GameServer.Account EnterMain(Action<AllInfoProto.AllInfo> save = null)
@@ -187,15 +183,17 @@ public class LobbyTests : IDisposable
         lock (server.State) server.Sessions[0].Send(DataServerMessage.ResponseCode.GAMECONTROL_RESPONSE_RANK_WIN, GameServer.Wire.Serialize(new DataServerMessage.RankList()));
         Assert.True(Harness.Until(() => rank.WinList.Count == 0));
         Button(rank, "Ground/Content/ButtonsScroll/Streaking").onClick.Invoke();
+        int coins = Static.Player.GoldCoin;
         Button(rank, "Bottom/Btn_Get").onClick.Invoke();
         Assert.True(Harness.Until(() => Static.Shop.Boxlist[0].StartTime > 0 && BoxOpenPanel.Instance != null && BoxOpenPanel.Instance.gameObject.activeSelf));
         Assert.True(account.Save.Blist.box[0].StartTime > 0);
-        Assert.Equal(account.Save.GoldCoin, Static.Player.GoldCoin);
+        Assert.Equal(coins + 3000, Static.Player.GoldCoin);
+        Assert.Equal(coins + 3000, account.Save.GoldCoin);
         Button(BoxOpenPanel.Instance, "BoxItem/Btn_Skip").onClick.Invoke();
         Button(BoxResultPanel.Instance, "BoxResult/Btn_Confirm").onClick.Invoke();
         Assert.True(Harness.Until(() => rank.WinList.Count == 3));
 
-        int coins = Static.Player.GoldCoin;
+        coins = Static.Player.GoldCoin;
         Button(rank, "Bottom/Btn_Get").onClick.Invoke();
         Engine.Step(20);
         Assert.Equal(coins, Static.Player.GoldCoin);
@@ -332,6 +330,7 @@ public class LobbyTests : IDisposable
     public void SettingsPagesAndSound()
     {
         EnterMain();
+        var flags = (Debug.LogOn, Debug.LogInScreen, Debug.LogFadeout, Debug.IsLogSave, Debug.IsLogReport);
         Static.Config.OpenSettingPanel();
         Engine.Step();
         var settings = Static.Eternal.Instance.MainSetting;
@@ -352,6 +351,7 @@ public class LobbyTests : IDisposable
         Assert.NotEqual(next, Language.Current);
         Assert.Equal((int)Language.Current, PlayerPrefs.GetInt("Language"));
         Language.Current = before;
+        (Debug.LogOn, Debug.LogInScreen, Debug.LogFadeout, Debug.IsLogSave, Debug.IsLogReport) = flags;
         fadeout.GetComponent<Toggle>().isOn = false;
         fadeout.Click();
 

@@ -14,6 +14,7 @@ public class MatchPanelTests : IDisposable
     /// <summary>The tables, texts and bundles the start has loaded; the game's match state at rest.</summary>
     public MatchPanelTests()
     {
+        System.IO.File.AppendAllText("/tmp/p2srv.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " CTOR inst " + server.Match.GetHashCode() + "\n");
         Harness.NewRun();
         foreach (var region in new[] { "华北1", "华南1", "华东1" })
             foreach (var field in new[] { "ServerInfo.", "GameInit." }) PlayerPrefs.SetString(field + region, Server.Host);

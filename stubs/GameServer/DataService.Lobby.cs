@@ -164,13 +164,28 @@ namespace GameServer
             lock (adsStarted) return adsStarted.Remove(session);
         }
     
-        /// <summary>A box's contents, by level (1-3 victory boxes, 4 free, 5 hero, 6 rank reward), credited to the save.</summary>
+        /// <summary>A box's contents, by level (1-3 victory boxes, 4 free, 5 hero), credited to the save.</summary>
         static PropList Open(AllInfo save, int level)
         {
             var list = new PropList();
             list.things.Add(Thing(PropKind.GOLDCOIN, 0, 100 * level, 0));
             list.things.Add(Thing(PropKind.PROP, 1 + level % 7, level, 0));
             if (level >= 3) list.things.Add(Thing(PropKind.RUBY, 0, 2 * level, 0));
+            foreach (var thing in list.things) Credit(save, thing);
+            return list;
+        }
+
+        /// <summary>The Fame of ranks 2-10 (the client's RankConfig), and the rank reward's coins and ruby per rank (as RankPanel shows them).</summary>
+        static readonly int[] FameSteps = { 100, 300, 600, 1000, 1500, 2100, 2800, 3600, 4500 },
+            RankCoins = { 100, 500, 1500, 2000, 3000, 5000, 8000, 10000, 15000, 20000 }, RankRubies = { 1, 2, 3, 4, 5, 7, 10, 15, 20, 30 };
+
+        /// <summary>The rank reward for the save's honour: its rank is that of the first Fame step not yet reached (RankFameManager's).</summary>
+        static PropList RankReward(AllInfo save)
+        {
+            int tier = Math.Min(FameSteps.Count(f => save.Honor >= f) + 2, RankCoins.Length) - 1;
+            var list = new PropList();
+            list.things.Add(Thing(PropKind.GOLDCOIN, 0, RankCoins[tier], 0));
+            list.things.Add(Thing(PropKind.RUBY, 0, RankRubies[tier], 0));
             foreach (var thing in list.things) Credit(save, thing);
             return list;
         }
@@ -216,7 +231,7 @@ namespace GameServer
                 if (slot >= 3) boxes.RemoveAt(slot);
                 else if (slot == 2) { box.Cost = -10; box.StartTime = now; }
                 else box.StartTime = now;
-                session.Send(ResponseCode.BOX_RESPONSE, Wire.Serialize(Open(save, slot >= 3 ? box.BoxID - 2 : 6 - slot)));
+                session.Send(ResponseCode.BOX_RESPONSE, Wire.Serialize(slot == 0 ? RankReward(save) : Open(save, slot >= 3 ? box.BoxID - 2 : 6 - slot)));
             }
         }
     
