@@ -11,10 +11,9 @@ public class MatchPanelTests : IDisposable
 {
     readonly Server server = new Server().Start();
 
-    /// <summary>The tables, texts and bundles the start has loaded; the game's match state at rest.</summary>
+    /// <summary>The tables, texts and bundles the start has loaded; the game's match state at rest, no orders left unacknowledged from an earlier run.</summary>
     public MatchPanelTests()
     {
-        System.IO.File.AppendAllText("/tmp/p2srv.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " CTOR inst " + server.Match.GetHashCode() + "\n");
         Harness.NewRun();
         foreach (var region in new[] { "华北1", "华南1", "华东1" })
             foreach (var field in new[] { "ServerInfo.", "GameInit." }) PlayerPrefs.SetString(field + region, Server.Host);
@@ -26,6 +25,7 @@ public class MatchPanelTests : IDisposable
         Static.Match.GameState = MatchState.Idle;
         Static.Battle.RoomID = 0;
         Static.Game.inited = false;
+        Client.OM = new OrderManager();
     }
 
     class Boot : MonoBehaviour { }
@@ -38,6 +38,7 @@ public class MatchPanelTests : IDisposable
         server.Stop();
     }
 
+    /// <summary>The test lobby: three different heroes picked (fewer send nothing), its match button joins a test match with them, which loads into the fight.</summary>
     [Fact]
     public void TestLobbyJoinsATestMatchWithThePickedHeroesAndLoadsTheFight()
     {
@@ -60,12 +61,12 @@ public class MatchPanelTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
+    /// <summary>The test loading screen: the two PlayerSets' one-round battle built here, the fight opened after three seconds with those heroes.</summary>
     [Fact]
     public void TestLoadingBuildsTheOneRoundBattleLocallyAndOpensTheFight()
     {
         (Static.Player.OnlyCode, Static.Player.ID) = ("tester", 1);
         Harness.Load("TempLoading");
-        Assert.True(Engine.Exceptions.Count == 0, string.Join("\n", Engine.Exceptions));
         Assert.Equal(MatchState.Loading, Static.Match.GameState);
         Engine.RunFor(2);
         Assert.Equal("TempLoading", SceneManager.GetActiveScene().name);
@@ -173,7 +174,8 @@ public class MatchPanelTests : IDisposable
 
     /// <summary>
     /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end panel with the data
-    /// server's settlement (no coins on a loss); its next button shows the matching cover, whose faces start a new match and load it.
+    /// server's settlement (no coins on a loss); its next button shows the matching cover, whose faces (MatchFace, given to the
+    /// cover here as the scene would hold it) start a new match after 15 s and load it.
     /// </summary>
     [Fact]
     public void ALostFightShowsTheEndPanelAndItsNextButtonMatchesAgain()

@@ -204,7 +204,6 @@ namespace GameServer
             if (orders.Last().Back != null) peer.Absorb(orders.Last().Back);
             if (orders.Count == 1 && orders[0].IsACK) return;
             var fresh = orders.Where(o => o.Index == null || peer.Accept(o.Index.Int)).ToList();
-            System.IO.File.AppendAllText("/tmp/p2srv.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " " + ((IPEndPoint)socket.Client.LocalEndPoint).Port + "<" + from + " " + string.Join(",", orders.Select(o => (o.Type?.Int.ToString() ?? "ack") + "#" + o.Index?.Int)) + " fresh " + fresh.Count + " rooms " + string.Join("/", Rooms.Select(r => r.ID)) + " inst " + GetHashCode() + " pair " + PairAfter.TotalSeconds + "\n");
             if (orders.Any(o => o.Index != null)) Send(peer, new List<Order> { new Order(peer.Ack) });
             foreach (Order order in fresh)
                 if (order.Type != null) Handle(peer, order.Type.Int, order.Bytes ?? new byte[0]);

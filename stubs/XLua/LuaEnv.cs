@@ -1,5 +1,7 @@
-// Stand-in for xLua's LuaEnv (and LuaException): one Lua 5.4 VM from NLua, with xLua's DoString, require loaders, Global and ref upkeep.
+// Stand-in for xLua's LuaEnv (and LuaException): one Lua 5.4 VM from NLua, with xLua's DoString, require loaders, Global, CS/typeof and ref upkeep.
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Text;
@@ -21,7 +23,7 @@ namespace XLua
         internal KeraLua.Lua state;
         readonly List<CustomLoader> customLoaders = new List<CustomLoader>();
         readonly ConcurrentQueue<int> releasedRefs = new ConcurrentQueue<int>();
-        readonly KeraLua.LuaFunction searcher;
+        readonly KeraLua.LuaFunction searcher, typeAssembly, hasGenericOverload, callNonGeneric;
         internal bool disposed;
 
         public IntPtr L { get; private set; }
@@ -30,8 +32,31 @@ namespace XLua
         public LuaTable Global { get; private set; }
 
         const string Setup = @"
-local searcher = ...
+local searcher, typeAssembly, hasGenericOverload, callNonGeneric = ...
+local function namespace(prefix)
+    return setmetatable({}, { __index = function(t, name)
+        local full = prefix .. name
+        local assembly = typeAssembly(full)
+        if assembly then luanet.load_assembly(assembly) end
+        local v = assembly and luanet.import_type(full) or namespace(full .. '.')
+        rawset(t, name, v)
+        return v
+    end })
+end
+CS, typeof = namespace(''), luanet.ctype
 local registry, traceback = debug.getregistry(), debug.traceback
+local index, nonGeneric = registry.luaNet_indexfunction, setmetatable({}, { __mode = 'k' })
+registry.luaNet_indexfunction = function(obj, name)
+    local v = index(obj, name)
+    if type(v) ~= 'userdata' then return v end
+    local mt = getmetatable(obj)
+    local known = nonGeneric[mt] or {}
+    nonGeneric[mt] = known
+    if known[name] == nil then
+        known[name] = hasGenericOverload(obj, name) and function(self, ...) return callNonGeneric(self, name, ...) end or false
+    end
+    return known[name] or v
+end
 registry.xlua_pgettable = function(t, k) return t[k] end
 registry.xlua_psettable = function(t, k, v) t[k] = v end
 table.insert(package.searchers, 2, function(name)
@@ -49,12 +74,67 @@ return function(e) if type(e) == 'string' then return traceback(e, 2) end return
             L = state.Handle;
             translator = new ObjectTranslator(this, nlua);
             searcher = LoadFromCustomLoaders;
+            typeAssembly = TypeAssembly;
+            hasGenericOverload = HasGenericOverload;
+            callNonGeneric = CallNonGeneric;
             if (state.LoadString(Setup, "xlua_setup") != LuaStatus.OK) throw new LuaException(state.ToString(-1));
             state.PushCFunction(searcher);
-            if (state.PCall(1, 1, 0) != LuaStatus.OK) throw new LuaException(state.ToString(-1));
+            state.PushCFunction(typeAssembly);
+            state.PushCFunction(hasGenericOverload);
+            state.PushCFunction(callNonGeneric);
+            if (state.PCall(4, 1, 0) != LuaStatus.OK) throw new LuaException(state.ToString(-1));
             errorFuncRef = state.Ref(LuaRegistry.Index);
             state.RawGetInteger(LuaRegistry.Index, 2);
             Global = new LuaTable(state.Ref(LuaRegistry.Index), this);
+        }
+
+        // CS's lookup: the full name of the assembly holding the type of that full name, or nothing.
+        static int TypeAssembly(IntPtr ptr)
+        {
+            var s = KeraLua.Lua.FromIntPtr(ptr);
+            string name = s.ToString(1);
+            var assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => !a.IsDynamic && a.GetType(name) != null);
+            if (assembly == null) return 0;
+            s.PushString(assembly.FullName);
+            return 1;
+        }
+
+        // Where a method name has open generic and plain overloads, Lua calls the plain ones, as xLua binds them (NLua would try a generic one first).
+        static MethodInfo[] Overloads(object o, string name)
+        {
+            return o == null ? new MethodInfo[0] : o.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name).ToArray();
+        }
+
+        int HasGenericOverload(IntPtr ptr)
+        {
+            var s = KeraLua.Lua.FromIntPtr(ptr);
+            var methods = Overloads(translator.GetObject(s, 1, typeof(object)), s.ToString(2));
+            s.PushBoolean(methods.Any(m => m.IsGenericMethodDefinition) && methods.Any(m => !m.IsGenericMethodDefinition));
+            return 1;
+        }
+
+        int CallNonGeneric(IntPtr ptr)
+        {
+            var s = KeraLua.Lua.FromIntPtr(ptr);
+            object target = translator.GetObject(s, 1, typeof(object));
+            string name = s.ToString(2);
+            int n = s.GetTop() - 2;
+            string error = null;
+            foreach (MethodInfo m in Overloads(target, name).Where(m => !m.IsGenericMethodDefinition && m.GetParameters().Length == n))
+            {
+                var args = new object[n];
+                try { for (int i = 0; i < n; i++) args[i] = translator.GetObject(s, i + 3, m.GetParameters()[i].ParameterType); }
+                catch (Exception) { continue; }
+                try
+                {
+                    translator.PushAny(ptr, m.Invoke(target, args));
+                    return 1;
+                }
+                catch (TargetInvocationException e) { error = e.InnerException.ToString(); }
+                break;
+            }
+            s.PushString(error ?? "invalid arguments to " + name);
+            return s.Error();
         }
 
         // package.searchers entry: returns (chunk, path), (message) when no loader has it, or (nil, error, true) to raise.

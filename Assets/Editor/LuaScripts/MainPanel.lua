@@ -2,7 +2,7 @@
 -- Btn_Match starts a match, Btn_Setting shows the sound settings placed under the UIRoot.
 csharpCallLuaMainPanel = LuaObject({
     onStart = function(self, panel)
-        local buttons = GetComponentsInChildren(panel, typeof(CS.UnityEngine.UI.Button))
+        local buttons = panel:GetComponentsInChildren(typeof(CS.UnityEngine.UI.Button))
         for i = 0, buttons.Length - 1 do
             local button = buttons[i]
             if button.name == "Btn_Match" then

@@ -18,6 +18,7 @@ namespace UnityEngine
         public T GetComponent<T>() { return go.GetComponent<T>(); }
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
+        public Component[] GetComponentsInChildren(Type type) { return go.GetComponentsInChildren(type); }
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
         public void GetComponentsInChildren<T>(List<T> result) { go.GetComponentsInChildren(result); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }

@@ -96,6 +96,7 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>() { return Collect<T>(false).FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>() { return Collect<T>(false).ToArray(); }
+        internal Component[] GetComponentsInChildren(Type type) { return Collect<Component>(false).Where(type.IsInstanceOfType).ToArray(); }
         internal void GetComponentsInChildren<T>(List<T> result) { result.Clear(); result.AddRange(Collect<T>(false)); }
 
         IEnumerable<T> Collect<T>(bool includeInactive)
