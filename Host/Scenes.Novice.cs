@@ -49,6 +49,12 @@ public static partial class Scenes
             box.radius = 0.4f;
         });
         PrefabParts.Define(NoviceUI + "Par_Bottle_[^/]+_Hit$", Effect);
+        // The trail's delayed collider (Bullet.DelayTail) stays off: nothing on the tutorial's path uses it.
+        PrefabParts.Define(@"/battleground(\.assetbundle)?/revolver(\.assetbundle)?/Eff_Bullet_trail$", trail =>
+        {
+            Bullet bullet = trail.GetComponent<Bullet>();
+            if (bullet != null && bullet.DelayTail != null) bullet.DelayTail.enabled = false;
+        });
         // The parry's zone reaches out ahead of the ninja, up to just short of its own body.
         PrefabParts.Define(@"/battleground(\.assetbundle)?/ninjia(\.assetbundle)?/Ninjia_Skill_Parry$", parry =>
         {

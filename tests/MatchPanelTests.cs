@@ -9,7 +9,7 @@ using Xunit;
 /// <summary>The test lobby (TempMatch, TempLoading), the match panels of the main menu, the fight's end panel and the result upload.</summary>
 public class MatchPanelTests : IDisposable
 {
-    readonly Server server = new Server().Start();
+    readonly Server server;
 
     /// <summary>The tables, texts and bundles the start has loaded; the game's match state at rest, no orders left unacknowledged from an earlier run.</summary>
     public MatchPanelTests()
@@ -26,6 +26,7 @@ public class MatchPanelTests : IDisposable
         Static.Battle.RoomID = 0;
         Static.Game.inited = false;
         Client.OM = new OrderManager();
+        server = new Server().Start();
     }
 
     class Boot : MonoBehaviour { }
@@ -97,7 +98,10 @@ public class MatchPanelTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>The confirming panel of a found match: its cancel leaves the match (it is not handed to the battle); pressed again and confirmed, the match goes on to the battle.</summary>
+    /// <summary>
+    /// The confirming panel of a found match: its cancel leaves the match (the stand-in has it before the game takes up the
+    /// battle handoff that its own confirm brought); pressed again and confirmed, the match goes on to the battle.
+    /// </summary>
     [Fact]
     public void ConfirmingPanelCancelLeavesTheFoundMatchAndConfirmGoesOn()
     {
@@ -107,8 +111,11 @@ public class MatchPanelTests : IDisposable
         Action release = HoldConfirming(manager);
         Assert.Equal(("等待双方确认", false), (confirming.Text.text, manager.MatchingPanel.gameObject.activeSelf));
         confirming.Cancel();
-        release();
-        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        lock (Client.OM.OrderDic)
+        {
+            release();
+            Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        }
         Assert.False(manager.gameObject.activeSelf);
 
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();

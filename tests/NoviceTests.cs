@@ -121,12 +121,12 @@ public class NoviceTests : IDisposable
         return true;
     }
 
-    static void Log(string line) => System.IO.File.AppendAllText("/tmp/novice-progress.log", line + "\n");
+    static void Log(string line) => System.IO.File.AppendAllText("/tmp/np.log", line + "\n");
 
     [Fact]
     public void Explore()
     {
-        System.IO.File.WriteAllText("/tmp/novice-progress.log", "run " + DateTime.Now + "\n");
+        System.IO.File.WriteAllText("/tmp/np.log", "run " + DateTime.Now + "\n");
         Enter();
         Play();
         Log("end " + SceneManager.GetActiveScene().name + " " + (Novice ? Step : -1));
