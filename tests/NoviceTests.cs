@@ -8,17 +8,12 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
-using Xunit.Abstractions;
 using static Harness;
 
 /// <summary>The tutorial ("Novice"): a new account enters it from the login, runs steps 1 to 17 or skips, and comes out in "Main".</summary>
 public class NoviceTests : IDisposable
 {
     readonly GameServer.Server server = new GameServer.Server().Start();
-    readonly ITestOutputHelper output;
-
-    public NoviceTests(ITestOutputHelper output) { this.output = output; }
-
     public void Dispose() => server.Dispose();
 
     static NoviceController Novice => NoviceController.Instance;
@@ -30,8 +25,8 @@ public class NoviceTests : IDisposable
         var account = server.State.AddAccount("player01", "password01");
         account.Save.Name = "Ace";
         StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"player01\":\"password01\"}}"), ("LastLogin", "player01#password01#" + server.DataServerName));
-        Assert.True(Until(() => Static.Player.Name == "Ace" && Screen().Main.gameObject.activeSelf));
-        UnityEngine.Random.InitState(7);
+        Assert.True(Until(() => Static.Player.Name == "Ace" && Screen().Main.gameObject.activeSelf, 30));
+        UnityEngine.Random.InitState(1);
         Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
         Assert.True(Until(() => SceneManager.GetActiveScene().name == "Novice" && Novice != null && Novice.leftPlayer != null));
         return account;
@@ -52,7 +47,7 @@ public class NoviceTests : IDisposable
     void Frame()
     {
         Engine.Step();
-        if (++frame % 1000 == 0) { server.SendHeartBeat(); Thread.Sleep(30); }
+        if (++frame % 1000 == 0) { server.SendHeartBeat(); Thread.Sleep(30); } // the link check wants one within 60 s of play
         foreach (NoviceShootBase hero in new NoviceShootBase[] { Novice?.leftPlayer, Novice?.rightPlayer })
         {
             if (hero == null || hero.currentNoviceShootManager?.currentNoviceState == null) continue;
@@ -121,26 +116,47 @@ public class NoviceTests : IDisposable
         return true;
     }
 
-    static void Log(string line) => System.IO.File.AppendAllText("/tmp/np.log", line + "\n");
+    static bool Unlocked() => new[] { "Revolver", "Bazooka", "Sniper" }.All(h => !Static.Player.Own[h].isLock);
 
     [Fact]
-    public void Explore()
+    public void ANewPlayerRunsTheTutorialToTheEndAndComesOutUnlockedInTheLobby()
     {
-        System.IO.File.WriteAllText("/tmp/np.log", "run " + DateTime.Now + "\n");
-        Enter();
+        GameServer.Account account = Enter();
         Play();
-        Log("end " + SceneManager.GetActiveScene().name + " " + (Novice ? Step : -1));
-        foreach (var e in Engine.Exceptions.Take(5)) Log(e.ToString());
+
+        Assert.True(Until(() => SceneManager.GetActiveScene().name == "Main"));
+        Assert.True(Unlocked());
+        lock (server.State)
+        {
+            Assert.Equal(new[] { "Sniper", "Revolver", "Bazooka" }, account.Save.Own.Own.Where(o => !o.value.IsLock).Select(o => ((HeroType)o.key).ToString()));
+            Assert.InRange(account.Save.GoldCoin, GameServer.DataService.NoviceGoldBox + 10, GameServer.DataService.NoviceGoldBox + GameServer.DataService.NoviceCoins.Sum());
+            Assert.True(Static.Player.GoldCoin > account.Save.GoldCoin);
+        }
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    [Fact]
+    public void SkippingAfterTheWarningUnlocksTheHeroesAndLoadsTheLobby()
+    {
+        Enter();
+        Novice.GetComponentInChildren<NoviceSkipButton>().button.buttonClick.Invoke();
+        Frame();
+        Transform tip = GameObject.Find("TipPanel").transform.Find("TipPanel");
+        Assert.Equal("跳过新手教学？", tip.Find("TipPanel/Text").GetComponent<Text>().text);
+        Assert.False(Unlocked());
+
+        Click(tip.Find("TipPanel/btn-confirm"));
+        Assert.True(Until(() => SceneManager.GetActiveScene().name == "Main"));
+        Assert.True(Unlocked());
+        Assert.Empty(Engine.Exceptions);
     }
 
     /// <summary>Plays the tutorial from where it is to its end, as a player does: tips confirmed, buttons pressed, targets shot.</summary>
     void Play()
     {
         var clock = System.Diagnostics.Stopwatch.StartNew();
-        int last = 0;
-        while (SceneManager.GetActiveScene().name == "Novice" && Novice && clock.Elapsed.TotalSeconds < 200)
+        while (SceneManager.GetActiveScene().name == "Novice" && clock.Elapsed.TotalSeconds < 200)
         {
-            if (Step != last) { Log(frame + ": step " + Step + " ex " + Engine.Exceptions.Count); last = Step; }
             if (Tip()) continue;
             switch (Step)
             {
@@ -148,6 +164,7 @@ public class NoviceTests : IDisposable
                 case 5: Coins(); break;
                 case 8: if (Novice.noviceNinjiaBlackBg.gameObject.activeSelf) Click(Novice.noviceNinjiaBlackBg.blackNinjia); break;
                 case 10: Parry(); break;
+                // The opponent's gun does not turn here (no aim animation): the head is put in its line before step 15's headshots.
                 case 13: MoveTo(() => Novice.rightPlayer.firePoint.position.y - 0.8f); break;
                 case 14: if (Novice.noviceRemberBlackBg.gameObject.activeSelf) Click(Novice.noviceRemberBlackBg.btn1); break;
                 case 15: if (Novice.buffButton.gameObject.activeSelf) { Click(Novice.buffButton.button); Wait(3.1f); } break;
@@ -162,7 +179,6 @@ public class NoviceTests : IDisposable
     {
         GameObject coin = new[] { "M", "L", "S" }.Select(n => GameObject.Find("UI_Novice_Gold_Eff_" + n + "(Clone)"))
             .Where(c => c != null && c.transform.position.x < 7).OrderByDescending(c => c.transform.position.x).FirstOrDefault();
-        if (frame % 200 == 0) Log("coins " + NoviceStep5.coins?.Count + " coin " + coin?.transform.position + " sessions " + server.Sessions.Count + " recv " + string.Join(",", server.Sessions.SelectMany(x => x.Received).Distinct()));
         if (coin != null) MoveTo(() => coin.transform.position.y);
     }
 
@@ -185,7 +201,6 @@ public class NoviceTests : IDisposable
         if (Novice.rightPlayer == null || Novice.rightPlayer.currnetHp <= 0 || State(Novice.rightPlayer) == NoviceState.Move) return;
         MoveTo(() => Novice.rightPlayer.firePoint.position.y);
         Shoot();
-        Log("fight ai " + Novice.rightPlayer.currnetHp + " me " + Novice.leftPlayer.currnetHp);
     }
 
     /// <summary>Step 4: the bottles one by one as they come up on the right tower, then the box as it moves.</summary>
@@ -214,5 +229,49 @@ public class NoviceTests : IDisposable
 Shoot();
             Wait(0.6f);
         }
+    }
+
+    // ---- The fighters' state machine
+
+    class Fake : NoviceStateBase
+    {
+        public bool exit = true, change = true;
+        public readonly List<string> calls = new List<string>();
+        public Fake(NoviceState state, params NoviceState[] to) { this.state = state; foreach (var t in to) AddNoviceState(t); }
+        public override bool IsExit(NoviceShootBase shoot, NoviceState to) => exit && base.IsExit(shoot, to);
+        public override bool IsChange(NoviceShootBase shoot) => change;
+        public override void OnStateEnter(NoviceShootBase shoot) => calls.Add("enter");
+        public override void OnExecuteState(NoviceShootBase shoot) => calls.Add("run");
+        public override void OnStateExit(NoviceShootBase shoot) => calls.Add("exit");
+    }
+
+    /// <summary>A change needs a known target other than the current state, that the current state lets go to and that takes it; a forced change skips both.</summary>
+    [Fact]
+    public void StateChangesFollowTheExitAndEntryRulesUnlessForced()
+    {
+        var manager = new NoviceShootManager();
+        var idle = new Fake(NoviceState.Idle, NoviceState.Aim);
+        var aim = new Fake(NoviceState.Aim) { change = false };
+        manager.AddNoviceState(NoviceState.Idle, idle);
+        manager.AddNoviceState(NoviceState.Aim, aim);
+        manager.AddNoviceState(NoviceState.Aim, new Fake(NoviceState.Aim));
+        Assert.False(manager.ChangeNoviceState(NoviceState.Aim, null));
+        manager.SetCurrentState(NoviceState.Idle);
+
+        Assert.False(manager.ChangeNoviceState(NoviceState.Fire, null));
+        Assert.False(manager.ChangeNoviceState(NoviceState.Idle, null));
+        Assert.False(manager.ChangeNoviceState(NoviceState.Aim, null));
+        aim.change = true;
+        idle.exit = false;
+        Assert.False(manager.ChangeNoviceState(NoviceState.Aim, null));
+        Assert.Empty(idle.calls);
+        idle.exit = true;
+        Assert.True(manager.ChangeNoviceState(NoviceState.Aim, null));
+        Assert.False(manager.ChangeNoviceState(NoviceState.Idle, null));
+        Assert.True(manager.CompulsionChangeNoviceState(NoviceState.Idle, null));
+        Assert.True(manager.CompulsionChangeNoviceState(NoviceState.Idle, null));
+        manager.ExecuteState(null);
+        Assert.Equal(new[] { "exit", "enter", "exit", "enter", "run" }, idle.calls);
+        Assert.Equal(new[] { "enter", "exit" }, aim.calls);
     }
 }

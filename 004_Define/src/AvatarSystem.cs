@@ -68,6 +68,9 @@ public class AvatarSystem
     /// </summary>
     public void Temp()
     {
+        // As in LoadSourceBonus: a second entry (the tutorial replayed) would add the same skins again.
+        if (sourceSkins.Count > 0)
+            return;
         var bundus = (GameObject) GameObject.Instantiate(AssetBundleManager.Instance.LoadAsset("Hero", "Revolver", "RevolverBoneSource"));
         var skin = bundus.GetComponentsInChildren<SkinnedMeshRenderer>();
         foreach (var item in skin)
