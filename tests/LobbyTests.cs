@@ -9,7 +9,11 @@ public class LobbyTests : IDisposable
 {
     readonly GameServer.Server server = new GameServer.Server().Start();
 
-    public void Dispose() => server.Dispose();
+    public void Dispose()
+    {
+        if (Static.Server.NetStateManager != null) Static.Server.NetStateManager.Quit = true;
+        server.Dispose();
+    }
 
     /// <summary>Logs the account in from the start and enters the main menu.</summary>
     GameServer.Account EnterMain(Action<AllInfoProto.AllInfo> save = null)
