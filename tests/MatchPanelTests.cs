@@ -22,6 +22,7 @@ public class MatchPanelTests : IDisposable
         if (!AssetBundleManager.Instance.isLoadConfig) AssetBundleManager.Instance.LoadConfig(boot);
         if (!Multilingual.isFinish) Multilingual.LoadFromAssetBundle(boot);
         Assert.True(Engine.RunUntil(() => Multilingual.isFinish, 100));
+        if (Static.Server.NetStateManager != null) Static.Server.NetStateManager.Quit = true;
         Static.Match.GameState = MatchState.Idle;
         Static.Battle.RoomID = 0;
         Static.Game.inited = false;
