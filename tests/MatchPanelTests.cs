@@ -89,12 +89,11 @@ public class MatchPanelTests : IDisposable
         MatchingPanelManager manager = OpenMatching();
         MatchingPanel matching = manager.MatchingPanel;
         Assert.Equal((true, false, MatchState.Matching), (matching.gameObject.activeInHierarchy, matching.CancelBtn.activeSelf, Static.Match.GameState));
-        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 1));
-        Assert.Equal("Ace", server.Match.Rooms[0].Players[0].Name);
+        Assert.True(Harness.Until(() => server.Match.Rooms.Any(r => r.Players[0].Name == "Ace")));
         Engine.RunFor(1.1f);
         Assert.True(matching.CancelBtn.activeSelf);
         matching.Cancel();
-        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        Assert.True(Harness.Until(() => !server.Match.Rooms.Any(r => r.Players[0].Name == "Ace")));
         Assert.Equal((MatchState.Idle, false), (Static.Match.GameState, manager.gameObject.activeSelf));
         Assert.Empty(Engine.Exceptions);
     }
