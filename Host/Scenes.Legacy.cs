@@ -1,6 +1,7 @@
-// The older login flow: its start scene "Logo" (LoginManager with its logo, server check and start button, GameInit, Eternal,
-// the logos, LoginNS.MainLogin with its logout button, the data-server chooser and the test toggles) and "New Scene", where its
-// start button leads; and the parts of its Resources prefabs (LoginPanel/AccountPanel, DataServerPanel/*) the code relies on.
+// The older login flow: its start scene "Logo" (LoginManager with its logo, server check and "touch to start" button with its
+// settings button, GameInit, Eternal, UIManagerCore, the logos, LoginNS.MainLogin with its logout button, the data-server chooser
+// and the test toggles) and "New Scene", where its start button leads; and the parts of its Resources prefabs
+// (LoginPanel/AccountPanel with its rules text, DataServerPanel/*) the code relies on.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -14,11 +15,13 @@ public static partial class Scenes
             Camera();
             Root("DontDestroyCanvas", typeof(DontDestroyCanvas));
             Root("TipPanel", typeof(TipPanel));
+            Root("UIManagerCore", typeof(UIManagerCore));
             LoginManager start = Root("LoginManager", typeof(AudioSource), typeof(LoginManager)).GetComponent<LoginManager>();
             Root("GameInit", typeof(GameInit));
             Root("Eternal", typeof(Canvas), typeof(Eternal.Eternal));
             start.VersionInfo.text = "v 1.2.0003";
             start.startbtn.GetComponent<Button>().onClick.AddListener(start.GameStart);
+            start.startbtn.AddComponent<GameStartBtn>();
             start.WFS.RetryBtn.GetComponent<Button>().onClick.AddListener(start.WFS.Retry);
             LoginNS.ServerIPManager toggles = start.WFS.SetUpPanel;
             for (int i = 0; i < 3; i++) toggles.sets.Add(toggles.Group.transform.Find("Set" + i).gameObject);
@@ -49,6 +52,9 @@ public static partial class Scenes
             foreach (string button in new[] { "DownBtn", "LeftBtn", "RightBtn" })
                 p.transform.Find("Panel/" + button + "/Text").gameObject.AddComponent<Text>();
             p.AddComponent<LoginNS.AccountPanel>();
+            // The rules text the inputs' "?" icons show (InputCheck.CheckText).
+            p.transform.Find("CheckText/Text").gameObject.AddComponent<Text>();
+            p.transform.Find("CheckText").gameObject.AddComponent<LoginNS.CheckText>();
         });
         PrefabParts.Define("^Resources/DataServerPanel/SingleDataServer$", p =>
         {

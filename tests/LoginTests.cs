@@ -360,6 +360,9 @@ public class LoginTests : IDisposable
             Assert.True(Until(() => !start.WFS.NoServer));
             LoginNS.AccountPanel panel = LoginNS.MainLogin.AccountPanel;
             Click(panel, "Panel/LeftBtn");
+            panel.transform.Find("Panel/Account/Check").GetComponent<LoginNS.InputCheck>().OnPointerDown(null);
+            Assert.True(LoginNS.InputCheck.CheckText.gameObject.activeSelf);
+            Assert.Contains("24", LoginNS.InputCheck.CheckText.Text.text);
             Type(panel, "Panel/Account/InputField", "player01");
             Type(panel, "Panel/Password/InputField", "password01");
             Type(panel, "Panel/PasswordConfirm/InputField", "password01");
@@ -377,10 +380,29 @@ public class LoginTests : IDisposable
             Assert.Equal(1, PlayerPrefs.GetInt("FPS"));
             Assert.True(DatapanelManager.isFps);
 
+            Click(start.startbtn.transform, "Setting");
+            Assert.True(Static.Eternal.Instance.MainSetting.gameObject.activeSelf);
             start.startbtn.GetComponent<Button>().onClick.Invoke();
             Assert.True(Until(() => SceneManager.GetActiveScene().name == "New Scene"));
             Assert.True(Static.Eternal.Instance != null);
             Assert.Empty(Engine.Exceptions);
+        }
+        finally { upload.Stop(); }
+    }
+
+    [Fact]
+    public void OlderFlowGuestSignUpMakesAnAccountAndKeepsIt()
+    {
+        var upload = StartLegacy();
+        try
+        {
+            LoginNS.AccountPanel panel = LoginNS.MainLogin.AccountPanel;
+            Click(panel, "Panel/LeftBtn");
+            Click(panel, "Panel/RightBtn");
+            Assert.True(Until(() => PlayerPrefs.GetString("AllAccount") != ""));
+            string guest = Remembered().data.Keys.Single();
+            Assert.NotNull(server.State.Find(guest));
+            Assert.Equal(guest, Static.Player.OnlyCode);
         }
         finally { upload.Stop(); }
     }

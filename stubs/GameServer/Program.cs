@@ -28,13 +28,16 @@ namespace GameServer
                 foreach (string[] a in accounts) server.State.AddAccount(a[0], a[1]);
                 Console.WriteLine("login " + server.LoginUrl);
                 Console.WriteLine("data " + Server.Host + ":" + server.DataPort);
-                var upload = new UploadService().Start();
-                Console.WriteLine("upload http://" + Server.Host + ":" + upload.Port + "/");
+                // UploadData.Server names port 80; WaitForServer's check appends "80" to it, reaching 8080.
+                var upload = new UploadService().Start(80);
+                var check = new UploadService().Start(8080);
+                Console.WriteLine("upload http://" + Server.Host + ":" + upload.Port + "/ and :" + check.Port + "/");
                 var stop = new ManualResetEventSlim();
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
                 AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
                 stop.Wait();
                 upload.Stop();
+                check.Stop();
             }
             return 0;
         }
