@@ -78,6 +78,11 @@ public class LoginTests : IDisposable
         LoggedIn("player01", "Ace");
         Assert.True(Screen().Main.gameObject.activeSelf);
         Assert.Equal("player01#password01#Data01", PlayerPrefs.GetString("LastLogin"));
+        // The daily log file lands in the account's folder once logged in.
+        Debug.IsLogSave = true;
+        Debug.Log("logged in");
+        Debug.IsLogSave = false;
+        Assert.True(System.IO.File.Exists(System.IO.Path.Combine(Application.persistentDataPath, "Log", "player01", DateTime.Now.ToString("yyyy_MM_dd") + ".txt")));
         Assert.Empty(Engine.Exceptions);
     }
 

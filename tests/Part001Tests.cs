@@ -37,12 +37,11 @@ public class Part001Tests
     [Fact]
     public void LogSaveAppendsToTheDailyFileOfOnlyCode()
     {
-        Debug.OnlyCode = "P1";
         Debug.IsLogSave = true;
         Debug.Log("first");
         Debug.LogError("second");
         Debug.IsLogSave = false;
-        string file = Path.Combine(UnityEngine.Application.persistentDataPath, "Log", "P1", DateTime.Now.ToString("yyyy_MM_dd") + ".txt");
+        string file = Path.Combine(UnityEngine.Application.persistentDataPath, "Log", "Unnamed", DateTime.Now.ToString("yyyy_MM_dd") + ".txt");
         string text = File.ReadAllText(file);
         Assert.Contains("  first", text);
         Assert.Contains("!![", text);

@@ -90,7 +90,7 @@ namespace LoginNS
                                 // On success the account is stored, the remembered server is
                                 // cleared, and the login panel is hidden.
                                 MainLogin.AddAccount();
-                                Static.Player.OnlyCode = response.OnlyCode;
+                                Static.Player.OnlyCode = Debug.OnlyCode = response.OnlyCode;
                                 Static.Server.LastLoginServer = null;
                                 Toust.Pull(ToustString.Register_Success);
                                 MainLogin.PanelActive = false;
@@ -268,7 +268,7 @@ namespace LoginNS
                                 Static.Server.LastLoginServer = null;
                                 // For guests the player's OnlyCode becomes the account name,
                                 // unlike Register, which uses response.OnlyCode.
-                                Static.Player.OnlyCode = User.Account;
+                                Static.Player.OnlyCode = Debug.OnlyCode = User.Account;
                                 Debug.Log("User: " + User.Account);
                                 ReYunGame.Instance.Game_Register(User.Account);
                                 break;
@@ -358,7 +358,7 @@ namespace LoginNS
                                 HttpBean.User User = Json.Get<HttpBean.User>(Encoding.UTF8.GetString(response.LoginResponsebys));
                                 Debug.Log("User: " + User.Account);
                                 Static.Server.User = User;
-                                Static.Player.OnlyCode = User.Account;
+                                Static.Player.OnlyCode = Debug.OnlyCode = User.Account;
                                 // The previous data connection is closed before connecting to the
                                 // server matched by key or by IP. If no entry matches, no
                                 // connection is opened and no basic-data request is sent.
