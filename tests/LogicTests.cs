@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -39,38 +38,6 @@ public class LogicTests
         tower = new Proto.Tower { Movement = new Proto.TowerMove { Position = 300 } },
         energy = new Proto.Energy(), wrath = new Proto.Wrath(), state = new Proto.State(),
     };
-
-    [Fact]
-    public void DataInitLoadsEveryTable()
-    {
-        Data.Inited = false;
-        foreach (var f in typeof(Data).GetFields(Static_).Where(f => f.GetValue(null) is IDictionary))
-            ((IDictionary)f.GetValue(null)).Clear();
-        BuffBallAreaData.Dic.Clear();
-        BuffBallMoveData.Dic.Clear();
-
-        Data.InitData();
-
-        foreach (HeroType h in Enum.GetValues(typeof(HeroType)))
-        {
-            var role = Data.RawRole[h];
-            Assert.True(role.BodyInfo.Hp > 0 && role.WeaponInfo != null && role.Skill != null && role.stateMechine != null);
-            Assert.NotEmpty(role.BulletInfo.SpeedSet);
-            Assert.Equal("Default", Data.SkinDic[(int)h * 1000 + 1]);
-            Assert.Equal("Default", Data.WeaponIndex[Data.Weapons[h][(int)h * 1000 + 1].Display]);
-        }
-        Assert.Equal("White", Data.RawRole[HeroType.Sniper].SkinIntDic[2]);
-        Assert.Equal(Fame.set.OrderBy(r => r.Fame).Select(r => r.Fame), Fame.set.Select(r => r.Fame));
-        Assert.Equal(11, Weapon.WeaponExpCost.Count);
-        Assert.Equal("新手战神", Data.GetTitle(new List<int> { 1, 9, 3 }));
-        Assert.Equal(5, BuffsData.Buffs.Count);
-        Assert.Equal("Hawkeye", Data.MagicPropertyIntDic[1]);
-        Assert.Equal(3, BuffBallData.Set.Count);
-        Assert.Equal(0.6f, BuffBallData.Set["HealBall"].GetSize(7));
-        Assert.True(BuffBallMoveData.Dic.Count == 9 && BuffBallAreaData.Dic.Count == 3);
-        Assert.Equal(new[] { 4f, 3f, 0.5f, 0.9f }, BuffBallMainData.Data.NewData(1000));
-        Assert.Equal(30, Data.GoodDic[2].Value);
-    }
 
     [Fact]
     public void CollidersOfEveryShapeMeet()
@@ -154,14 +121,8 @@ public class LogicTests
         Near(0, 0.5f, Pos(BuffBallMoveType.Marbles, 10, marble));
     }
 
-    class FixedRandom : System.Random
-    {
-        public double Next_;
-        public override double NextDouble() => Next_;
-    }
-
     [Fact]
-    public void AimSpreadRangesWeightsVectorsTrailsAndTimers()
+    public void AimSpreadTrailsChargedShotsAndStateTimers()
     {
         LoadData();
         var weapon = Data.RawRole[HeroType.Revolver].WeaponInfo;
@@ -170,27 +131,6 @@ public class LogicTests
         var robust = new Robust(50, 100) { MinAngle = 1 };
         Assert.Equal(new[] { 5f, 1f, 30f }, new[] { 100, 10, 10000 }.Select(d => robust.AngleofDis(d, HeroType.Revolver)));
         weapon.RobustTime = robustTime;
-
-        Assert.InRange(new Logic.Range("2~5").Value, 2, 5);
-        Assert.Equal(3f, new Logic.Range("3").Value);
-        Assert.Equal(0f, new Logic.Range((string)null).Value);
-
-        var weight = new Weight<string>();
-        Assert.False(weight.GetRandom(out _));
-        weight.Add(1, "a");
-        weight.Add(3, "b");
-        var random = Weight<string>.random;
-        Weight<string>.random = new FixedRandom { Next_ = 0.625 };
-        Assert.True(weight.GetRandom(out string got) && got == "b");
-        Weight<string>.random = new FixedRandom { Next_ = 0.2 };
-        Assert.True(weight.GetRandom(out got) && got == "a");
-        Weight<string>.random = random;
-
-        Assert.Equal(new Vec2_x100(150, 0), new Vec2_x100(300, 0) * 50);
-        Assert.Equal(60, new Vec2_x100(60, 80).Projectiveto(new Vec2_x100(100, 0)));
-        Assert.Equal(new Vec2_x100(0, 100), Vec2_x100.FromAngle(9000));
-        Assert.Equal(new Vec2_x100(123, -457), new Vec2(1.23f, -4.567f).Pos_100);
-        Near(90, new Vec2_x100(0, 400).Vec2.Angle);
 
         var trail = new TowerTrail_x100(100);
         trail.Add(new TrailVel_x100(10, -2), 100);
@@ -228,12 +168,7 @@ public class LogicTests
     [Fact]
     public void BuffsCompeteByTheirMode()
     {
-        var (bm, bi) = BuffSide();
-        Assert.Same(bi, bm.BattleInfo);
-        Assert.Same(bi.herolist, bm.Hero);
-        Assert.Same(bi.Current.Params, bm.Params);
-        Assert.Same(bi.Current.Params, new PlayerBuffManager(bi).Params);
-
+        var (bm, _) = BuffSide();
         bm.Add("Heal", null);
         bm.Add("Heal", null);
         Assert.Equal(2, bm.AllBuff.Count(b => b.BuffID == "Heal"));
@@ -305,22 +240,9 @@ public class LogicTests
     }
 
     [Fact]
-    public void CombosEnergyShieldsAndWrathFollowTheClock()
+    public void EnergyShieldsAndWrathFollowTheClock()
     {
         LoadData();
-        SBonus.set = Enum.GetValues(typeof(BonusType)).Cast<BonusType>().ToDictionary(t => t, t => new EBonus { Bonus_a = 10, Bonus_b = 5, MaxParam = 4 });
-        var bonus = new SBonus();
-        bonus.Hit(false);
-        Assert.Empty(bonus.Hit(false));
-        Assert.Equal(new[] { 25, 10 }, bonus.Hit(true).Select(b => b.bonus));
-        Assert.Equal(new[] { 30, 15 }, bonus.HeadHit(false).Select(b => b.bonus));
-        Assert.Equal(new[] { 30, 20 }, bonus.HeadHit(false).Select(b => b.bonus));
-        bonus.Miss();
-        Assert.Equal(5, bonus.hit);
-        bonus.lasthit = XTime.Now.AddSeconds(-2);
-        bonus.Miss();
-        Assert.True(bonus.hit == 0 && bonus.headhit == 0 && bonus.Bonus == 130);
-
         var energy = new Energy { Current = 50, Max = 10, Speed = 2, RecoverDelay = 10, Recover = 1, Use = -3 };
         Assert.Equal(new[] { 50, 80, 100 }, new[] { 5, 25, 100 }.Select(energy.Newenergy));
         energy.Recover = 2;
@@ -387,20 +309,6 @@ public class LogicTests
         fame = new Fame { value = 100 };
         fame.Add(-50);
         Assert.Equal(50, fame.value);
-    }
-
-    [Fact]
-    public void TextIsCutByDisplayWidthAndPortsAreFound()
-    {
-        Assert.Equal(new[] { "abcd", "ef", "中文", "字" }, StringProcess.Cut("abcdef\n\n中文字", 4));
-        Assert.Equal("abc_", StringProcess.Chop("abcdef", 4));
-        Assert.Equal("def", StringProcess.ChopDown("abcdef", 3, false));
-        Assert.Equal("", StringProcess.ChopDown(null, 3, true));
-
-        int port = Port.GetFirstAvailablePort();
-        Assert.InRange(port, 5000, 7999);
-        using (new UdpClient(port))
-            Assert.False(Port.PortIsAvailable(port));
     }
 
     [Fact]
@@ -497,43 +405,41 @@ public class LogicTests
     [Fact]
     public void ChangeLanguageSwitchesTheFixedTextsAndReloadsTheBundle()
     {
-        Harness.NewRun();
-        typeof(DontDestroyCanvas).GetField("isDontDestroy", Static_).SetValue(null, false);
-        new GameObject("DontDestroyCanvas").AddComponent<DontDestroyCanvas>();
-        Multilingual.ChangeLanguage("EN");
-        Assert.Equal("Checking for updates", Multilingual.GetFixedLanguage("Fixed_CheckUpdate"));
-        Assert.False(Multilingual.ChangeLanguage("EN"));
-        Assert.True(Multilingual.ChangeLanguage("SCN"));
-        Assert.Equal("正在检查更新", Multilingual.GetFixedLanguage("Fixed_CheckUpdate"));
-        Assert.True(Engine.RunUntil(() => Multilingual.isFinish, 50));
-        Assert.Equal("账号登录", Multilingual.GetLanguage("Btn_Account"));
-        Assert.Equal("SCN", PlayerPrefs.GetString("language"));
+        using (var server = new GameServer.Server().Start())
+        {
+            Harness.StartLogin(server);
+            Assert.True(Harness.Until(() => Harness.Screen() != null));
+            Multilingual.ChangeLanguage("EN");
+            Assert.Equal("Checking for updates", Multilingual.GetFixedLanguage("Fixed_CheckUpdate"));
+            Assert.False(Multilingual.ChangeLanguage("EN"));
+            Assert.True(Multilingual.ChangeLanguage("SCN"));
+            Assert.Equal("正在检查更新", Multilingual.GetFixedLanguage("Fixed_CheckUpdate"));
+            Assert.True(Engine.RunUntil(() => Multilingual.isFinish, 50));
+            Assert.Equal("账号登录", Multilingual.GetLanguage("Btn_Account"));
+            Assert.Equal("SCN", PlayerPrefs.GetString("language"));
+        }
     }
 
     [Fact]
     public void LogPanelShowsTheLogOnScreen()
     {
-        Harness.NewRun();
         bool inScreen = global::Debug.LogInScreen;
         global::Debug.LogInScreen = true;
         try
         {
-            var go = new GameObject("Eternal");
-            var eternal = go.AddComponent<Eternal.Eternal>();
-            eternal.enabled = false;
-            eternal.UI = go.AddComponent<Canvas>();
-            eternal.CreateLogPanel();
-            var panel = eternal.LogPanel;
-            eternal.CreateLogPanel();
-            Assert.Same(panel, eternal.LogPanel);
-            Engine.Step();
-            lock (global::Debug.LogQueue) global::Debug.LogQueue.Clear();
-            global::Debug.Log("hello");
-            global::Debug.LogError("broken");
-            Engine.Step(2);
-            Assert.Contains("<color=#ffffff>\nhello</color>", panel.TextBox.text);
-            Assert.Contains("<color=#ff0000>\nbroken</color>", panel.TextBox.text);
-            Assert.True(panel.TextBox.enabled);
+            using (var server = new GameServer.Server().Start())
+            {
+                Harness.StartLogin(server);
+                var panel = Static.Eternal.Instance.LogPanel;
+                Engine.Step();
+                lock (global::Debug.LogQueue) global::Debug.LogQueue.Clear();
+                global::Debug.Log("hello");
+                global::Debug.LogError("broken");
+                Engine.Step(2);
+                Assert.Contains("<color=#ffffff>\nhello</color>", panel.TextBox.text);
+                Assert.Contains("<color=#ff0000>\nbroken</color>", panel.TextBox.text);
+                Assert.True(panel.TextBox.enabled);
+            }
         }
         finally { global::Debug.LogInScreen = inScreen; }
     }

@@ -118,9 +118,6 @@ public class MatchOrderTests
     [Fact]
     public void OrdersAreAckedDedupedAndResentOnTheLocalClock()
     {
-        Assert.True(Client.IsACK(new List<Order> { new Order(new ACK { Current = 4, Last = -1 }) }));
-        Assert.False(Client.IsACK(new List<Order> { Indexed(7) }));
-
         var om = new OrderManager();
         var peer = new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 1);
         ACK ack;

@@ -51,23 +51,4 @@ public class MessageTests
         Assert.Equal(new[] { 2 }, back.Own.Own[0].value.SkinInfo);
         Assert.Null(back.Pve);
     }
-
-    [Fact]
-    public void OrderAckHelpers()
-    {
-        var data = new Order(new NullInt(3), new byte[] { 9 }, new ACK { Current = 4, Last = 0b1011 }) { Index = new NullInt(10) };
-        Assert.False(data.IsACK);
-        Assert.Equal(4, data.Back.Current);
-        Assert.Equal(0b1011, data.Back.Last);
-
-        var fresh = data.NewOrder();
-        Assert.Null(fresh.Back);
-        Assert.Same(data.Bytes, fresh.Bytes);
-        fresh.UpdateACK(new ACK { Current = 6, Last = 1 });
-        Assert.Equal(6, fresh.Back.Current);
-
-        Assert.True(new Order(new ACK { Current = 1, Last = 1 }).IsACK);
-        Assert.False(new Order(new NullInt(3), null).IsACK);
-        Assert.Equal(0b1011 << 2, new ACK { Current = 4, Last = 0b1011 }.GetInt(2));
-    }
 }

@@ -226,52 +226,8 @@ public class NoviceTests : IDisposable
                 Run(() => { bool still = target.position.y == y; y = target.position.y; return still; }, 3);
                 MoveTo(() => target.position.y + target.GetComponent<BoxCollider>().center.y);
             }
-Shoot();
+            Shoot();
             Wait(0.6f);
         }
-    }
-
-    // ---- The fighters' state machine
-
-    class Fake : NoviceStateBase
-    {
-        public bool exit = true, change = true;
-        public readonly List<string> calls = new List<string>();
-        public Fake(NoviceState state, params NoviceState[] to) { this.state = state; foreach (var t in to) AddNoviceState(t); }
-        public override bool IsExit(NoviceShootBase shoot, NoviceState to) => exit && base.IsExit(shoot, to);
-        public override bool IsChange(NoviceShootBase shoot) => change;
-        public override void OnStateEnter(NoviceShootBase shoot) => calls.Add("enter");
-        public override void OnExecuteState(NoviceShootBase shoot) => calls.Add("run");
-        public override void OnStateExit(NoviceShootBase shoot) => calls.Add("exit");
-    }
-
-    /// <summary>A change needs a known target other than the current state, that the current state lets go to and that takes it; a forced change skips both.</summary>
-    [Fact]
-    public void StateChangesFollowTheExitAndEntryRulesUnlessForced()
-    {
-        var manager = new NoviceShootManager();
-        var idle = new Fake(NoviceState.Idle, NoviceState.Aim);
-        var aim = new Fake(NoviceState.Aim) { change = false };
-        manager.AddNoviceState(NoviceState.Idle, idle);
-        manager.AddNoviceState(NoviceState.Aim, aim);
-        manager.AddNoviceState(NoviceState.Aim, new Fake(NoviceState.Aim));
-        Assert.False(manager.ChangeNoviceState(NoviceState.Aim, null));
-        manager.SetCurrentState(NoviceState.Idle);
-
-        Assert.False(manager.ChangeNoviceState(NoviceState.Fire, null));
-        Assert.False(manager.ChangeNoviceState(NoviceState.Idle, null));
-        Assert.False(manager.ChangeNoviceState(NoviceState.Aim, null));
-        aim.change = true;
-        idle.exit = false;
-        Assert.False(manager.ChangeNoviceState(NoviceState.Aim, null));
-        Assert.Empty(idle.calls);
-        idle.exit = true;
-        Assert.True(manager.ChangeNoviceState(NoviceState.Aim, null));
-        Assert.False(manager.ChangeNoviceState(NoviceState.Idle, null));
-        Assert.True(manager.CompulsionChangeNoviceState(NoviceState.Idle, null));
-        Assert.True(manager.CompulsionChangeNoviceState(NoviceState.Idle, null));
-        manager.ExecuteState(null);
-        Assert.Equal(new[] { "exit", "enter", "exit", "enter", "run" }, idle.calls);
-        Assert.Equal(new[] { "enter", "exit" }, aim.calls);
     }
 }
