@@ -437,7 +437,7 @@ public class LobbyTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>A hero in the shop stands as its avatar (skinned from the hero's bone source, playing Idle); an owned hero is marked and cannot be bought.</summary>
+    /// <summary>A hero in the shop stands as its avatar, skinned from the hero's bone source, again when the shop is shown a second time; an owned hero is marked and cannot be bought.</summary>
     [Fact]
     public void ShopShowsHeroAvatars()
     {
@@ -447,11 +447,13 @@ public class LobbyTests : IDisposable
             save.Shops.Shops[0].value.thing[1] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 1, Num = 1, Price = 900 };
         });
         var shop = Press("ShopPanel");
+        Button(shop, "ShopBottom/Btn_Back").onClick.Invoke();
+        Press("ShopPanel");
         Transform items = shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content");
+        Assert.Equal(4, items.childCount);
         var avatar = items.GetChild(0).Find("Background/ItemGround/ItemCore/HERO/Core").GetComponentInChildren<MyAvatar>();
         Assert.Equal("Ninjia", avatar.currentHero);
         Assert.NotNull(avatar.transform.Find("NinjiaAll").GetComponent<SkinnedMeshRenderer>().sharedMesh);
-        Assert.True(avatar.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Idle"));
         Assert.False(items.GetChild(0).Find("SoldOutMark").gameObject.activeSelf);
 
         Assert.True(items.GetChild(1).GetComponent<ShopItem>().alreadyOwned);

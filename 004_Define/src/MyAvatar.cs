@@ -56,8 +56,7 @@ public class MyAvatar : HotUpdateMono
     /// </summary>
     public bool Initialized(string hero, string skin = "Default", string weapon = "Default")
     {
-        // Runs once per instance; it returns true once the built-in setup is done (later calls
-        // return true without rebuilding anything).
+        // Runs once per instance; later calls return true without rebuilding anything.
         if (isInit)
             return true;
         isInit = true;
@@ -88,7 +87,7 @@ public class MyAvatar : HotUpdateMono
         animator.runtimeAnimatorController = AssetBundleManager.Instance.LoadAsset("Hero",hero,hero.ToLower()) as RuntimeAnimatorController;
         // Off-screen avatars skip transform updates to save work while the animator keeps running.
         animator.cullingMode = AnimatorCullingMode.CullUpdateTransforms;
-        return true;
+        return false;
     }
     /// <summary>
     /// 检查热更脚本
