@@ -11,11 +11,11 @@ public static partial class Scenes
 {
     const string MainUI = @"/ui/mainuiscene(\.assetbundle)?/";
 
-    /// <summary>The menu panel's buttons: "X-&lt;Panel&gt;" opens that panel; Btn_Match starts a match, Btn_Setting opens the sound settings.</summary>
+    /// <summary>The menu panel's buttons: "X-&lt;Name&gt;" opens the panel of that key (BoothManager keys a panel by its name less "Panel"); Btn_Match starts a match, Btn_Setting opens the sound settings.</summary>
     static readonly string[] MenuButtons =
     {
-        "Btn-ShopPanel", "Btn-BoxPanel", "Btn-RankPanel", "Btn-AchievementPanel", "Btn-TitlePanel",
-        "Btn-MailBoxPanel", "Btn-HandbookPanel", "Btn-StudioPanel", "Btn-PlayerPanel", "Btn_Match", "Btn_Setting",
+        "Btn-Shop", "Btn-Box", "Btn-Rank", "Btn-Achievement", "Btn-Title",
+        "Btn-MailBox", "Btn-Handbook", "Btn-Studio", "Btn-Player", "Btn_Match", "Btn_Setting",
     };
 
     /// <summary>Buttons at the paths under a scroll view's content (a ScrollRect at the path before "/Viewport/Content/").</summary>
@@ -69,13 +69,13 @@ public static partial class Scenes
             Part<Setting.SToggleGroup>(p);
             Labels(p, "");
         });
-        PrefabParts.Define(MainUI + "MainPanel$", p =>
+        PrefabParts.Define(MainUI + "Main$", p =>
         {
             Part<HotUpdatePanel>(p);
             Part<CoinPanel>(p, "CoinPanel");
             foreach (string b in MenuButtons) p.transform.Find("Buttons/" + b).gameObject.AddComponent<Button>();
         });
-        PrefabParts.Define(MainUI + "ShopPanel$", p =>
+        PrefabParts.Define(MainUI + "Shop$", p =>
         {
             Part<ShopPanel>(p);
             Labels(p, "ShopBottom/Btn_Back", "ShopBottom/Btn_Buy", "Cover");
@@ -93,7 +93,7 @@ public static partial class Scenes
             Labels(p, "BoxItem/Btn_Skip");
             Labels(p, "BoxItem/Item/Core/TitleWorld");
         });
-        PrefabParts.Define(MainUI + "BoxPanel$", p =>
+        PrefabParts.Define(MainUI + "Box$", p =>
         {
             Part<BoxPanel>(p);
             foreach (string slot in new[] { "FreeSupply", "HeroSupply", "WinSupply0", "WinSupply1", "WinSupply2", "WinSupply3" })
@@ -111,7 +111,7 @@ public static partial class Scenes
             Labels(p, "BoxResult/Btn_Confirm");
         });
         PrefabParts.Define(MainUI + "BoxResultItem$", p => Part<BoxResultItem>(p));
-        PrefabParts.Define(MainUI + "RankPanel$", p =>
+        PrefabParts.Define(MainUI + "Rank$", p =>
         {
             Part<RankPanel>(p);
             Part<RankScroll>(p, "Ground/Content/RankItemScroll");
@@ -128,7 +128,7 @@ public static partial class Scenes
             Part<RankTime>(time);
         });
         PrefabParts.Define(MainUI + "RankItem2.0$", p => Part<RankItem>(p));
-        PrefabParts.Define(MainUI + "AchievementPanel$", p =>
+        PrefabParts.Define(MainUI + "Achievement$", p =>
         {
             Part<AchievementPanel>(p);
             Part<AchievemntRewardDetail>(p, "RewardDetail");
@@ -138,7 +138,7 @@ public static partial class Scenes
         });
         PrefabParts.Define(MainUI + "AchievementItem 2.0$", p => Part<AchievementItem>(p));
         PrefabParts.Define(MainUI + "AchievementReward$", p => Part<AchievementReward>(p));
-        PrefabParts.Define(MainUI + "TitlePanel$", p =>
+        PrefabParts.Define(MainUI + "Title$", p =>
         {
             Part<TitlePanel>(p);
             for (int i = 0; i < 5; i++) Part<TitleBlank>(p, "Ground/Editor/Blanks/Blank" + i);
@@ -147,7 +147,7 @@ public static partial class Scenes
             p.transform.Find("Ground/Scroll View/Scrollbar/Sliding Area");
         });
         PrefabParts.Define(MainUI + "TitleItem$", p => Part<TitleItem>(p));
-        PrefabParts.Define(MainUI + "MailBoxPanel$", p =>
+        PrefabParts.Define(MainUI + "MailBox$", p =>
         {
             Part<MailBoxPanel>(p);
             Part<MailBoxRead>(p, "ReadPanel");
@@ -155,18 +155,18 @@ public static partial class Scenes
                 "ReadPanel/Ground/Pattern_Text/Btn_Confirm");
         });
         PrefabParts.Define(MainUI + "MailBoxItem$", p => Part<MailBoxItem>(p));
-        PrefabParts.Define(MainUI + "HandbookPanel$", p =>
+        PrefabParts.Define(MainUI + "Handbook$", p =>
         {
             Part<HandbookPanel>(p);
             Buttons(p, "Ground/Contain/Type/Scroll View/Viewport/Content/", "Hero/Btn", "Basic/Btn");
             Buttons(p, "Ground/Contain/Kind/Scroll View/Viewport/Content/", "Kind0/Btn", "Kind1/Btn", "Kind2/Btn");
         });
-        PrefabParts.Define(MainUI + "StudioPanel$", p =>
+        PrefabParts.Define(MainUI + "Studio$", p =>
         {
             Part<StudioPanel>(p);
             for (int i = 0; i < 3; i++) p.transform.Find("Ground/Content/ProjectScroll/project" + i + "/Btn").gameObject.AddComponent<Button>();
         });
-        PrefabParts.Define(MainUI + "PlayerPanel$", p =>
+        PrefabParts.Define(MainUI + "Player$", p =>
         {
             Part<PlayerPanel>(p);
             Part<PlayerItem>(p, "Ground/InfoGround/Win");

@@ -30,7 +30,7 @@ public class LobbyTests : IDisposable
         return account;
     }
 
-    /// <summary>Presses the menu panel's button for the panel and returns that panel.</summary>
+    /// <summary>Presses the menu panel's button for the panel of the key and returns that panel.</summary>
     static PanelBase Press(string panel)
     {
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn-" + panel).GetComponent<Button>().onClick.Invoke();
@@ -45,7 +45,7 @@ public class LobbyTests : IDisposable
     public void ShopBuysForCoinsAndRuby()
     {
         var account = EnterMain(save => { save.GoldCoin = 5000; save.Ruby = 100; });
-        var shop = (ShopPanel)Press("ShopPanel");
+        var shop = (ShopPanel)Press("Shop");
         Assert.Equal(4, shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content").childCount);
         Assert.Equal("5000", shop.transform.Find("CoinShow/Text").GetComponent<Text>().text);
         var item = Static.Shop.Shoplist[0].page[0];
@@ -76,7 +76,7 @@ public class LobbyTests : IDisposable
     public void ShopRefreshesForCoinsAfterAnAdAndOnTime()
     {
         var account = EnterMain(save => save.GoldCoin = 5000);
-        var shop = (ShopPanel)Press("ShopPanel");
+        var shop = (ShopPanel)Press("Shop");
         var timer = shop.transform.Find("ShopBottom/Btn_Skipcoin/Time").GetComponent<ShopTime>();
         Assert.InRange(timer.AllTime, 14390, 14400);
         Func<Define.Shop_Page> page = () => Static.Shop.Shoplist[0];
@@ -127,7 +127,7 @@ public class LobbyTests : IDisposable
             save.Blist.box.Add(new AllInfoProto.Box { BoxID = 3, BoxLevel = 30, Cost = 10 });
             save.Blist.box.Add(new AllInfoProto.Box { BoxID = 4, BoxLevel = 60, Cost = 20 });
         });
-        var boxes = (BoxPanel)Press("BoxPanel");
+        var boxes = (BoxPanel)Press("Box");
         Assert.Equal("0/10 胜", boxes.transform.Find("Ground/Contain/HeroSupply/Image/Text").GetComponent<Text>().text);
         Func<string, Button> slot = name => Button(boxes, "Ground/Contain/" + name + "/Image");
         Func<string, Button> action = name => Button(boxes, "Detail/Ground/Buttons/" + name);
@@ -176,7 +176,7 @@ public class LobbyTests : IDisposable
         }
         var account = EnterMain(save => save.Honor = 650);
         Assert.Equal(5, RankFameManager.Instance.CurrentRank);
-        var rank = (RankPanel)Press("RankPanel");
+        var rank = (RankPanel)Press("Rank");
         Assert.True(Harness.Until(() => rank.HonorList.Count == 3 && rank.WinList.Count == 3));
         Engine.Step(20);
         Func<int, string> row = i => rank.transform.Find("Ground/Content/RankItemScroll/Scroll/Viewport/Content").GetChild(i).Find("Ground/Name").GetComponent<Text>().text;
@@ -214,7 +214,7 @@ public class LobbyTests : IDisposable
             GameServer.DataService.SetStat(save, 255, 0, (int)Statistics.Type.Hit, 10000);
             GameServer.DataService.SetStat(save, 255, 0, (int)Statistics.Type.HeadShot, 500);
         });
-        var panel = (AchievementPanel)Press("AchievementPanel");
+        var panel = (AchievementPanel)Press("Achievement");
         Func<int, Transform> item = i => panel.transform.Find("AchievementGround/ItemScroll/Viewport/Content").GetChild(i).Find("Ground");
         Func<int, string> text = i => item(i).Find("Name").GetComponent<Text>().text + " " + item(i).Find("Btn_Get/Text").GetComponent<Text>().text + " " + item(i).Find("Slider/Text").GetComponent<Text>().text;
         Assert.Equal("初露锋芒 领取 10/10", text(0));
@@ -232,7 +232,7 @@ public class LobbyTests : IDisposable
 
         Static.Achieve.Statistic.Add(SHeroType.Summary, Statistics.Type.HeadShot, 5);
         Button(panel, "AchievementGround/Btn_Back").onClick.Invoke();
-        Press("AchievementPanel");
+        Press("Achievement");
         Assert.Equal("神枪手 领取", text(0).Substring(0, 6));
         coins = Static.Player.GoldCoin;
         item(0).Find("Btn_Get").GetComponent<Button>().onClick.Invoke();
@@ -247,7 +247,7 @@ public class LobbyTests : IDisposable
     public void TitlesComposeDeleteAndFillAtRandom()
     {
         var account = EnterMain(save => { save.Honor = 650; save.Titles.Titles.AddRange(new[] { 1, 2, 3, 4 }); });
-        var panel = (TitlePanel)Press("TitlePanel");
+        var panel = (TitlePanel)Press("Title");
         Func<TitleItem[]> items = () => panel.transform.Find("Ground/Scroll View/Viewport/Content").GetComponentsInChildren<TitleItem>();
         Assert.Equal(4, items().Length);
         Func<string, Button> button = path => Button(panel, path);
@@ -262,7 +262,7 @@ public class LobbyTests : IDisposable
         Assert.Equal(new[] { 3, 1, -1, -1, -1 }, Static.Player.Title.title);
         Assert.Equal(new[] { 3, 1, -1, -1, -1 }, account.Save.Titlebean.Titlebean);
 
-        Press("TitlePanel");
+        Press("Title");
         Engine.Step();
         button("Bottom/Btn_Settle").onClick.Invoke();
         Button(items()[3], "Btn").onClick.Invoke();
@@ -284,7 +284,7 @@ public class LobbyTests : IDisposable
     public void MailHandbookStudioAndPlayerPanels()
     {
         EnterMain();
-        var mail = Press("MailBoxPanel");
+        var mail = Press("MailBox");
         Transform letters = mail.transform.Find("Ground/Content/BackGround/Scroll View/Viewport/Content");
         Assert.Equal(5, letters.childCount);
         letters.GetChild(2).GetComponent<Button>().onClick.Invoke();
@@ -292,7 +292,7 @@ public class LobbyTests : IDisposable
         Assert.Equal("时间：", mail.transform.Find("ReadPanel/Ground/Time").GetComponent<Text>().text);
         BoothManager.Instance.PanelPop();
 
-        var handbook = Press("HandbookPanel");
+        var handbook = Press("Handbook");
         Func<string> content = () => handbook.transform.Find("Ground/Contain/Content/Text").GetComponent<Text>().text;
         Assert.Equal("狙击手擅长远距离射击。", content());
         Button(handbook, "Ground/Contain/Kind/Scroll View/Viewport/Content/Kind1/Btn").onClick.Invoke();
@@ -303,13 +303,13 @@ public class LobbyTests : IDisposable
         Button(handbook, "Bottom/Btn_Back").onClick.Invoke();
         Assert.False(handbook.gameObject.activeSelf);
 
-        var studio = Press("StudioPanel");
+        var studio = Press("Studio");
         Button(studio, "Ground/Content/ProjectScroll/project1/Btn").onClick.Invoke();
         Assert.Equal("未解锁", studio.transform.Find("Ground/Content/Detail/CurrentContent").GetComponent<Text>().text);
         Button(studio, "Bottom/Btn_Back").onClick.Invoke();
         Assert.False(studio.gameObject.activeSelf);
 
-        var player = Press("PlayerPanel");
+        var player = Press("Player");
         Input.SetKey(KeyCode.A, true);
         Engine.Step();
         Input.SetKey(KeyCode.A, false);
@@ -321,8 +321,8 @@ public class LobbyTests : IDisposable
             player.transform.Find("Ground/Icon/Image").GetComponent<Image>().sprite);
         BoothManager.Instance.PanelPop();
 
-        Press("HandbookPanel");
-        Button(BoothManager.Instance.GetPanel("HandbookPanel"), "Bottom/Btn_Guide").onClick.Invoke();
+        Press("Handbook");
+        Button(BoothManager.Instance.GetPanel("Handbook"), "Bottom/Btn_Guide").onClick.Invoke();
         Engine.Step(2);
         Assert.Equal("Novice", LoadingScene.sceneName);
         Assert.Equal("Loading1", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
@@ -388,14 +388,14 @@ public class LobbyTests : IDisposable
         Assert.True(Harness.Until(() => coins.GetComponent<Text>().text == "5000", 5));
         Transform tips = GameObject.Find("TipPanel").transform;
 
-        var shop = Press("ShopPanel");
+        var shop = Press("Shop");
         Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
         Assert.True(tips.Find("TipPanel2").gameObject.activeSelf);
         Assert.Equal(Vector3.zero, shop.transform.Find("WarnningGround").localScale);
         Button(tips, "TipPanel2/TipPanel/btn-confirm").onClick.Invoke();
         Button(shop, "ShopBottom/Btn_Back").onClick.Invoke();
 
-        var boxes = Press("BoxPanel");
+        var boxes = Press("Box");
         Button(boxes, "Ground/Contain/FreeSupply/Image").onClick.Invoke();
         Button(boxes, "Detail/Ground/Buttons/Open").onClick.Invoke();
         Assert.True(tips.Find("TipPanel2").gameObject.activeSelf);
@@ -446,9 +446,9 @@ public class LobbyTests : IDisposable
             save.Shops.Shops[0].value.thing[0] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 3, Num = 1, Price = 900 };
             save.Shops.Shops[0].value.thing[1] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 1, Num = 1, Price = 900 };
         });
-        var shop = Press("ShopPanel");
+        var shop = Press("Shop");
         Button(shop, "ShopBottom/Btn_Back").onClick.Invoke();
-        Press("ShopPanel");
+        Press("Shop");
         Transform items = shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content");
         Assert.Equal(4, items.childCount);
         var avatar = items.GetChild(0).Find("Background/ItemGround/ItemCore/HERO/Core").GetComponentInChildren<MyAvatar>();

@@ -70,6 +70,13 @@ public class BoothManager
     //得到指定面板
     public PanelBase GetPanel(string panelName)
     {
+        if (panelName.Contains("Panel"))
+        {
+            // A trailing "Panel" is cut off from the last occurrence, so "ShopPanel" looks up key
+            // "Shop".
+            panelName = panelName.Remove(panelName.LastIndexOf("Panel"));
+        }
+
         if (!panelDict.ContainsKey(panelName))
         {
             return null;

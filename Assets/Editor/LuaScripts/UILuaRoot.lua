@@ -1,4 +1,4 @@
--- The main menu's root (UIRoot): on start it loads the heroes' skins (AvatarSystem) and opens the menu panel, "MainPanel",
+-- The main menu's root (UIRoot): on start it loads the heroes' skins (AvatarSystem) and opens the menu panel, "Main",
 -- at the bottom of BoothManager's stack.
 -- The table C# calls (LuaObject): start, executeFunction, isContainsFunction, onDestroy; functions take (self, obj, ...).
 function LuaObject(functions)
@@ -16,6 +16,6 @@ end
 csharpCallLuaUILuaRoot = LuaObject({
     onStart = function(self, root)
         CS.AvatarSystem.Instance:Init()
-        CS.BoothManager.Instance:PanelPush("MainPanel", root.transform)
+        CS.BoothManager.Instance:PanelPush("Main", root.transform)
     end,
 })

@@ -1,6 +1,6 @@
--- The menu panel (a HotUpdatePanel): each button named "X-<Panel>" opens that panel through BoothManager,
+-- The menu panel (a HotUpdatePanel, key "Main"): each button named "X-<Name>" opens the panel of key <Name> through BoothManager,
 -- Btn_Match starts a match, Btn_Setting shows the sound settings placed under the UIRoot.
-csharpCallLuaMainPanel = LuaObject({
+csharpCallLuaMain = LuaObject({
     onStart = function(self, panel)
         local buttons = panel:GetComponentsInChildren(typeof(CS.UnityEngine.UI.Button))
         for i = 0, buttons.Length - 1 do
