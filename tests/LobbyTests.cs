@@ -40,7 +40,7 @@ public class LobbyTests : IDisposable
 
     static Button Button(Component panel, string path) => panel.transform.Find(path).GetComponent<Button>();
 
-    /// <summary>Open the shop, buy from the random stock for coins and a box for ruby (revealed at once, paid once).</summary>
+    /// <summary>Open the shop, buy from the random stock for coins (the menu's coin label follows) and a box for ruby (revealed at once, paid once).</summary>
     [Fact]
     public void ShopBuysForCoinsAndRuby()
     {
@@ -59,7 +59,11 @@ public class LobbyTests : IDisposable
         Assert.Equal(5000 - item.Price, account.Save.GoldCoin);
         Assert.True(item.Kind == Define.PropKind.TITLE ? Static.Player.Unlocked_Title.Contains(int.Parse(item.ID)) : Static.Player.PropList[int.Parse(item.ID)].Num == num);
         Assert.True(shop.transform.Find("ShopGround/ShopitemGround/ShopitemScroll/Viewport/Content").GetChild(0).Find("SoldOutMark").gameObject.activeSelf);
+        Button(shop, "ShopBottom/Btn_Back").onClick.Invoke();
+        Text coins = BoothManager.Instance.GetPanel("Main").transform.Find("CoinPanel/Coin/Text").GetComponent<Text>();
+        Assert.True(Harness.Until(() => coins.text == (5000 - item.Price).ToString()));
 
+        Press("Shop");
         Button(shop, "ShopGround/ShopitemGround/ShopTypeButtons/ShopBox").onClick.Invoke();
         Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
         Button(shop, "WarnningGround/WarnningPanel/Btn_Sure").onClick.Invoke();

@@ -1,7 +1,9 @@
 -- The menu panel (a HotUpdatePanel, key "Main"): each button named "X-<Name>" opens the panel of key <Name> through BoothManager,
--- Btn_Match starts a match, Btn_Setting shows the sound settings placed under the UIRoot.
+-- Btn_Match starts a match, Btn_Setting shows the sound settings placed under the UIRoot; its CoinPanel follows UIRoot's coin changes.
 csharpCallLuaMain = LuaObject({
     onStart = function(self, panel)
+        local coin = panel:GetComponentsInChildren(typeof(CS.CoinPanel))[0]
+        CS.UIRoot.Instance:AddChangeCoinEvent(function() coin:ChangeNum() end)
         local buttons = panel:GetComponentsInChildren(typeof(CS.UnityEngine.UI.Button))
         for i = 0, buttons.Length - 1 do
             local button = buttons[i]
