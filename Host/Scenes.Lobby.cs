@@ -150,7 +150,7 @@ public static partial class Scenes
         PrefabParts.Define(MainUI + "MailBox$", p =>
         {
             Part<MailBoxPanel>(p);
-            Part<MailBoxRead>(p, "ReadPanel");
+            Part<MailBoxRead>(p, "ReadPanel").gameObject.SetActive(false);
             Labels(p, "Bottom/Btn_Back", "Bottom/Btn_Get", "ReadPanel/Ground/Pattern_Attachment/Btn_Close", "ReadPanel/Ground/Pattern_Attachment/Btn_Get",
                 "ReadPanel/Ground/Pattern_Text/Btn_Confirm");
         });

@@ -283,18 +283,24 @@ public class LobbyTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>Mail lists and reads; the handbook pages by type and kind, and leads to the tutorial; the studio and the player panel open.</summary>
+    /// <summary>Mail lists, reads a letter, closes it and goes back to the menu; the handbook pages by type and kind, and leads to the tutorial; the studio and the player panel open.</summary>
     [Fact]
     public void MailHandbookStudioAndPlayerPanels()
     {
         EnterMain();
+        PanelBase menu = BoothManager.Instance.GetPanel("Main");
         var mail = Press("MailBox");
         Transform letters = mail.transform.Find("Ground/Content/BackGround/Scroll View/Viewport/Content");
         Assert.Equal(5, letters.childCount);
+        Assert.False(mail.transform.Find("ReadPanel").gameObject.activeSelf);
         letters.GetChild(2).GetComponent<Button>().onClick.Invoke();
         Assert.True(mail.transform.Find("ReadPanel").gameObject.activeSelf);
         Assert.Equal("时间：", mail.transform.Find("ReadPanel/Ground/Time").GetComponent<Text>().text);
-        BoothManager.Instance.PanelPop();
+        Button(mail, "ReadPanel/Ground/Pattern_Attachment/Btn_Close").onClick.Invoke();
+        Assert.False(mail.transform.Find("ReadPanel").gameObject.activeSelf);
+        Button(mail, "Bottom/Btn_Back").onClick.Invoke();
+        Assert.False(mail.gameObject.activeSelf);
+        Assert.True(menu.gameObject.activeSelf);
 
         var handbook = Press("Handbook");
         Func<string> content = () => handbook.transform.Find("Ground/Contain/Content/Text").GetComponent<Text>().text;

@@ -78,7 +78,8 @@ public class MailBoxPanel : PanelBase
     }
     void ClickBack()
     {
-
+        SoundManager.instance.Play("btn-click");
+        BoothManager.Instance.PanelPop();
     }
     void ClickGotAll()
     {
@@ -103,6 +104,7 @@ public class MailBoxPanel : PanelBase
 
     public override void OnPanelEnter()
     {
+        this.transform.gameObject.SetActive(true);
         SetContent(5);
     }
 
@@ -118,6 +120,6 @@ public class MailBoxPanel : PanelBase
 
     public override void OnPanelExit()
     {
-      
+        this.transform.gameObject.SetActive(false);
     }
 }

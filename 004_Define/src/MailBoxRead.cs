@@ -74,11 +74,13 @@ public class MailBoxRead : MonoBehaviour
 
     void ClickClose()
     {
-
+        SoundManager.instance.Play("btn-click");
+        ClosePanel();
     }
     void ClickConfirm()
     {
-
+        SoundManager.instance.Play("btn-sure");
+        ClosePanel();
     }
     void ClickGot()
     {
