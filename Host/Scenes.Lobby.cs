@@ -174,6 +174,7 @@ public static partial class Scenes
             Part<PlayerIcon>(p, "ChangeIcon");
             Buttons(p, "ChangeIcon/Ground/IconScroll/Viewport/Content/", "Icon0", "Icon1");
             Labels(p, "Ground/Btn_Icon", "ChangeName/Ground/Btn_Confirm", "ChangeName/Ground/Btn_Cancel", "ChangeIcon/Ground/Btn_Confirm");
+            p.transform.Find("ChangeName").localScale = Vector3.zero;
         });
         PrefabParts.Define(MainUI + "Open_Item_eff$", p =>
         {

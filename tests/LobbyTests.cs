@@ -283,11 +283,14 @@ public class LobbyTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>Mail lists, reads a letter, closes it and goes back to the menu; the handbook pages by type and kind, and leads to the tutorial; the studio and the player panel open.</summary>
+    /// <summary>
+    /// Mail lists, reads a letter, closes it and goes back to the menu; the handbook pages by type and kind, and leads to the
+    /// tutorial; the studio opens; the player panel shows the name and icon, saves a new icon on the server and goes back.
+    /// </summary>
     [Fact]
     public void MailHandbookStudioAndPlayerPanels()
     {
-        EnterMain();
+        var account = EnterMain(save => save.IconPath = "Revolver");
         PanelBase menu = BoothManager.Instance.GetPanel("Main");
         var mail = Press("MailBox");
         Transform letters = mail.transform.Find("Ground/Content/BackGround/Scroll View/Viewport/Content");
@@ -320,16 +323,16 @@ public class LobbyTests : IDisposable
         Assert.False(studio.gameObject.activeSelf);
 
         var player = Press("Player");
-        Input.SetKey(KeyCode.A, true);
-        Engine.Step();
-        Input.SetKey(KeyCode.A, false);
-        Assert.Equal("胜场", player.transform.Find("Ground/InfoGround/Win/Text").GetComponent<Text>().text);
+        Assert.Equal("名字：Ace", player.transform.Find("Ground/Icon/Name").GetComponent<Text>().text);
         Button(player, "Ground/Btn_Icon").onClick.Invoke();
         Button(player, "ChangeIcon/Ground/IconScroll/Viewport/Content/Icon1").onClick.Invoke();
         Button(player, "ChangeIcon/Ground/Btn_Confirm").onClick.Invoke();
-        Assert.Same(player.transform.Find("ChangeIcon/Ground/IconScroll/Viewport/Content/Icon1").GetComponent<Image>().sprite,
-            player.transform.Find("Ground/Icon/Image").GetComponent<Image>().sprite);
-        BoothManager.Instance.PanelPop();
+        Sprite icon = player.transform.Find("ChangeIcon/Ground/IconScroll/Viewport/Content/Icon1").GetComponent<Image>().sprite;
+        Assert.Same(icon, player.transform.Find("Ground/Icon/Image").GetComponent<Image>().sprite);
+        Assert.True(Harness.Until(() => { lock (server.State) return account.Save.IconPath == icon.name; }));
+        Button(player, "Ground/Btn_Back").onClick.Invoke();
+        Assert.False(player.gameObject.activeSelf);
+        Assert.True(menu.gameObject.activeSelf);
 
         Press("Handbook");
         Button(BoothManager.Instance.GetPanel("Handbook"), "Bottom/Btn_Guide").onClick.Invoke();

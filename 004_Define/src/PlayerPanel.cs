@@ -1,4 +1,5 @@
 using DG.Tweening;
+using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -43,11 +44,17 @@ public class PlayerPanel : PanelBase
             this.transform.localScale = Vector3.one;
         }
     }
-    public override void OnPanelEnter() { }
+    public override void OnPanelEnter()
+    {
+        this.transform.gameObject.SetActive(true);
+        // The labels first: Setcontent appends the values to them.
+        Settext();
+        Setcontent();
+    }
 
     public override void OnPanelExit()
     {
-       
+        this.transform.gameObject.SetActive(false);
     }
 
     public override void OnPanelPause()
@@ -60,6 +67,8 @@ public class PlayerPanel : PanelBase
 
     public override void OnStart()
     {
+        Initplayer();
+        Settext();
     }
     private void Initplayer()
     {
@@ -94,9 +103,10 @@ public class PlayerPanel : PanelBase
     }
     private void Setcontent()
     {
-        this.Teamname.text += "PlayerName";
+        this.Teamname.text += Static.Player.Name;
         this.Teamfame.text += "";
-        this.Icon.sprite = this.Icon.sprite;
+        // The icon's sprite is its name with "Icon" added, as the rank panel loads it.
+        this.Icon.sprite = AssetBundleManager.Instance.LoadAsset("CommonAssets", "Common", Static.Player.IconPath + "Icon") as Sprite;
         this.TeamLevel.sprite = this.TeamLevel.sprite;
         // Starts at index 1, so the first info row's content is never cleared.
         for (int i = 1; i < Infomation.Length; i++)
@@ -122,6 +132,8 @@ public class PlayerPanel : PanelBase
 
     private void ClickBack()
     {
+        SoundManager.instance.Play("btn-click");
+        BoothManager.Instance.PanelPop();
     }
 
     private void ClickIcon()
@@ -151,6 +163,8 @@ public class PlayerPanel : PanelBase
     }
     private void ClickNameConfirm()
     {
+        // The new name goes as the nickname request (Logic_Name) that NameGround sends; the server checks it.
+        DataServerSend.LogicBusinessSend(Encoding.UTF8.GetBytes(NameField.text), DataServerMessage.LogicRequestCode.Logic_Name);
         CloseName();
     }
     private void ClickNameCancel()
@@ -164,5 +178,8 @@ public class PlayerPanel : PanelBase
     public void ChangeIcon(Sprite picked)
     {
         this.Icon.sprite = picked;
+        // The picked sprite's name is the icon's name, which the save keeps as IconPath.
+        Static.Player.IconPath = picked.name;
+        DataServerSend.LogicBusiness(new DataServerMessage.PlayerIconRequest { Code = DataServerMessage.IconControlCode.Icon_Change, Path = picked.name });
     }
 }

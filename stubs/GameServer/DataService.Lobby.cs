@@ -1,4 +1,4 @@
-// Stand-in for the data server's lobby: shop, boxes, ranks, titles, achievements and the award round, on the account's save.
+// Stand-in for the data server's lobby: shop, boxes, ranks, titles, the player's icon, achievements and the award round, on the account's save.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -346,6 +346,19 @@ namespace GameServer
                     if (list.titles.Contains(save.Titlebean.Titlebean[i])) save.Titlebean.Titlebean[i] = -1;
             }
             session.Send(ResponseCode.GAMECONTROL_RESPONSE_DELETETITLE);
+        }
+
+        /// <summary>Logic_PlayerIcon: Icon_Change saves the icon's name (Path) as the save's IconPath and echoes it (ICONCHANGE); a blank one, ICONCANTUSER.</summary>
+        void PlayerIcon(Session session, byte[] bytes)
+        {
+            var request = Wire.Deserialize<PlayerIconRequest>(bytes);
+            if (request.Code != IconControlCode.Icon_Change || string.IsNullOrEmpty(request.Path))
+            {
+                session.Send(ResponseCode.GAMECONTROL_RESPONSE_ICONCANTUSER);
+                return;
+            }
+            lock (server.State) session.Account.Save.IconPath = request.Path;
+            session.Send(ResponseCode.GAMECONTROL_RESPONSE_ICONCHANGE, Encoding.UTF8.GetBytes(request.Path));
         }
     
         /// <summary>The prize wall each account was last sent (15 prizes), for the award round's end.</summary>

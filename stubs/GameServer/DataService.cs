@@ -84,6 +84,7 @@ namespace GameServer
                 [LogicRequestCode.Logic_RankList] = RankList,
                 [LogicRequestCode.Logic_TitleChange] = TitleChange,
                 [LogicRequestCode.Logic_DeleteTitle] = DeleteTitle,
+                [LogicRequestCode.Logic_PlayerIcon] = PlayerIcon,
                 [LogicRequestCode.Logic_SettlementGame] = Settlement,
                 [(LogicRequestCode)NewPlayerLogic.Code] = NewPlayer,
             };
