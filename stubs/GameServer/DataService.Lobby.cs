@@ -348,7 +348,7 @@ namespace GameServer
             session.Send(ResponseCode.GAMECONTROL_RESPONSE_DELETETITLE);
         }
 
-        /// <summary>Logic_PlayerIcon: Icon_Change saves the icon's name (Path) as the save's IconPath and echoes it (ICONCHANGE); a blank one, ICONCANTUSER.</summary>
+        /// <summary>Logic_PlayerIcon: Icon_Change saves the icon's name (Path) as the save's IconPath and echoes it (ICONCHANGE); a blank path or another code, ICONCANTUSER.</summary>
         void PlayerIcon(Session session, byte[] bytes)
         {
             var request = Wire.Deserialize<PlayerIconRequest>(bytes);
