@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Object: the base of every engine object; a destroyed one equals null.
+// Stand-in for UnityEngine.Object: the base of every engine object; a destroyed one, or a component made with new
+// rather than added to an object, equals null.
 namespace UnityEngine
 {
     public class Object
@@ -10,7 +11,7 @@ namespace UnityEngine
         internal virtual string NameGet() { return objName; }
         internal virtual void NameSet(string value) { objName = value; }
 
-        public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed; }
+        public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.destroyed && !(o is Component c && c.gameObject == null); }
         public static bool operator ==(Object a, Object b)
         {
             bool aNull = !a, bNull = !b;
