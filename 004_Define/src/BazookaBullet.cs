@@ -87,8 +87,8 @@ public class BazookaBullet : Bullet
     {
         for (int i = 0; i < damage.Length; i++)
         {
-            // Here addDamage multiplies the damage; BlackmanBullet adds the same field instead.
-            effectDamage[i] = (int)(damage[i] * shootBehaviour.extraAttributes.addDamage);
+            // The bonus addDamage is added, as Bullet.Fire and BlackmanBullet add it.
+            effectDamage[i] = (int)(damage[i] + shootBehaviour.extraAttributes.addDamage);
         }
     }
 
@@ -157,7 +157,7 @@ public class BazookaBullet : Bullet
     public override void Fire(ShootBehaviour shootBehaviour)
     {
         base.Fire(shootBehaviour);
-        bodyDamage = (int)(_bodyDamage * (shootBehaviour.extraAttributes.addDamage));
+        bodyDamage = _bodyDamage + (int)shootBehaviour.extraAttributes.addDamage;
         headDamage = (int)(bodyDamage * playerProperty.BulletHeadDamage);
         SetBazookaEffectDamage(shootBehaviour);
 

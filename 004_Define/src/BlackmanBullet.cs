@@ -50,7 +50,6 @@ public class BlackmanBullet : Bullet
         bc = (BlackmanCharacter)character;
         bc.GetIndex(out int index,out float angle);
         bc.BreakCharacter();
-        // addDamage is added to the damage here, not multiplied as in BazookaBullet.
         bodyDamage = damage[index] + (int)shootBehaviour.extraAttributes.addDamage;
         headDamage = (int)(bodyDamage * playerProperty.BulletHeadDamage);
         skill.GetBullet(this);
