@@ -189,7 +189,12 @@ public abstract class ShootBehaviour : MonoBehaviour, Health {
 			haemalStrand.ReduceHaemal(currnetHp,hp);
             UiController.Instance.DisplayDataShow(operation.isLeft, headSpine.position, "-"+temp, 0.6f);
 			if(currnetHp<=0){
-				Die ();
+				// A death from a burn or bleed ends the hero as a hit's does (PlayerShoot.OnTakeDamage),
+				// once: a hero already dead is not counted again.
+				if(!isDie){
+					Die ();
+					moveBehaviour.ExChangeHeroByDie();
+				}
 				yield break;
 			}
 			yield return new WaitForSeconds(interval);
