@@ -116,7 +116,7 @@ public class AssetBundleManager {
         }
 
         // In each text asset the first line is the type key, trimmed but not lowercased, and every
-        // later line is name_path. A line without '_', including an empty last line after a
+        // later line is name_path. A line without a '_' before a '/', including an empty last line after a
         // trailing newline, throws. A repeated type or name throws from Dictionary.Add.
         foreach (UnityEngine.Object item in textArray) {
             string temp = Encoding.UTF8.GetString(((TextAsset)item).bytes);
@@ -126,9 +126,10 @@ public class AssetBundleManager {
                     assetbundleConfig.Add(content[0].Trim(), new Dictionary<string, string>());
                 }
                 else {
-                    // Text after a second '_' is dropped, so neither name nor path may contain
-                    // '_'. The name key is not trimmed.
-                    string[] tempArr = content[i].Split('_');//0name,1path
+                    // The name ends at the last '_' before the path's first '/', so a name may
+                    // contain '_' (the scene daytime_nobody). The name key is not trimmed.
+                    int cut = content[i].LastIndexOf('_', content[i].IndexOf('/'));
+                    string[] tempArr = { content[i].Substring(0, cut), content[i].Substring(cut + 1) };//0name,1path
                     if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
                     {
                         tempArr[1] = tempArr[1].Replace("/", "|");
