@@ -9,6 +9,9 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
+    /// <summary>The menu panel's battle buttons (MainPanel.lua): the local two-player game, practice with the line-up, the novice guide, PvE.</summary>
+    static readonly string[] BattleButtons = { "Btn_Local", "Btn_Practice", "Btn_NoviceGuide", "Btn_Pve" };
+
     static void Battle()
     {
         PrefabParts.Define(@"^Resources/Hero/[^/]+$", HeroModel);

@@ -74,6 +74,7 @@ public static partial class Scenes
             Part<HotUpdatePanel>(p);
             Part<CoinPanel>(p, "CoinPanel");
             foreach (string b in MenuButtons) p.transform.Find("Buttons/" + b).gameObject.AddComponent<Button>();
+            foreach (string b in BattleButtons) p.transform.Find("Buttons/" + b).gameObject.AddComponent<Button>();
         });
         PrefabParts.Define(MainUI + "ShopPanel$", p =>
         {

@@ -555,6 +555,8 @@ public class Graduate {
             cd = 3
         };
         enemyBombIncrease = new EnemyBombIncrease();
+        // The energy wall's points: EnergyWall drains 100 over 180 s, and at 0 it ends the mission.
+        wallIncrease = 100;
     }
 
     public float GetEnemyBombIncreaseData(DeadKind dk, float data) {

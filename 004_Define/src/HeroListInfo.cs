@@ -287,6 +287,19 @@ public class HeroListInfo
         return temp;
     }
 
+    /// <summary>
+    /// PvE's weapons (graduate.weaponInfo, read by PvePlayerShoot): each hero of the three current slots with its
+    /// current weapon from the save, as FightManager and AwardManager read a hero's weapon.
+    /// </summary>
+    public void SetPveWeapons()
+    {
+        for (int i = 0; i < 3; i++)
+        {
+            RoleInfo role = Static.Player.Own[heroInfoDict[currentIndex + i].hero];
+            graduate.weaponInfo[role.ID] = role.WeaponInfo[role.CurrentWeapon];
+        }
+    }
+
     public void SetCurrentHeroSkin(string skin)
     {
         Define.HeroInfo info = heroInfoDict[currentIndex];

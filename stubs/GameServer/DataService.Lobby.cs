@@ -61,8 +61,9 @@ namespace GameServer
         }
 
         /// <summary>
-        /// A new save's lobby: every hero (the client looks each HeroType up), locked unless owned; the shop; the box slots:
-        /// 0 rank reward, 1 free box, 2 hero box (wins of 10), then the victory boxes.
+        /// A new save's lobby: every hero (the client looks each HeroType up), locked unless owned, with its first weapon of
+        /// the weapon table (ID hero*1000+1; feature bytes as Weapon.NewAtk gives a new one) as its current weapon; the shop;
+        /// the box slots: 0 rank reward, 1 free box, 2 hero box (wins of 10), then the victory boxes.
         /// </summary>
         public static void Stock(AllInfo save)
         {
@@ -73,6 +74,12 @@ namespace GameServer
                     role.SkinInfo.Add(role.CurrentSkin);
                     save.Own.Own.Add(new PlayerOwn.OwnEntry { key = (int)hero, value = role });
                 }
+            foreach (var own in save.Own.Own.Where(o => o.value.WeaponInfo.Count == 0))
+            {
+                int weapon = own.key * 1000 + 1;
+                own.value.WeaponInfo.Add(new RoleInfo.WeaponInfoEntry { key = weapon, value = new AllInfoProto.Weapon { Key = weapon, Name = weapon, Hero = (HeroType)own.key, Star = 1, Rank = 1, Quality = 1, Featrues = new byte[] { 50, 50 } } });
+                own.value.CurrentWeapon = weapon;
+            }
             save.Shops = NewShop(save.ID);
             save.LastShopFlushedTime = Ms(DateTime.Now);
             save.Blist = new BoxList();

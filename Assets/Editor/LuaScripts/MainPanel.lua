@@ -1,5 +1,21 @@
 -- The menu panel (a HotUpdatePanel): each button named "X-<Panel>" opens that panel through BoothManager,
 -- Btn_Match starts a match, Btn_Setting shows the sound settings placed under the UIRoot.
+
+-- The battle buttons, each entering its scene through the loader: the local two-player game, practice with the
+-- line-up, the novice guide, and PvE: the enemy tables' first chapter and mission with the line-up, each hero with
+-- its current weapon from the save.
+local battles = { Btn_Local = "daytime_nobody", Btn_Practice = "networking", Btn_NoviceGuide = "NoviceGuide", Btn_Pve = "Pve" }
+local function enterBattle(scene)
+    if scene == "Pve" then
+        local lineup = CS.HeroListInfo.Instance
+        lineup.pveModelInfo.pveMode = CS.PveMode.Mission
+        lineup.pveModelInfo.chapter = 1
+        lineup.pveModelInfo.mission = 1
+        lineup:SetPveWeapons()
+    end
+    CS.MySceneManager.LoadScene(scene)
+end
+
 csharpCallLuaMainPanel = LuaObject({
     onStart = function(self, panel)
         local buttons = panel:GetComponentsInChildren(typeof(CS.UnityEngine.UI.Button))
@@ -9,6 +25,8 @@ csharpCallLuaMainPanel = LuaObject({
                 button.onClick:AddListener(function() CS.MatchManager.Instance:StartMatch() end)
             elseif button.name == "Btn_Setting" then
                 button.onClick:AddListener(function() CS.UIRoot.Instance.transform:Find("SettingPanelMini").gameObject:SetActive(true) end)
+            elseif battles[button.name] then
+                button.onClick:AddListener(function() enterBattle(battles[button.name]) end)
             elseif string.find(button.name, "-", 1, true) then
                 CS.BoothManager.Instance:RegisterPushPanelButtonEvent(button, panel.transform.parent)
             end
