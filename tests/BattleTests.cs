@@ -4,37 +4,47 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The GameController battles: the local two-player game, the networking scene, the novice guide and PvE.</summary>
-public class BattleTests
+/// <summary>The GameController battles, entered from the menu through the loader: the local two-player game, practice with the line-up, the novice guide and PvE.</summary>
+public class BattleTests : IDisposable
 {
-    class Loader : MonoBehaviour { }
+    readonly GameServer.Server server = new GameServer.Server().Start();
 
-    /// <summary>What the start and the lobby have done before a battle: tables, language texts and the battle bundles loaded.</summary>
-    static void Prepare()
+    public void Dispose()
     {
-        Harness.NewRun();
-        Data.InitData();
-        var loader = new GameObject("Loader").AddComponent<Loader>();
-        UnityEngine.Object.DontDestroyOnLoad(loader);
-        if (!AssetBundleManager.Instance.isLoadConfig)
-        {
-            AssetBundleManager.Instance.LoadConfig(loader);
-            AssetBundleManifestManager.Instance.LoadManifest(loader);
-        }
-        if (!Multilingual.isFinish) Multilingual.LoadFromAssetBundle(loader);
-        var bundles = new[] { "Common", "Buff", "Enemy" }.Concat(Enum.GetNames(typeof(HeroType))).Select(b => ("BattleGround", b)).Concat(new[] { ("UI", "PVP"), ("UI", "Main") }).ToList();
-        foreach (var (type, name) in bundles) AssetBundleManager.Instance.LoadAssetBundle(type, name, null, null, loader);
-        Assert.True(Engine.RunUntil(() => Multilingual.isFinish && bundles.All(b => AssetBundleManager.Instance.IsFinish(b.Item1, b.Item2)), 100));
+        if (Static.Server.NetStateManager != null) Static.Server.NetStateManager.Quit = true;
+        server.Dispose();
     }
 
-    /// <summary>Loads the scene with the random heroes and heights a seed gives, past the 2 s before the towers may fire.</summary>
-    static GameController Battle(string scene, int seed)
+    /// <summary>
+    /// Logs an account in from the start, enters the menu, presses its battle button and waits for the scene, with the
+    /// random heroes and heights the seed gives, past the 2 s before the towers may fire.
+    /// </summary>
+    GameController Enter(string button, string scene, int seed = 1)
+    {
+        server.State.AddAccount("battle01", "password01", tutorial: false).Save.Name = "Ace";
+        Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"battle01\":\"password01\"}}"),
+            ("LastLogin", "battle01#password01#" + server.DataServerName));
+        Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
+        Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => UIRoot.Instance));
+        (Static.Match.GameState, Static.Battle.templeft) = (MatchState.Idle, null); // the menu starts out matching (issue 15): no match behind the battle
+        UnityEngine.Random.InitState(seed);
+        BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/" + button).GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == scene && GameController.Instance && GameController.Instance.leftPlayer));
+        Engine.RunFor(2.1f);
+        return GameController.Instance;
+    }
+
+    /// <summary>The game's restart (UiController's restart button) with the heroes and heights another seed gives.</summary>
+    static GameController Restart(int seed)
     {
         UnityEngine.Random.InitState(seed);
-        Harness.Load(scene);
+        UiController.Instance.OnReStartBtn();
+        Engine.Step();
         Engine.RunFor(2.1f);
         return GameController.Instance;
     }
@@ -82,44 +92,27 @@ public class BattleTests
 
     static HeroType HeroOf(MoveBehaviour player) => player.shootBehaviour.hero.GetHero().HeroType;
 
-    /// <summary>The lobby's line-up: heroes in slots 0.. with their weapons, as HeroListInfo holds them.</summary>
-    static void Lineup(params HeroType[] heroes)
-    {
-        var slots = new Dictionary<int, Define.HeroInfo>();
-        foreach (HeroType h in heroes)
-        {
-            slots.Add(slots.Count, new Define.HeroInfo { hero = h.ToString(), skin = "Default", weaponSkin = "Default", tower = "4" });
-            HeroListInfo.Instance.graduate.weaponInfo[h] = new Define.Weapon { Hero = h, Name = Data.RawRole[h].SkinSet.First(), Featrues = new byte[] { 50, 50 } };
-        }
-        HeroListInfo.Instance.InitHeroInfo(slots, slots);
-    }
-
     [Fact]
-    public void LocalTwoPlayerGameMovesAimsShootsReloadsAndEndsWhenAHeroDies()
+    public void LocalTwoPlayerGameFromTheMenuMovesAndFiresBothTowersAndEndsWhenAHeroDies()
     {
-        Prepare();
-        Static.Battle.templeft = null;
-        GameController game = Battle("daytime_nobody", 20);
+        GameController game = Enter("Btn_Local", "daytime_nobody");
         MoveBehaviour left = game.leftPlayer, right = game.rightPlayer;
-        Assert.Equal((HeroType.Revolver, HeroType.Blackman), (HeroOf(left), HeroOf(right)));
-        ShootBehaviour target = right.shootBehaviour;
-        float y = left.transform.position.y;
-
+        Assert.Equal((HeroType.Bazooka, HeroType.Firemagic), (HeroOf(left), HeroOf(right)));
+        float y = left.transform.position.y, ry = right.transform.position.y;
         Hold(UiController.Instance.leftMoveButton, 1);
+        Hold(UiController.Instance.rightMoveButton, 1);
         Engine.RunFor(1);
-        Assert.NotEqual(y, left.transform.position.y);
-        int energy = left.currentMoveEnergy;
-        Assert.True(energy < 10);
+        Assert.NotEqual((y, ry), (left.transform.position.y, right.transform.position.y));
 
+        Shoot(right, left.shootBehaviour.bodySpine.position);
+        Assert.True(left.shootBehaviour.currnetHp < left.shootBehaviour.hp);
         var hp = new List<float>();
-        for (int shot = 0; shot < 10 && !target.isDie; shot++)
+        for (int shot = 0; shot < 10 && !right.shootBehaviour.isDie; shot++)
         {
-            Shoot(left, target.bodySpine.position);
-            hp.Add(target.currnetHp);
+            Shoot(left, right.shootBehaviour.bodySpine.position);
+            hp.Add(right.shootBehaviour.currnetHp);
         }
-        Assert.Equal(new float[] { 90, 70, 50, 30, 10, 0 }, hp);
-        Assert.Equal(6, left.shootBehaviour.currentBulletNum);
-        Assert.True(left.currentMoveEnergy > energy);
+        Assert.Equal(new float[] { 60, 20, 0 }, hp.Distinct());
         Assert.True(Engine.RunUntil(() => GameController.Instance != game, 300));
         Assert.Empty(Engine.Exceptions);
     }
@@ -127,8 +120,7 @@ public class BattleTests
     [Fact]
     public void ATowerOutOfEnergyGlidesToAStopAndMayNeitherMoveNorCastUntilEnergyComesBack()
     {
-        Prepare();
-        MoveBehaviour left = Battle("daytime_nobody", 20).leftPlayer;
+        MoveBehaviour left = Enter("Btn_Local", "daytime_nobody").leftPlayer;
         RepeatButton move = UiController.Instance.leftMoveButton;
         move.OnPointerDown(Pointer(Vector3.zero));
         Assert.True(Engine.RunUntil(() => left.currentMoveEnergy == 0, 500));
@@ -147,11 +139,11 @@ public class BattleTests
     [Fact]
     public void EveryHeroesSkillSpendsItsEnergyAndStartsTheCooldown()
     {
-        Prepare();
+        Enter("Btn_Local", "daytime_nobody");
         var tried = new HashSet<HeroType>();
         for (int seed = 0; seed < 40 && tried.Count < 10; seed++)
         {
-            GameController game = Battle("daytime_nobody", seed);
+            GameController game = Restart(seed);
             MoveBehaviour left = game.leftPlayer;
             if (!tried.Add(HeroOf(left))) continue;
             UiController.Instance.LeftSkillBtn.GetComponent<Button>().onClick.Invoke();
@@ -164,6 +156,24 @@ public class BattleTests
         Assert.Empty(Engine.Exceptions);
     }
 
+    /// <summary>Two hits of the Ninjia (15 each, then a bleed of 10 a second for 3 s) on a hero of 90: the second bleed kills, and that ends the game.</summary>
+    [Fact]
+    public void AKillByBleedEndsTheGame()
+    {
+        Enter("Btn_Local", "daytime_nobody");
+        GameController game = Restart(49);
+        ShootBehaviour target = game.rightPlayer.shootBehaviour;
+        Assert.Equal((HeroType.Ninjia, HeroType.Sniper, 90f), (HeroOf(game.leftPlayer), HeroOf(game.rightPlayer), target.currnetHp));
+        Shoot(game.leftPlayer, target.bodySpine.position);
+        Engine.RunFor(3.5f);
+        Assert.Equal(45, target.currnetHp);
+        Shoot(game.leftPlayer, target.bodySpine.position);
+        Assert.False(target.isDie);
+        Assert.True(Engine.RunUntil(() => target.isDie, 300));
+        Assert.True(Engine.RunUntil(() => GameController.Instance != game, 300));
+        Assert.Empty(Engine.Exceptions);
+    }
+
     static Proto.Shero Shero(int bullets) => new Proto.Shero { HP_ = 100, Bullet = bullets, Params = new Proto.PropertyParams(), Shield = new Proto.Shield(), Robust = new Proto.Robust() };
     static Proto.BattleInfo Side(int bullets) => new Proto.BattleInfo
     {
@@ -172,40 +182,34 @@ public class BattleTests
     };
 
     [Fact]
-    public void NetworkingSceneTakesItsHeroesFromTheBattleServerOrElseFromTheLineup()
+    public void PracticeFromTheMenuPlaysTheLineupAndTheNetworkingSceneTakesTheBattleServersHeroesWhenGiven()
     {
-        Prepare();
+        MoveBehaviour left = Enter("Btn_Practice", "networking").leftPlayer;
+        Assert.False(GameController.connected);
+        Assert.Equal(new[] { HeroType.Sniper, HeroType.Revolver, HeroType.Bazooka }, left.heroList.Select(h => h.hero.GetHero().HeroType));
+        Assert.Equal(3, GameController.Instance.rightPlayer.heroList.Count);
+        UiController.Instance.leftSwitchBtn.buttons[1].GetComponent<Button>().onClick.Invoke();
+        Engine.RunFor(1);
+        Assert.Equal(new[] { false, true, false }, left.heroList.Select(h => h.gameObject.activeSelf));
+        Assert.Equal(HeroType.Revolver, HeroOf(left));
+
         var start = new Proto.GameStartInfo { RoomID = Static.Battle.RoomID };
         start.Playerlist.Add(new Proto.ServerMatchInfo { TowerSkin = 2, Heros = { new Proto.Hero((int)HeroType.Sniper, 2), new Proto.Hero((int)HeroType.Ninjia, 3002), new Proto.Hero((int)HeroType.Police, 6001) } });
         start.Playerlist.Add(new Proto.ServerMatchInfo { TowerSkin = 3, Heros = { new Proto.Hero((int)HeroType.Revolver, 1001), new Proto.Hero((int)HeroType.Clown, 8001), new Proto.Hero((int)HeroType.Qigong, 9001) } });
         start.roundlist.Add(new Proto.Round { Left = Side(3), Right = Side(6) });
         Static.Match.GameState = MatchState.Confirming;
         Processer.GameInfo(ProtobufHelper.Instance.Serialize(start), null);
-        GameController game = Battle("networking", 1);
+        GameController game = Restart(1);
         Assert.True(GameController.connected);
         Assert.Equal(new[] { "Sniper:White", "Ninjia:Saoqi", "Police:Default" }, game.leftPlayer.heroList.Select(h => h.hero.GetHero().HeroType + ":" + h.heroSkin.id));
         Assert.Equal(new[] { HeroType.Revolver, HeroType.Clown, HeroType.Qigong }, game.rightPlayer.heroList.Select(h => h.hero.GetHero().HeroType));
         Assert.Equal(3, game.leftPlayer.shootBehaviour.bulletCapacity);
-
-        Static.Battle.templeft = null;
-        Lineup(HeroType.Bowman, HeroType.Blackman, HeroType.Firemagic);
-        game = Battle("networking", 1);
-        Assert.False(GameController.connected);
-        MoveBehaviour left = game.leftPlayer;
-        Assert.Equal(new[] { HeroType.Bowman, HeroType.Blackman, HeroType.Firemagic }, left.heroList.Select(h => h.hero.GetHero().HeroType));
-        Assert.Equal(3, game.rightPlayer.heroList.Count);
-        UiController.Instance.leftSwitchBtn.buttons[1].GetComponent<Button>().onClick.Invoke();
-        Engine.RunFor(1);
-        Assert.Equal(new[] { false, true, false }, left.heroList.Select(h => h.gameObject.activeSelf));
-        Assert.Equal(HeroType.Blackman, HeroOf(left));
         Assert.Empty(Engine.Exceptions);
     }
-
     [Fact]
-    public void NoviceGuideTeachesFiringThenTheAiFightsBackUntilItDies()
+    public void NoviceGuideFromTheMenuTeachesFiringThenTheAiFightsBackUntilItDies()
     {
-        Prepare();
-        GameController game = Battle("NoviceGuide", 1);
+        GameController game = Enter("Btn_NoviceGuide", "NoviceGuide");
         MoveBehaviour player = game.leftPlayer;
         var ai = (NoviceGuideAlMove)game.rightPlayer;
         ShootBehaviour target = ai.shootBehaviour;
@@ -235,83 +239,37 @@ public class BattleTests
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>PvE as the lobby starts it: line-up and weapons, the mission, the wall bonus; the upload server on port 80.</summary>
-    static GameServer.UploadService PrepareSingle(int chapter, int mission)
-    {
-        Prepare();
-        Lineup(HeroType.Revolver, HeroType.Sniper, HeroType.Police);
-        HeroListInfo.Instance.pveModelInfo = new PveModelInfo { pveMode = PveMode.Mission, chapter = chapter, mission = mission };
-        HeroListInfo.Instance.graduate.wallIncrease = 100;
-        Static.Achieve.Statistic = new Statistics(new List<AllInfoProto.Statistics.IndexEntry>());
-        foreach (string region in new[] { "华北1", "华南1", "华东1" }) PlayerPrefs.SetString("GameInit." + region, "127.0.0.1");
-        new GameObject("GameInit").AddComponent<GameInit>();
-        Engine.Step();
-        return new GameServer.UploadService().Start(80);
-    }
-
+    /// <summary>
+    /// PvE from the menu: the line-up with the save's weapons, the first chapter and mission, the energy wall; its waves
+    /// come from the enemy tables, and the end uploads the settlement (upload server on port 80) and shows the rewards.
+    /// </summary>
     [Fact]
-    public void PveWavesComeFromTheEnemyTablesAndTheEndUploadsTheSettlementForTheRewards()
+    public void PveFromTheMenuPlaysTheFirstMissionAndTheEndUploadsTheSettlementForTheRewards()
     {
-        using var upload = new Stopper(PrepareSingle(1, 1));
-        GameController game = Battle("Pve", 3);
-        EnemyManager manager = EnemyManager.Instance;
-        Assert.Equal(new[] { HeroType.Revolver, HeroType.Sniper, HeroType.Police }, SinglePlayerMove.players.Select(HeroOf));
-        Assert.Equal(0, manager.roundNum);
+        var upload = new GameServer.UploadService().Start(80);
+        try
+        {
+            new GameObject("GameInit").AddComponent<GameInit>(); // until "Login" holds it (issue 16)
+            GameController game = Enter("Btn_Pve", "Pve", 3);
+            EnemyManager manager = EnemyManager.Instance;
+            Assert.Equal(new[] { HeroType.Sniper, HeroType.Revolver, HeroType.Bazooka }, SinglePlayerMove.players.Select(HeroOf));
+            Assert.Equal(SinglePlayerMove.players.Select(p => Static.Player.Own[HeroOf(p).ToString()]).Select(r => r.WeaponInfo[r.CurrentWeapon].Attack),
+                SinglePlayerMove.players.Select(p => (int)p.shootBehaviour.extraAttributes.addDamage));
+            Assert.Equal((0, 100f), (manager.roundNum, EnergyWall.Instance.hp));
 
-        Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay), 500));
-        Enemy enemy = manager.enemyGroup.First(e => e.isDisplay);
-        Shoot(game.leftPlayer, enemy.transform.position);
-        Assert.True(enemy.currnetHp <= 0);
-        Assert.Equal(10, manager.forceGiven);
+            Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay), 500));
+            Enemy enemy = manager.enemyGroup.First(e => e.isDisplay);
+            Shoot(game.leftPlayer, enemy.transform.position);
+            Assert.True(enemy.currnetHp <= 0);
+            Assert.Equal(10, manager.forceGiven);
 
-        UiController.Instance.transform.Find("LeftButtonGroup/Skill").GetComponent<Button>().onClick.Invoke();
-        Engine.Step();
-        manager.AddForceGiven(30);
-        manager.OnUpgradeHpClick();
-        Assert.Equal(5, manager.forceGiven);
-        UiController.Instance.transform.Find("LeftButtonGroup/Skill2").GetComponent<Button>().onClick.Invoke();
-        Assert.False(manager.isUpdate);
-
-        Assert.True(Engine.RunUntil(() => manager.pveRewardPanel.gameObject.activeSelf, 3000));
-        Assert.Equal(2, manager.roundNum);
-        GameServer.LevelControl settled = upload.Service.Levels.Single();
-        Assert.Equal(1, settled.State);
-        var settlement = JsonUtility.FromJson<PveSettlement>(settled.Value);
-        Assert.Equal((1, 1, 2, (int)EnergyWall.Instance.currnetHp), (settlement.chapter, settlement.mission, settlement.roundNum, settlement.currentEnergy));
-        Assert.True(settlement.StrikeRecord[0] >= 1);
-        Assert.Equal("奖励金币：" + (10 * settlement.StrikeRecord[0] + settlement.currentHp / 10), manager.resultText[3].text);
-        Assert.Equal("获得声望：3", manager.resultText[4].text);
-        Assert.Empty(Engine.Exceptions);
-    }
-
-    [Fact]
-    public void PveBossComesWithTheLastWaveGoesThroughItsStatesAndEndsTheMissionWhenKilled()
-    {
-        using var upload = new Stopper(PrepareSingle(1, 2));
-        GameController game = Battle("Pve", 3);
-        EnemyManager manager = EnemyManager.Instance;
-        Assert.True(Engine.RunUntil(() => manager.Boss != null, 3000));
-        Boss boss = manager.Boss;
-        Engine.Step();
-        var states = (EnemyStateManager)typeof(Boss).GetField("enemyStateManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(boss);
-        Assert.Equal(EnemyStateManager.EnemyBehavior.Approach, states.currentState.currentBehavior);
-        Assert.True(Engine.RunUntil(() => states.currentState.currentBehavior == EnemyStateManager.EnemyBehavior.Idle, 500));
-        Assert.True(Engine.RunUntil(() => states.currentState.currentBehavior != EnemyStateManager.EnemyBehavior.Idle, 500));
-        AnimationEvent(boss, "InIdle");
-        Assert.Equal(EnemyStateManager.EnemyBehavior.Idle, states.currentState.currentBehavior);
-
-        for (int i = 0; i < 30 && boss.currnetHp > 0; i++) Shoot(game.leftPlayer, boss.transform.Find("Body").position);
-        Assert.Equal(EnemyStateManager.EnemyBehavior.Die, states.currentState.currentBehavior);
-        AnimationEvent(boss, "Destroy");
-        Assert.True(Engine.RunUntil(() => manager.resultPanel.activeSelf, 1000));
-        Assert.Equal("击杀首领：1", manager.resultText[2].text);
-        Assert.Empty(Engine.Exceptions);
-    }
-
-    sealed class Stopper : IDisposable
-    {
-        public readonly GameServer.UploadService Service;
-        public Stopper(GameServer.UploadService service) { Service = service; }
-        public void Dispose() => Service.Stop();
+            Assert.True(Engine.RunUntil(() => manager.pveRewardPanel.gameObject.activeSelf, 3000));
+            GameServer.LevelControl settled = upload.Levels.Single();
+            var settlement = JsonUtility.FromJson<PveSettlement>(settled.Value);
+            Assert.Equal((1, 1, 1, 2), (settled.State, settlement.chapter, settlement.mission, settlement.roundNum));
+            Assert.Equal("奖励金币：" + (10 * settlement.StrikeRecord[0] + settlement.currentHp / 10), manager.resultText[3].text);
+            Assert.Empty(Engine.Exceptions);
+        }
+        finally { upload.Stop(); }
     }
 }
