@@ -92,6 +92,7 @@ public class BattleTests : IDisposable
 
     static HeroType HeroOf(MoveBehaviour player) => player.shootBehaviour.hero.GetHero().HeroType;
 
+    /// <summary>Both towers move and fire; the Bazooka's hits (40, no bonus outside PvE) bring the Firemagic's 100 down, and its death ends the game.</summary>
     [Fact]
     public void LocalTwoPlayerGameFromTheMenuMovesAndFiresBothTowersAndEndsWhenAHeroDies()
     {
