@@ -87,7 +87,7 @@ namespace UnityEngine
         {
             if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum) return value;
             if (value is Object o) { Object m; return map.TryGetValue(o, out m) ? m : o; }
-            if (value is UnityEventBase) return Activator.CreateInstance(value.GetType(), true);
+            if (value is UnityEventBase ev) return ev.Copy(target => Remap(target, map, depth + 1));
             if (depth > 10) return value;
             if (value is Array a)
             {

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Events: UnityAction delegates and UnityEvents that call their runtime listeners in order.
+// Stand-in for UnityEngine.Events: UnityAction delegates and UnityEvents that call their listeners in order. A listener added
+// while a scene or prefab is being built stands for a persistent (inspector) one: Instantiate carries it over to the copy.
 using System;
 using System.Collections.Generic;
 
@@ -10,22 +11,43 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         internal readonly List<Delegate> listeners = new List<Delegate>();
+        internal readonly List<Delegate> persistent = new List<Delegate>();
 
-        public void RemoveAllListeners() { listeners.Clear(); }
+        public void RemoveAllListeners() { listeners.RemoveAll(l => !persistent.Contains(l)); }
         internal Delegate[] Calls() { return listeners.ToArray(); }
+
+        internal void Add(Delegate call)
+        {
+            listeners.Add(call);
+            if (Placeholders.authoring > 0) persistent.Add(call);
+        }
+
+        /// <summary>A copy holding the persistent listeners, each bound to the copy of its target where the target was copied too.</summary>
+        internal UnityEventBase Copy(Func<object, object> remap)
+        {
+            var copy = (UnityEventBase)Activator.CreateInstance(GetType(), true);
+            foreach (Delegate call in persistent)
+            {
+                object target = remap(call.Target);
+                Delegate bound = target == call.Target ? call : Delegate.CreateDelegate(call.GetType(), target, call.Method);
+                copy.listeners.Add(bound);
+                copy.persistent.Add(bound);
+            }
+            return copy;
+        }
     }
 
     [Serializable]
     public class UnityEvent : UnityEventBase
     {
-        public void AddListener(UnityAction call) { listeners.Add(call); }
+        public void AddListener(UnityAction call) { Add(call); }
         public void Invoke() { foreach (UnityAction a in Calls()) a(); }
     }
 
     [Serializable]
     public class UnityEvent<T0> : UnityEventBase
     {
-        public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
+        public void AddListener(UnityAction<T0> call) { Add(call); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in Calls()) a(arg0); }
     }
 }
