@@ -33,13 +33,20 @@ public static partial class Scenes
             Camera();
             Root("WaitPanel", typeof(WaitPanel));
             Root("LabPanel", typeof(LabPanel));
-            Part<MatchManager>(Root("MatchManager"));
+            GameObject match = Inactive("MatchManager");
+            Part<MatchManager>(match).MP = Resources.Load<GameObject>("Main/MatchingPanelManager");
+            match.SetActive(true);
             GameObject mini = Root("UIRoot", typeof(Canvas), typeof(UIRoot)).transform.Find("SettingPanelMini").gameObject;
             mini.SetActive(false);
             mini.AddComponent<SettingPanelMini>();
         });
 
         SceneManager.RegisterScene("Award", Award);
+        PrefabParts.Define("^Resources/Award/Bullet$", b =>
+        {
+            b.AddComponent<LocalRevolverBul>();
+            b.AddComponent<BoxCollider>().isTrigger = true;
+        });
 
         // A hero's bone source holds its skins, "<hero>All_<skin>".
         PrefabParts.Define(@"/hero/\w+(\.assetbundle)?/\w+BoneSource$", p =>
@@ -193,7 +200,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The award round: the prize wall (AwardManager with its 15 prize bottles on a scrolling strip, the prize sprites of
-    /// AwardPrefabs), its UI (AwardUI: clocks, covers, prize bar, result screen) and the local player with its revolver;
+    /// AwardPrefabs), its UI (AwardUI: clocks, covers and their buttons, prize bar, result screen with Home and Next, the
+    /// matching cover that Next opens) and the local player with its revolver (animator, muzzle, bullet prefab);
     /// their inspector references set before they wake, as a scene file has them.
     /// </summary>
     static void Award()
@@ -210,12 +218,15 @@ public static partial class Scenes
         Part<AwardScrolling>(wall, "Strip");
         manager.awardSprs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Award", 15);
         manager.awardLvs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Lv", 15);
-        foreach (SpriteRenderer prize in manager.awardSprs)
+        wall.transform.position = new Vector3(5, 0, 0);
+        for (int i = 0; i < 15; i++)
         {
-            prize.transform.parent.tag = "Bottle";
-            prize.transform.parent.gameObject.AddComponent<BoxCollider>();
+            Transform bottle = manager.awardSprs[i].transform.parent;
+            bottle.tag = "Bottle";
+            bottle.localPosition = new Vector3(0, -i * 16.94f / 15, 0);
+            bottle.gameObject.AddComponent<BoxCollider>().isTrigger = true;
         }
-        manager.hitAudio = wall.AddComponent<AudioSource>();
+        manager.hitAudio = One<AudioSource>(wall, "HitAudio");
 
         AwardUI ui = manager.aU = Part<AwardUI>(canvas);
         ui.aM = manager;
@@ -224,6 +235,10 @@ public static partial class Scenes
         ui.loadCover = canvas.transform.Find("LoadCover").gameObject;
         One<ParticleSystem>(ui.loadCover, "VFX");
         foreach (GameObject cover in new[] { ui.reloadCover, ui.refreshCover, ui.loadCover }) cover.SetActive(false);
+        One<Button>(ui.reloadCover, "Reload").onClick.AddListener(ui.ReloadBtnUp);
+        One<Button>(ui.reloadCover, "Cancel").onClick.AddListener(ui.ReloadCancel);
+        One<Button>(ui.refreshCover, "Refresh").onClick.AddListener(ui.RefreshBtnUp);
+        One<Button>(ui.refreshCover, "Cancel").onClick.AddListener(ui.RefreshCancel);
         ui.black = One<Smooth>(canvas, "Black");
         ui.moveBtn = One<Button>(canvas, "MoveBtn");
         One<Image>(ui.moveBtn.gameObject, "Icon");
@@ -236,6 +251,7 @@ public static partial class Scenes
         ui.uIBox = canvas.transform;
         ui.gTimeText = One<Text>(canvas, "GameTime");
         ui.refreshBtn = One<Button>(canvas, "RefreshBtn");
+        ui.refreshBtn.onClick.AddListener(ui.ShowRefresh);
         ui.rTimeText = One<Text>(canvas, "RefreshBtn/Time");
         ui.getSprs = Many<Image>(canvas, "Bar/Get{0}/Award", 3);
         ui.getLvs = Many<Image>(canvas, "Bar/Get{0}/Lv", 3);
@@ -243,6 +259,8 @@ public static partial class Scenes
         ui.getVFXs = Many<ParticleSystem>(canvas, "Bar/Get{0}/VFX", 3);
         ui.coverCanvas1 = One<Canvas>(canvas, "Result");
         ui.coverCanvas1.gameObject.SetActive(false);
+        One<Button>(ui.coverCanvas1.gameObject, "Home").onClick.AddListener(ui.HomeBtnUp);
+        One<Button>(ui.coverCanvas1.gameObject, "Next").onClick.AddListener(ui.NextBtnUp);
         ui.winVFX = One<ParticleSystem>(canvas, "Result/WinVFX");
         ui.winVFX.gameObject.AddComponent<AudioSource>();
         ui.resultSprs = Many<Image>(canvas, "Result/Award{0}/Image", 3);
@@ -258,6 +276,9 @@ public static partial class Scenes
         ui.weaponText = Many<Text>(canvas, "Result/Weapon{0}/Text", 3);
         ui.coverCanvas2 = One<Canvas>(canvas, "Next");
         ui.coverCanvas2.gameObject.SetActive(false);
+        One<Button>(ui.coverCanvas2.gameObject, "Cancel").onClick.AddListener(ui.CancelBtnUp);
+        MatchFace faces = One<Image>(ui.coverCanvas2.gameObject, "Faces").gameObject.AddComponent<MatchFace>();
+        (faces.bigFaces, faces.matchFaceL) = (Sprites(10), One<Image>(ui.coverCanvas2.gameObject, "Face"));
 
         LocalPlayer player = manager.player = ui.player = Part<LocalPlayer>(local);
         player.aM = manager;
@@ -265,8 +286,16 @@ public static partial class Scenes
         LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Revolver");
         hero.aM = manager;
         hero.player = player;
-        hero.firePoint = One<LineRenderer>(hero.gameObject, "FirePoint").transform;
-        hero.axis = hero.transform;
+        // The muzzle follows the aim: the axis under a pivot turned to +x, the fire point under it turned back, so that
+        // firePoint.right points ahead at rest and along the aim once the axis looks along it.
+        Transform pivot = hero.transform.Find("Pivot");
+        pivot.localRotation = Quaternion.Euler(0, 90, 0);
+        hero.axis = pivot.Find("Axis");
+        hero.firePoint = One<LineRenderer>(hero.axis.gameObject, "FirePoint").transform;
+        hero.firePoint.localRotation = Quaternion.Euler(0, -90, 0);
+        hero.selfAni = hero.gameObject.AddComponent<Animator>();
+        hero.bulletP = Resources.Load<GameObject>("Award/Bullet").GetComponent<LocalRevolverBul>();
+        (hero.buleS, hero.redS) = (One<RectTransform>(canvas, "BlueS"), One<RectTransform>(canvas, "RedS"));
         player.input = Part<MyInput>(local, "Input");
         player.bulletIcons = Many<SpriteRenderer>(local, "Bullets/Bullet{0}", 11);
         player.bulletSprs = Sprites(2);

@@ -16,13 +16,14 @@ public class MatchManager : MonoBehaviour
 
     void Update()
     {
-        // Plays the clip every frame while the state is Loading. The clip is loaded lazily and
-        // shared across instances.
+        // A found match (the battle server's GameInfo) plays the clip and loads the fight's
+        // loading scene. The clip is loaded lazily and shared across instances.
         if (Static.Match.GameState == MatchState.Loading)
         {
             if (clip == null)
                 clip = Resources.Load("AudioClip/matchSuccess") as AudioClip;
             AudioSource.PlayClipAtPoint(clip,Vector3.zero);
+            SceneManager.LoadScene("Loading");
         }
     }
 
