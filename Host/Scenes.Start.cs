@@ -1,4 +1,4 @@
-// The start's scenes: "Login" (OnEnterGame and the objects it needs, Eternal among them) and the loader "Loading1";
+// The start's scenes: "Login" (OnEnterGame and the objects it needs, Eternal and GameInit among them) and the loader "Loading1";
 // and the parts of the login bundle's prefabs (UI/Login) the code relies on, which the repo does not hold.
 using System.Reflection;
 using UnityEngine;
@@ -18,6 +18,7 @@ public static partial class Scenes
             Root("DontDestroyCanvas", typeof(DontDestroyCanvas), typeof(AdvertisementManager));
             Root("WaitPanel", typeof(WaitPanel));
             Root("TipPanel", typeof(TipPanel));
+            Root("GameInit", typeof(GameInit));
             Part<Eternal.Eternal>(Root("Eternal", typeof(Canvas)));
             Root("OnEnterGame", typeof(OnEnterGame));
         });
