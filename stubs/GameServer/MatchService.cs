@@ -62,6 +62,9 @@ namespace GameServer
         public DateTime Joined, Start;
         public bool Paired, Confirmed, Playing, Ended;
         public int Winner = -1;
+        /// <summary>The player's account (null for a lineup no save names), credited at the end.</summary>
+        public Account Account;
+        internal GGInfo Result;
         /// <summary>The SyncInfos received from the player, in order (lock the service to read them while running).</summary>
         public readonly List<SyncInfo> Syncs = new List<SyncInfo>();
         internal int BulletId;
@@ -114,6 +117,8 @@ namespace GameServer
     {
         public const int FirstMatchPort = 13000, LastMatchPort = 13009, PingPort = 10001;
         public const int MaxHp = 100, MaxBullets = 6, Damage = 20;
+        /// <summary>Battle lengths x100: the towers' x (left at -TowerX), their track's bottom and length (50-650), the muzzle above a tower, a hero's height.</summary>
+        const int TowerX = 850, TowerBottom = 50, Track = 600, Muzzle = 100, HeroHeight = 180;
         // The client's Corder, Sorder, SyncType, MoveState and RoleState numbers.
         const int JoinMatch = 1, JoinTestMatch = 3, JoinSingleTest = 4, LeaveMatch = 5, CheckBack = 7, LoadEnd = 8, QuitGame = 9, SyncInfoC = 11, Ping = 12, CancelConfirm = 13, BattleServerC = 14;
         const int GameInfo = 1, GameStart = 2, PingBack = 3, GameEnd = 4, OnlineCheck = 5, SyncInfoS = 7, BattleServerS = 8, ConfirmingState = 10;
@@ -122,6 +127,7 @@ namespace GameServer
         const int Idle = 0, Aiming = 1, AfterShake = 4, Reloading = 5, Dying = 8;
 
         readonly State state;
+        readonly DataService data;
         readonly List<UdpClient> matchSockets = new List<UdpClient>();
         UdpClient battle, ping;
         readonly Dictionary<string, Peer> peers = new Dictionary<string, Peer>();
@@ -129,7 +135,7 @@ namespace GameServer
         volatile bool stopped;
         int nextRoom = 1;
 
-        public MatchService(State state) { this.state = state; }
+        public MatchService(State state, DataService data) { this.state = state; this.data = data; }
 
         public List<Room> Rooms { get; } = new List<Room>();
         public int BattlePort { get; private set; }
@@ -274,6 +280,7 @@ namespace GameServer
         {
             var room = new Room { ID = nextRoom++, Hash = Random.Shared.Next(1, int.MaxValue), Match = peer, Joined = DateTime.Now };
             room.Players[0] = player;
+            room.Account = AccountOf(player.OnlyCode);
             room.Players[1] = new ServerMatchInfo { Name = "Stand-in", TowerSkin = 1, Heros = { Hero(HeroType.Sniper), Hero(HeroType.Revolver), Hero(HeroType.Bazooka) } };
             for (int s = 0; s < 2; s++)
                 for (int i = 0; i < 3; i++) room.Sides[s].Types[i] = room.Players[s].Heros[i].Type;
@@ -284,13 +291,17 @@ namespace GameServer
         /// <summary>The player's name and fight lineup from the save whose only-code and id give this UID; else the three starting heroes.</summary>
         ServerMatchInfo Lineup(long uid)
         {
-            Account account;
-            lock (state) account = state.Accounts.Values.FirstOrDefault(a => a.Save?.OnlyCode?.Length >= 2 && Uid(a.Save.OnlyCode, a.ID) == uid);
+            Account account = AccountOf(uid);
             var info = new ServerMatchInfo { OnlyCode = uid, Name = account?.Save.Name ?? "Player", TowerSkin = 1 };
             var heroes = account?.Save.FightConfig.FightConfig.Take(3).ToList() ?? new List<HeroType>();
             foreach (var h in new[] { HeroType.Revolver, HeroType.Sniper, HeroType.Bazooka }) if (heroes.Count < 3 && !heroes.Contains(h)) heroes.Add(h);
             foreach (var h in heroes) info.Heros.Add(Hero(h));
             return info;
+        }
+
+        Account AccountOf(long uid)
+        {
+            lock (state) return state.Accounts.Values.FirstOrDefault(a => a.Save?.OnlyCode?.Length >= 2 && Uid(a.Save.OnlyCode, a.ID) == uid);
         }
 
         static Proto.Hero Hero(HeroType h) => new Proto.Hero((int)h, (int)h * 1000 + 1, (int)h * 1000 + 1);
@@ -353,17 +364,20 @@ namespace GameServer
                     SetState(me, up, me.Bullets[me.Current] == 0 ? Reloading : AfterShake, now);
                     if (me.Bullets[me.Current] == 0) me.Reloaded = now.AddSeconds(1.5);
                     up.HpGroup = me.HpGroup(room.Syncs.Count, 0);
-                    int id = ++room.BulletId;
+                    int id = ++room.BulletId, ticks = Ticks10(room), fireY = Muzzle + Height(me.Move, ticks);
                     double angle = value / 100.0 * Math.PI / 180;
                     room.Fired.Add(new SimpleBulletInfo
                     {
                         ID = id, Type = me.Types[me.Current], Start = BitConverter.GetBytes(now.ToBinary()), SourceLeft = true, Level = new NullInt(0),
-                        FirePos = new Vec2_x100 { x = -850, y = 100 + me.Move.Position },
+                        FirePos = new Vec2_x100 { x = -TowerX, y = fireY },
                         Velocity = new Vel_x100 { Speed = new Vec2_x100 { x = (int)(3000 * Math.Cos(angle)), y = (int)(3000 * Math.Sin(angle)) }, Acceleration = new Vec2_x100() },
                     });
                     room.Flying[id] = now.AddSeconds(0.5);
                     room.BulletsChanged = true;
-                    Hit(room, other, now);
+                    // The shot flies straight; it hits when it crosses the other tower's x within the hero standing on that tower.
+                    double y = fireY + Math.Tan(angle) * 2 * TowerX;
+                    int target = Height(other.Move, ticks);
+                    if (y >= target && y <= target + HeroHeight) Hit(room, other, now);
                     break;
                 case Skill:
                     if (me.Energy < 30) return;
@@ -387,6 +401,15 @@ namespace GameServer
             }
         }
 
+        /// <summary>A tower's height at the tick, as the client's Define.Tower.NewPos folds its movement into 50-650, up and back down.</summary>
+        static int Height(TowerMove move, int ticks)
+        {
+            TowerMove at = Side.Copy(move);
+            at.Freeze(ticks);
+            int cycle = ((at.Position - TowerBottom) % (2 * Track) + 2 * Track) % (2 * Track);
+            return TowerBottom + (cycle <= Track ? cycle : 2 * Track - cycle);
+        }
+
         void SetState(Side side, UpdateInfo up, int state, DateTime now)
         {
             side.State = state;
@@ -394,7 +417,7 @@ namespace GameServer
             up.state = side.StateInfo();
         }
 
-        /// <summary>Every shot hits the opponent's current hero; a hero at 0 hp dies and the next one steps in; the last one's death ends the game.</summary>
+        /// <summary>A hit on the opponent's current hero; a hero at 0 hp dies and the next one steps in; the last one's death ends the game.</summary>
         void Hit(Room room, Side target, DateTime now)
         {
             UpdateInfo up = target.Changed(1);
@@ -417,8 +440,8 @@ namespace GameServer
             var list = new UpdateInfoList();
             list.RoundResult = new RoundResult { ID = 0, isFinal = true, Winner = winner };
             Send(room.Battle, SyncInfoS, Wire.Serialize(list));
-            var gg = new GGInfo { RoomID = room.ID, Winner = winner, Win = new Wealth(100, 20, 0), Lose = new Wealth(0, -10, 0) };
-            Send(room.Battle, GameEnd, Wire.Serialize(gg));
+            room.Result = new GGInfo { RoomID = room.ID, Winner = winner, Win = new Wealth(100, 20, 0), Lose = new Wealth(0, -10, 0) };
+            if (room.Account != null) data.Settle(room.Account, room.Players[0].OnlyCode, winner == 0 ? room.Result.Win : room.Result.Lose, winner == 0);
         }
 
         /// <summary>Sends what changed since the last tick as one UpdateInfoList: each side's changes and the bullets in flight.</summary>
@@ -452,6 +475,8 @@ namespace GameServer
                     DateTime now = DateTime.Now;
                     foreach (Room room in Rooms.ToList())
                     {
+                        // The end goes out a tick after the data server's settlement, which the client's end screen reads.
+                        if (room.Result != null) { Send(room.Battle, GameEnd, Wire.Serialize(room.Result)); room.Result = null; }
                         if (!room.Paired && now - room.Joined >= PairAfter) Pair(room, false);
                         if (!room.Playing || room.Ended) continue;
                         foreach (int id in room.Flying.Where(f => f.Value <= now).Select(f => f.Key).ToList()) { room.Flying.Remove(id); room.BulletsChanged = true; }

@@ -16,7 +16,7 @@ namespace GameServer
             this.dataPort = dataPort;
             Login = new LoginService(this);
             Data = new DataService(this);
-            Match = new MatchService(State);
+            Match = new MatchService(State, Data);
         }
 
         public State State { get; } = new State();
