@@ -159,59 +159,51 @@ public class MatchPanelTests : IDisposable
         Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
         Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => UIRoot.Instance && MatchManager.Instance));
-        MatchManager.Instance.MP = MatchingPrefab();
+        Assert.Equal(MatchState.Idle, Static.Match.GameState);
         Static.Match.IsSingleTest = false;
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
         Engine.Step();
         return MatchManager.Instance.MatchingPanel;
     }
 
-    /// <summary>MatchManager.MP, the prefab "Main" gives it: the manager over its matching and confirming panels, which start hidden.</summary>
-    static GameObject MatchingPrefab()
-    {
-        PrefabParts.Define("^Resources/Main/MatchingPanelManager$", p =>
-        {
-            p.AddComponent<RectTransform>();
-            MatchingPanelManager manager = p.AddComponent<MatchingPanelManager>();
-            manager.MatchingPanel.gameObject.SetActive(false);
-            manager.ConfirmingPanel.gameObject.SetActive(false);
-        });
-        return Resources.Load<GameObject>("Main/MatchingPanelManager");
-    }
-
     /// <summary>
-    /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end panel with the data
-    /// server's settlement (no coins on a loss); its next button shows the matching cover, whose faces (MatchFace, given to the
-    /// cover here as the scene would hold it) start a new match after 15 s and load it.
+    /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end cover with the data
+    /// server's settlement (no coins on a loss); its Next button shows the matching cover, whose faces start a new match after
+    /// 15 s; its Cancel leaves that match, and the end cover's Home goes back to the menu.
     /// </summary>
     [Fact]
-    public void ALostFightShowsTheEndPanelAndItsNextButtonMatchesAgain()
+    public void ALostFightsEndCoverMatchesAgainAndGoesHome()
     {
         Account account = server.State.AddAccount("tester", "pw", tutorial: false);
         account.Save.Name = "Tester";
         (Static.Player.OnlyCode, Static.Player.ID, Static.Server.MatchAddress) = ("tester", account.ID, Server.Host);
         Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
         Static.Server.dataServers["Data01"] = new DataServerMessage.DataServer { IP = Server.Host };
+        server.Match.PairAfter = TimeSpan.FromHours(1);
         Harness.Load("TempLoading");
         Engine.RunFor(3.5f);
         FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
-        GameObject cover = fight.fU.coverCanvas2.gameObject;
-        cover.SetActive(false);
-        MatchFace faces = cover.transform.Find("Faces").gameObject.AddComponent<MatchFace>();
-        (faces.bigFaces, faces.matchFaceL) = (fight.p.bigFaces, fight.fU.matchFaceL);
+        Transform cover = fight.coverCanvas.transform, matching = fight.fU.coverCanvas2.transform;
+        Assert.False(cover.gameObject.activeSelf);
 
         FightManager.settlement = new DataServerMessage.FightSettlement { Settlement = new DataServerMessage.SingleSettlement { Coin = 50, Fame = -10 } };
         Processer.GameEnd(ProtobufHelper.Instance.Serialize(new Proto.GGInfo { Winner = 1 }));
         Engine.Step(2);
-        Assert.True(fight.coverCanvas.gameObject.activeSelf);
+        Assert.True(cover.gameObject.activeSelf);
         Assert.Equal(("+0", "-10"), (fight.fU.goldNum.text, fight.fU.fameNum.text));
 
-        fight.fU.NextBtnUp();
+        cover.Find("Next").GetComponent<Button>().onClick.Invoke();
+        Assert.True(matching.Find("Faces").gameObject.activeInHierarchy);
         Engine.RunFor(14);
         Assert.Empty(server.Match.Rooms);
         Engine.RunFor(1.1f);
-        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Loading", 10));
-        Assert.Equal("Tester", server.Match.Rooms.Single().Players[0].Name);
+        Assert.True(Harness.Until(() => server.Match.Rooms.Any(r => r.Players[0].Name == "Tester")));
+        matching.Find("Cancel").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        Assert.False(matching.gameObject.activeSelf);
+
+        cover.Find("Home").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Main"));
         Assert.Empty(Engine.Exceptions);
     }
 

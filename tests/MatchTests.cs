@@ -6,103 +6,112 @@ using GameServer;
 using Proto;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The online match against the match and battle server stand-in: matching, the battle handoff, loading, the fight view, the end.</summary>
+/// <summary>The online match from the start against the server stand-in: the menu's match button, Loading, the fight, its end, the award round.</summary>
 public class MatchTests : IDisposable
 {
-    readonly Server server;
+    readonly Server server = new Server().Start();
     readonly Account account;
 
-    /// <summary>A logged-in player as the login and the lobby leave the game: its save, the region probes, the UDP socket.</summary>
     public MatchTests()
     {
-        Harness.NewRun();
-        foreach (var region in new[] { "华北1", "华南1", "华东1" })
-        {
-            PlayerPrefs.SetString("ServerInfo." + region, Server.Host);
-            PlayerPrefs.SetString("GameInit." + region, Server.Host);
-        }
-        server = new Server().Start();
         account = server.State.AddAccount("tester", "pw", tutorial: false);
         account.Save.Name = "Tester";
-        if (!Data.Inited) Data.InitData();
-        var boot = new GameObject("Boot").AddComponent<Boot>();
-        if (!AssetBundleManager.Instance.isLoadConfig) AssetBundleManager.Instance.LoadConfig(boot);
-        if (!Multilingual.isFinish) Multilingual.LoadFromAssetBundle(boot);
-        Assert.True(Engine.RunUntil(() => Multilingual.isFinish, 100));
-        Static.Player.OnlyCode = "tester";
-        Static.Player.ID = account.ID;
-        Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
-        Static.Server.dataServers["Data01"] = new DataServerMessage.DataServer { IP = Server.Host };
-        Static.Server.MatchAddress = Server.Host;
-        Static.Match.GameState = MatchState.Idle;
-        Static.Match.IsSingleTest = true;
-        Static.Battle.RoomID = 0;
-        Static.Game.inited = false;
-        Static.Game.Init();
-        Static.Server.NetStateManager.ReTestDuration = 50;
-        Client.InitSocket();
     }
-
-    class Boot : MonoBehaviour { }
 
     public void Dispose()
     {
-        Static.Server.NetStateManager.Quit = true;
+        if (Static.Server.NetStateManager != null) Static.Server.NetStateManager.Quit = true;
         Static.Game.Quit();
         server.Stop();
     }
 
-    [Fact]
-    public void MatchConfirmLoadAndFightToTheEnd()
+    /// <summary>Logs in from the start, enters the menu (at rest) and presses its match button: the stand-in opponent is found, Loading, then the fight.</summary>
+    FightManager FightFromTheMenu()
     {
-        Static.Match.StartMatch();
-        Assert.True(Harness.Until(() => Static.Match.GameState == MatchState.Loading, 10));
+        Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"tester\":\"pw\"}}"), ("LastLogin", "tester#pw#" + server.DataServerName));
+        Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Tester"));
+        Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => UIRoot.Instance && MatchManager.Instance));
+        Assert.Equal(MatchState.Idle, Static.Match.GameState);
+        BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Loading"));
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Fight"));
+        Engine.RunFor(1);
+        return GameObject.Find("FightManager").GetComponent<FightManager>();
+    }
+
+    /// <summary>From the menu into the fight with the stand-in; a shot aimed above the opponent misses, a level one hits; an emoji button sends Emoji.</summary>
+    [Fact]
+    public void MenuMatchLeadsToTheFightWhereOnlyAimedShotsHit()
+    {
+        FightManager fight = FightFromTheMenu();
         Room room = server.Match.Rooms.Single();
-        Assert.Equal((room.ID, "Tester", "Stand-in"), (Static.Battle.RoomID, Static.Battle.templeft.Name, Static.Battle.tempright.Name));
-        Assert.Equal((true, "Confirm"), (room.Confirmed, Static.Match.Confirmingstate));
-
-        Harness.Load("Loading");
-        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Fight", 10));
-        Assert.Equal(MatchState.Gaming, Static.Match.GameState);
-        Engine.RunFor(2);
-        FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
+        Assert.Equal(("Tester", "Stand-in"), (room.Players[0].Name, Static.Battle.tempright.Name));
         Assert.Equal(new[] { Role.Sniper, Role.Revolver, Role.Bazooka }, fight.player.group.Select(h => h.role));
-        Assert.True(Harness.Until(() => XTime.SpanList.Count > 0, 5), "no PingBack from the battle host");
 
-        float y = fight.player.transform.position.y;
-        Input.SetKey(KeyCode.Z, true);
-        Assert.True(Harness.Until(() => fight.player.transform.position.y > y + 1, 5));
-        Input.SetKey(KeyCode.Z, false);
+        Assert.True(Harness.Until(() => XTime.SpanList.Count > 0, 5));
+        Fire(100);
+        Assert.Equal(MatchService.MaxHp, room.Sides[1].Hp[0]);
+        Fire(0);
+        Assert.True(Harness.Until(() => Static.Battle.RightInfo.Current.HP_ < MatchService.MaxHp, 5));
 
-        lock (server.Match) room.Sides[1].Hp = new[] { 20, 20, 20 };
-        Fire(fight);
-        Assert.True(Harness.Until(() => fight.enemy.hero.role == Role.Revolver, 5));
-        Assert.Equal(5, Static.Battle.LeftInfo.Current.Bullet);
-        Assert.Contains(fight.bulDic.Values, b => b != null && b.left);
-
-        fight.fU.DialogBtnUp(2);
-        Assert.True(Harness.Until(() => fight.fU.uIBox.GetComponentInChildren<DialogBubble>() != null, 5));
-
-        SceneManager.RegisterScene("Award", Camera);
-        Fire(fight);
-        Fire(fight);
-        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Award", 10));
-        Assert.Equal(0, room.Winner);
-        Assert.Equal(new[] { SyncType.Move, SyncType.Aim, SyncType.Aimming, SyncType.Fire, SyncType.Emoji }, room.Syncs.Select(i => (SyncType)i.Type).Distinct());
+        fight.fU.transform.Find("DialogBtn").GetComponent<Button>().onClick.Invoke();
+        fight.fU.dialogBtnBox.Find("2").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => { lock (server.Match) return room.Syncs.Any(s => s.Type == (int)SyncType.Emoji); }, 5));
         Assert.Empty(Engine.Exceptions);
     }
 
-    static void Camera() => new GameObject("Main Camera").AddComponent<Camera>();
+    /// <summary>
+    /// A won fight: the data server's settlement (coins and fame, credited to the save) and the award round with the prize wall it
+    /// dealt; three shots at the scrolling bottles win their prizes, which the round's end credits to the save; Home goes back to the
+    /// menu with the save's balance.
+    /// </summary>
+    [Fact]
+    public void AWonFightLeadsToTheAwardRoundWhoseHitsAreCreditedAndHomeToTheMenu()
+    {
+        int coins = account.Save.GoldCoin, ruby = account.Save.Ruby, fame = account.Save.Honor;
+        FightManager fight = FightFromTheMenu();
+        Room room = server.Match.Rooms.Single();
+        Assert.True(Harness.Until(() => XTime.SpanList.Count > 0, 5));
+        lock (server.Match) room.Sides[1].Hp = new[] { MatchService.Damage, 0, 0 };
+        Fire(0);
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Award", 10));
+        Assert.Equal((0, coins + 100, fame + 20), (room.Winner, account.Save.GoldCoin, account.Save.Honor));
+        Engine.Step(2);
+        AwardUI ui = GameObject.Find("AwardUI").GetComponent<AwardUI>();
+        Assert.DoesNotContain(ui.aM.awardArray, a => a.award == Award.Tower || a.award == Award.Skin || a.award == Award.Weapon);
 
-    /// <summary>Aims with the mouse in the right of the screen and lets go.</summary>
-    static void Fire(FightManager fight)
+        for (int i = 0; i < 3; i++)
+        {
+            Input.mousePosition = new Vector3(1500, 500, 0);
+            Input.SetMouseButton(0, true);
+            Engine.Step(2);
+            Input.SetMouseButton(0, false);
+            Engine.RunFor(0.5f);
+        }
+        Assert.Equal(3, ui.awardIds.Count);
+        Assert.True(Harness.Until(() => ui.coverCanvas1.gameObject.activeSelf, 10));
+        Assert.Equal(("+100", "+20"), (ui.goldNum.text, ui.fameNum.text));
+        var won = ui.awardIds.Select(i => ui.aM.awardArray[i]).ToList();
+        int wonCoins = won.Where(a => a.award == Award.Coin).Sum(a => a.para), wonRuby = won.Where(a => a.award == Award.Ruby).Sum(a => a.para);
+        Assert.True(Harness.Until(() => account.Save.Ruby == ruby + wonRuby && account.Save.GoldCoin == coins + 100 + wonCoins, 5));
+
+        ui.coverCanvas1.transform.Find("Home").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => UIRoot.Instance && SceneManager.GetActiveScene().name == "Main"));
+        Assert.Equal(account.Save.GoldCoin, Static.Player.GoldCoin);
+        Assert.Empty(Engine.Exceptions);
+    }
+
+    /// <summary>Aims with the mouse in the right of the screen, raising it by the pixels given, and lets go.</summary>
+    static void Fire(float up)
     {
         Input.mousePosition = new Vector3(1500, 500, 0);
         Input.SetMouseButton(0, true);
         Engine.Step(10);
-        Input.mousePosition = new Vector3(1500, 600, 0);
+        Input.mousePosition = new Vector3(1500, 500 + up, 0);
         Engine.Step(10);
         Input.SetMouseButton(0, false);
         Engine.Step(2);
