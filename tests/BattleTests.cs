@@ -235,17 +235,20 @@ public class BattleTests
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>PvE as the lobby starts it: line-up and weapons, the mission, the wall bonus; the upload server on port 80.</summary>
+    /// <summary>PvE as the lobby starts it, after the start: line-up and weapons, the mission, the wall bonus; the upload server on port 80.</summary>
     static GameServer.UploadService PrepareSingle(int chapter, int mission)
     {
+        // The start first: "Login" holds GameInit, whose region hosts UploadData.Server is built from.
+        using (var server = new GameServer.Server().Start())
+        {
+            Harness.StartLogin(server);
+            Assert.True(Harness.Until(() => Harness.Screen() != null));
+        }
         Prepare();
         Lineup(HeroType.Revolver, HeroType.Sniper, HeroType.Police);
         HeroListInfo.Instance.pveModelInfo = new PveModelInfo { pveMode = PveMode.Mission, chapter = chapter, mission = mission };
         HeroListInfo.Instance.graduate.wallIncrease = 100;
         Static.Achieve.Statistic = new Statistics(new List<AllInfoProto.Statistics.IndexEntry>());
-        foreach (string region in new[] { "华北1", "华南1", "华东1" }) PlayerPrefs.SetString("GameInit." + region, "127.0.0.1");
-        new GameObject("GameInit").AddComponent<GameInit>();
-        Engine.Step();
         return new GameServer.UploadService().Start(80);
     }
 

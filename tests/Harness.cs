@@ -61,6 +61,7 @@ static class Harness
         Static.Server.dataServers.Clear();
         Static.Player.Name = null;
         Static.Player.Own = null;
+        (Static.Match.GameState, Static.Match.IsSingleTest) = (MatchState.Idle, true);
         PlayerPrefs.SetString("Server.Login", server.LoginUrl);
         PlayerPrefs.SetString("Server.MatchAddress", GameServer.Server.Host);
         PlayerPrefs.SetString("OnEnterGame.resourcesServerIp", server.LoginUrl);

@@ -207,19 +207,20 @@ public class MatchPanelTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>The older networking battle's end (FinishPanel): a loss leaves at once and uploads nothing; a win uploads the result and its main-menu button waits for the answer.</summary>
+    /// <summary>The older networking battle's end (FinishPanel), after the start: a loss leaves at once and uploads nothing; a win uploads the result and its main-menu button waits for the answer.</summary>
     [Fact]
     public void NetworkBattleEndUploadsAWinBeforeGoingBackAndALossNot()
     {
         var upload = new UploadService().Start(80);
         try
         {
-            var boot = GameObject.Find("Boot").GetComponent<Boot>();
+            Harness.StartLogin(server);
+            Assert.True(Harness.Until(() => Harness.Screen() != null));
+            var boot = new GameObject("Boot").AddComponent<Boot>();
             AssetBundleManifestManager.Instance.LoadManifest(boot);
             var bundles = new[] { "Common", "Buff", "Sniper", "Revolver", "Police" }.Select(b => ("BattleGround", b)).Append(("UI", "PVP")).ToList();
             foreach (var (type, name) in bundles) AssetBundleManager.Instance.LoadAssetBundle(type, name, null, null, boot);
             Assert.True(Engine.RunUntil(() => bundles.All(b => AssetBundleManager.Instance.IsFinish(b.Item1, b.Item2)), 100));
-            new GameObject("GameInit").AddComponent<GameInit>();
             (Static.Player.OnlyCode, Static.Player.Honor, Static.Achieve.Updated) = ("tester", 100, false);
             Static.Shop.Boxlist = Enumerable.Range(0, 7).Select(i => new AllInfoProto.Box { Cost = i == 4 ? -1 : 3 }).ToList();
 

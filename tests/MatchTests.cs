@@ -154,19 +154,22 @@ public class MatchOrderTests
         finally { XTime.span = TimeSpan.Zero; }
     }
 
+    /// <summary>The fight's lost-connection panel shows after 8 s without a time sync (where the switch allows it); its button goes back to "Login".</summary>
     [Fact]
-    public void WithoutTimeSyncTheLostConnectionPanelShows()
+    public void WithoutTimeSyncTheLostConnectionPanelShowsAndGoesBackToLogin()
     {
-        Harness.NewRun();
-        LostConnectPanel panel = GameObject.CreatePlaceholder("LostConnectPanel", typeof(LostConnectPanel)).GetComponent<LostConnectPanel>();
-        panel.panel.enabled = false;
+        using var server = new Server().Start();
+        Harness.StartLogin(server);
+        Harness.Load("Fight");
+        LostConnectPanel panel = GameObject.Find("LostConnectPanel").GetComponent<LostConnectPanel>();
+        Assert.False(panel.panel.enabled || panel.Backbtn.activeSelf);
         Client.InitSocket();
         try
         {
+            Processer.LastTimeSync = DateTime.Now.AddSeconds(-5);
             (Static.Config.Abletolostnet, Static.Match.GameState) = (true, MatchState.Gaming);
             Static.Game.Start = XTime.Now.AddSeconds(-20);
             Loading.GameStart = DateTime.Now.AddSeconds(-20);
-            Processer.LastTimeSync = DateTime.Now.AddSeconds(-5);
             Client.TimeSync();
             Engine.Step();
             Assert.False(panel.panel.enabled);
@@ -174,6 +177,9 @@ public class MatchOrderTests
             Client.TimeSync();
             Engine.Step();
             Assert.True(panel.panel.enabled && panel.Backbtn.activeSelf);
+            panel.Backbtn.GetComponent<Button>().onClick.Invoke();
+            Engine.Step();
+            Assert.Equal("Login", SceneManager.GetActiveScene().name);
         }
         finally
         {

@@ -351,17 +351,22 @@ namespace GameServer
         /// <summary>The prize wall each account was last sent (15 prizes), for the award round's end.</summary>
         readonly Dictionary<Account, List<ShopThing>> prizeWalls = new Dictionary<Account, List<ShopThing>>();
 
-        static List<ShopThing> NewPrizeWall(Random random) => Enumerable.Range(0, 15).Select(i =>
+        /// <summary>15 random prizes, at most one of them a box (the client shows a wall's first box only).</summary>
+        static List<ShopThing> NewPrizeWall(Random random)
         {
-            switch (random.Next(5))
+            bool boxed = false;
+            return Enumerable.Range(0, 15).Select(i =>
             {
-                case 0: return Thing(PropKind.GOLDCOIN, 0, 50 * random.Next(1, 10), 0);
-                case 1: return Thing(PropKind.RUBY, 0, random.Next(1, 10), 0);
-                case 2: return Thing(PropKind.BOX, 3 + random.Next(3), 1, 0, Wire.Serialize(new Box { BoxID = 3, BoxLevel = 30, Cost = 10 }));
-                case 3: return Thing(PropKind.ENERGY, 0, random.Next(1, 5), 0);
-                default: return Thing(PropKind.PROP, random.Next(1, 8), random.Next(1, 4), 0);
-            }
-        }).ToList();
+                switch (random.Next(boxed ? 4 : 5))
+                {
+                    case 0: return Thing(PropKind.GOLDCOIN, 0, 50 * random.Next(1, 10), 0);
+                    case 1: return Thing(PropKind.RUBY, 0, random.Next(1, 10), 0);
+                    case 2: return Thing(PropKind.ENERGY, 0, random.Next(1, 5), 0);
+                    case 4: boxed = true; return Thing(PropKind.BOX, 3 + random.Next(3), 1, 0, Wire.Serialize(new Box { BoxID = 3, BoxLevel = 30, Cost = 10 }));
+                    default: return Thing(PropKind.PROP, random.Next(1, 8), random.Next(1, 4), 0);
+                }
+            }).ToList();
+        }
 
         /// <summary>
         /// Logic_SettlementGame (the award round). Settlement_Init: a new prize wall (SETTLEMENT_GAME_INIT); Settlement_Fresh or
