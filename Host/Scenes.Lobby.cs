@@ -4,6 +4,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -201,7 +202,7 @@ public static partial class Scenes
     /// <summary>
     /// The award round: the prize wall (AwardManager with its 15 prize bottles on a scrolling strip, the prize sprites of
     /// AwardPrefabs), its UI (AwardUI: clocks, covers and their buttons, prize bar, result screen with Home and Next, the
-    /// matching cover that Next opens) and the local player with its revolver (animator, muzzle, bullet prefab);
+    /// matching cover that Next opens) and the local player with its revolver (animator, muzzle, bullet prefab) on its tower;
     /// their inspector references set before they wake, as a scene file has them.
     /// </summary>
     static void Award()
@@ -241,6 +242,13 @@ public static partial class Scenes
         One<Button>(ui.refreshCover, "Cancel").onClick.AddListener(ui.RefreshCancel);
         ui.black = One<Smooth>(canvas, "Black");
         ui.moveBtn = One<Button>(canvas, "MoveBtn");
+        EventTrigger move = ui.moveBtn.gameObject.AddComponent<EventTrigger>();
+        foreach (var (id, handler) in new (EventTriggerType, UnityEngine.Events.UnityAction)[] { (EventTriggerType.PointerDown, ui.MoveBtnDown), (EventTriggerType.PointerUp, ui.MoveBtnUp) })
+        {
+            var entry = new EventTrigger.Entry { eventID = id };
+            entry.callback.AddListener(e => handler());
+            move.triggers.Add(entry);
+        }
         One<Image>(ui.moveBtn.gameObject, "Icon");
         ui.moveSprs = Sprites(2);
         ui.talkBoxP = canvas.transform.Find("TalkBox").gameObject;
@@ -283,7 +291,8 @@ public static partial class Scenes
         LocalPlayer player = manager.player = ui.player = Part<LocalPlayer>(local);
         player.aM = manager;
         player.aU = ui;
-        LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Revolver");
+        player.tower = local.transform.Find("Tower").gameObject;
+        LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Tower/Revolver");
         hero.aM = manager;
         hero.player = player;
         // The muzzle follows the aim: the axis under a pivot turned to +x, the fire point under it turned back, so that

@@ -66,7 +66,7 @@ public class MatchTests : IDisposable
 
     /// <summary>
     /// A won fight: the data server's settlement (coins and fame, credited to the save) and the award round with the prize wall it
-    /// dealt; three shots at the scrolling bottles win their prizes, which the round's end credits to the save; Home goes back to the
+    /// dealt; its move button moves the revolver, three shots at the scrolling bottles win their prizes, which the round's end credits to the save; Home goes back to the
     /// menu with the save's balance.
     /// </summary>
     [Fact]
@@ -84,6 +84,11 @@ public class MatchTests : IDisposable
         AwardUI ui = GameObject.Find("AwardUI").GetComponent<AwardUI>();
         Assert.DoesNotContain(ui.aM.awardArray, a => a.award == Award.Tower || a.award == Award.Skin || a.award == Award.Weapon);
 
+        var move = ui.moveBtn.GetComponent<UnityEngine.EventSystems.EventTrigger>();
+        move.OnPointerDown(null);
+        Engine.RunFor(0.3f);
+        Assert.True(ui.player.curSpeed > 0);
+        move.OnPointerUp(null);
         for (int i = 0; i < 3; i++)
         {
             Input.mousePosition = new Vector3(1500, 500, 0);

@@ -1,5 +1,7 @@
-// Stand-in for UnityEngine.EventSystems: UIBehaviour, the EventSystem, pointer event data and the pointer handler interfaces (called by whoever simulates the pointer).
+// Stand-in for UnityEngine.EventSystems: UIBehaviour, the EventSystem, pointer event data, the pointer handler interfaces (called by whoever simulates the pointer)
+// and the EventTrigger a scene binds press and release handlers with.
 using System.Collections.Generic;
+using UnityEngine.Events;
 
 namespace UnityEngine.EventSystems
 {
@@ -57,4 +59,23 @@ namespace UnityEngine.EventSystems
     public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
     public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
+
+    public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick }
+
+    /// <summary>Calls the callbacks of its entries for the pointer presses and releases it receives.</summary>
+    public class EventTrigger : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
+    {
+        [System.Serializable] public class TriggerEvent : UnityEvent<BaseEventData> { }
+        [System.Serializable] public class Entry { public EventTriggerType eventID; public TriggerEvent callback = new TriggerEvent(); }
+
+        public List<Entry> triggers = new List<Entry>();
+
+        public void OnPointerDown(PointerEventData eventData) { Execute(EventTriggerType.PointerDown, eventData); }
+        public void OnPointerUp(PointerEventData eventData) { Execute(EventTriggerType.PointerUp, eventData); }
+
+        void Execute(EventTriggerType id, BaseEventData eventData)
+        {
+            foreach (Entry entry in triggers) if (entry.eventID == id) entry.callback.Invoke(eventData);
+        }
+    }
 }
