@@ -92,7 +92,7 @@ public class MatchPanelTests : IDisposable
         Assert.True(Harness.Until(() => server.Match.Rooms.Any(r => r.Players[0].Name == "Ace")));
         Engine.RunFor(1.1f);
         Assert.True(matching.CancelBtn.activeSelf);
-        matching.Cancel();
+        matching.CancelBtn.GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => !server.Match.Rooms.Any(r => r.Players[0].Name == "Ace")));
         Assert.Equal((MatchState.Idle, false), (Static.Match.GameState, manager.gameObject.activeSelf));
         Assert.Empty(Engine.Exceptions);
@@ -110,7 +110,7 @@ public class MatchPanelTests : IDisposable
         ConfirmingPanel confirming = manager.ConfirmingPanel;
         Action release = HoldConfirming(manager);
         Assert.Equal(("等待双方确认", false), (confirming.Text.text, manager.MatchingPanel.gameObject.activeSelf));
-        confirming.Cancel();
+        confirming.Btn_Cancel.GetComponent<Button>().onClick.Invoke();
         lock (Client.OM.OrderDic)
         {
             release();
@@ -120,7 +120,7 @@ public class MatchPanelTests : IDisposable
 
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
         release = HoldConfirming(manager);
-        confirming.Confirm();
+        confirming.Btn_Confirm.GetComponent<Button>().onClick.Invoke();
         Assert.Equal(("等待对方确认", false, true), (confirming.Text.text, confirming.Btn_Confirm.activeSelf, confirming.Confirmed));
         release();
         Assert.True(Harness.Until(() => Static.Match.GameState == MatchState.Loading));

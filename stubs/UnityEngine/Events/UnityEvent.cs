@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine.Events: UnityAction delegates and UnityEvents that call their listeners in order. A listener added
-// while a scene or prefab is being built stands for a persistent (inspector) one: Instantiate carries it over to the copy.
+// Stand-in for UnityEngine.Events: UnityAction delegates and UnityEvents that call their listeners in order; and for the editor's
+// UnityEventTools.AddPersistentListener, with which a scene or prefab is given its inspector listeners: Instantiate carries those
+// over to the copy, and RemoveAllListeners keeps them, as in Unity.
 using System;
 using System.Collections.Generic;
 
@@ -16,10 +17,10 @@ namespace UnityEngine.Events
         public void RemoveAllListeners() { listeners.RemoveAll(l => !persistent.Contains(l)); }
         internal Delegate[] Calls() { return listeners.ToArray(); }
 
-        internal void Add(Delegate call)
+        internal void Add(Delegate call, bool persists = false)
         {
             listeners.Add(call);
-            if (Placeholders.authoring > 0) persistent.Add(call);
+            if (persists) persistent.Add(call);
         }
 
         /// <summary>A copy holding the persistent listeners, each bound to the copy of its target where the target was copied too.</summary>
@@ -49,5 +50,16 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction<T0> call) { Add(call); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in Calls()) a(arg0); }
+    }
+}
+
+namespace UnityEditor.Events
+{
+    using UnityEngine.Events;
+
+    public static class UnityEventTools
+    {
+        public static void AddPersistentListener(UnityEvent unityEvent, UnityAction call) { unityEvent.Add(call, true); }
+        public static void AddPersistentListener<T0>(UnityEvent<T0> unityEvent, UnityAction<T0> call) { unityEvent.Add(call, true); }
     }
 }
