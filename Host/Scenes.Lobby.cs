@@ -216,15 +216,16 @@ public static partial class Scenes
         prizes.boxSprs = Sprites(3); prizes.towerSprs = Sprites(32); prizes.skinSprs = Sprites(56); prizes.weaponSprs = Sprites(50);
         prizes.starSprs = Sprites(3); prizes.propSprs = Sprites(7); prizes.rankSprs = Sprites(10);
         prizes.nullSpr = new Sprite { name = "null" };
-        Part<AwardScrolling>(wall, "Strip");
+        float length = Part<AwardScrolling>(wall, "Strip").len;
         manager.awardSprs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Award", 15);
         manager.awardLvs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Lv", 15);
+        // Right of the player, the bottles one under another along the strip's length.
         wall.transform.position = new Vector3(5, 0, 0);
         for (int i = 0; i < 15; i++)
         {
             Transform bottle = manager.awardSprs[i].transform.parent;
             bottle.tag = "Bottle";
-            bottle.localPosition = new Vector3(0, -i * 16.94f / 15, 0);
+            bottle.localPosition = new Vector3(0, -i * length / 15, 0);
             bottle.gameObject.AddComponent<BoxCollider>().isTrigger = true;
         }
         manager.hitAudio = One<AudioSource>(wall, "HitAudio");
@@ -243,12 +244,10 @@ public static partial class Scenes
         ui.black = One<Smooth>(canvas, "Black");
         ui.moveBtn = One<Button>(canvas, "MoveBtn");
         EventTrigger move = ui.moveBtn.gameObject.AddComponent<EventTrigger>();
-        foreach (var (id, handler) in new (EventTriggerType, UnityEngine.Events.UnityAction)[] { (EventTriggerType.PointerDown, ui.MoveBtnDown), (EventTriggerType.PointerUp, ui.MoveBtnUp) })
-        {
-            var entry = new EventTrigger.Entry { eventID = id };
-            entry.callback.AddListener(e => handler());
-            move.triggers.Add(entry);
-        }
+        move.triggers.Add(new EventTrigger.Entry { eventID = EventTriggerType.PointerDown });
+        move.triggers.Add(new EventTrigger.Entry { eventID = EventTriggerType.PointerUp });
+        move.triggers[0].callback.AddListener(e => ui.MoveBtnDown());
+        move.triggers[1].callback.AddListener(e => ui.MoveBtnUp());
         One<Image>(ui.moveBtn.gameObject, "Icon");
         ui.moveSprs = Sprites(2);
         ui.talkBoxP = canvas.transform.Find("TalkBox").gameObject;
