@@ -4,6 +4,7 @@
 using System;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -33,13 +34,20 @@ public static partial class Scenes
             Camera();
             Root("WaitPanel", typeof(WaitPanel));
             Root("LabPanel", typeof(LabPanel));
-            Part<MatchManager>(Root("MatchManager"));
+            GameObject match = Inactive("MatchManager");
+            Part<MatchManager>(match).MP = Resources.Load<GameObject>("Main/MatchingPanelManager");
+            match.SetActive(true);
             GameObject mini = Root("UIRoot", typeof(Canvas), typeof(UIRoot)).transform.Find("SettingPanelMini").gameObject;
             mini.SetActive(false);
             mini.AddComponent<SettingPanelMini>();
         });
 
         SceneManager.RegisterScene("Award", Award);
+        PrefabParts.Define("^Resources/Award/Bullet$", b =>
+        {
+            b.AddComponent<LocalRevolverBul>();
+            b.AddComponent<BoxCollider>().isTrigger = true;
+        });
 
         // A hero's bone source holds its skins, "<hero>All_<skin>".
         PrefabParts.Define(@"/hero/\w+(\.assetbundle)?/\w+BoneSource$", p =>
@@ -195,7 +203,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The award round: the prize wall (AwardManager with its 15 prize bottles on a scrolling strip, the prize sprites of
-    /// AwardPrefabs), its UI (AwardUI: clocks, covers, prize bar, result screen) and the local player with its revolver;
+    /// AwardPrefabs), its UI (AwardUI: clocks, covers and their buttons, prize bar, result screen with Home and Next, the
+    /// matching cover that Next opens) and the local player with its revolver (animator, muzzle, bullet prefab) on its tower;
     /// their inspector references set before they wake, as a scene file has them.
     /// </summary>
     static void Award()
@@ -209,15 +218,19 @@ public static partial class Scenes
         prizes.boxSprs = Sprites(3); prizes.towerSprs = Sprites(32); prizes.skinSprs = Sprites(56); prizes.weaponSprs = Sprites(50);
         prizes.starSprs = Sprites(3); prizes.propSprs = Sprites(7); prizes.rankSprs = Sprites(10);
         prizes.nullSpr = new Sprite { name = "null" };
-        Part<AwardScrolling>(wall, "Strip");
+        float length = Part<AwardScrolling>(wall, "Strip").len;
         manager.awardSprs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Award", 15);
         manager.awardLvs = Many<SpriteRenderer>(wall, "Strip/AwardBox{0}/Lv", 15);
-        foreach (SpriteRenderer prize in manager.awardSprs)
+        // Right of the player, the bottles one under another along the strip's length.
+        wall.transform.position = new Vector3(5, 0, 0);
+        for (int i = 0; i < 15; i++)
         {
-            prize.transform.parent.tag = "Bottle";
-            prize.transform.parent.gameObject.AddComponent<BoxCollider>();
+            Transform bottle = manager.awardSprs[i].transform.parent;
+            bottle.tag = "Bottle";
+            bottle.localPosition = new Vector3(0, -i * length / 15, 0);
+            bottle.gameObject.AddComponent<BoxCollider>().isTrigger = true;
         }
-        manager.hitAudio = wall.AddComponent<AudioSource>();
+        manager.hitAudio = One<AudioSource>(wall, "HitAudio");
 
         AwardUI ui = manager.aU = Part<AwardUI>(canvas);
         ui.aM = manager;
@@ -226,8 +239,17 @@ public static partial class Scenes
         ui.loadCover = canvas.transform.Find("LoadCover").gameObject;
         One<ParticleSystem>(ui.loadCover, "VFX");
         foreach (GameObject cover in new[] { ui.reloadCover, ui.refreshCover, ui.loadCover }) cover.SetActive(false);
+        One<Button>(ui.reloadCover, "Reload").onClick.AddListener(ui.ReloadBtnUp);
+        One<Button>(ui.reloadCover, "Cancel").onClick.AddListener(ui.ReloadCancel);
+        One<Button>(ui.refreshCover, "Refresh").onClick.AddListener(ui.RefreshBtnUp);
+        One<Button>(ui.refreshCover, "Cancel").onClick.AddListener(ui.RefreshCancel);
         ui.black = One<Smooth>(canvas, "Black");
         ui.moveBtn = One<Button>(canvas, "MoveBtn");
+        EventTrigger move = ui.moveBtn.gameObject.AddComponent<EventTrigger>();
+        move.triggers.Add(new EventTrigger.Entry { eventID = EventTriggerType.PointerDown });
+        move.triggers.Add(new EventTrigger.Entry { eventID = EventTriggerType.PointerUp });
+        move.triggers[0].callback.AddListener(e => ui.MoveBtnDown());
+        move.triggers[1].callback.AddListener(e => ui.MoveBtnUp());
         One<Image>(ui.moveBtn.gameObject, "Icon");
         ui.moveSprs = Sprites(2);
         ui.talkBoxP = canvas.transform.Find("TalkBox").gameObject;
@@ -238,6 +260,7 @@ public static partial class Scenes
         ui.uIBox = canvas.transform;
         ui.gTimeText = One<Text>(canvas, "GameTime");
         ui.refreshBtn = One<Button>(canvas, "RefreshBtn");
+        ui.refreshBtn.onClick.AddListener(ui.ShowRefresh);
         ui.rTimeText = One<Text>(canvas, "RefreshBtn/Time");
         ui.getSprs = Many<Image>(canvas, "Bar/Get{0}/Award", 3);
         ui.getLvs = Many<Image>(canvas, "Bar/Get{0}/Lv", 3);
@@ -245,6 +268,8 @@ public static partial class Scenes
         ui.getVFXs = Many<ParticleSystem>(canvas, "Bar/Get{0}/VFX", 3);
         ui.coverCanvas1 = One<Canvas>(canvas, "Result");
         ui.coverCanvas1.gameObject.SetActive(false);
+        One<Button>(ui.coverCanvas1.gameObject, "Home").onClick.AddListener(ui.HomeBtnUp);
+        One<Button>(ui.coverCanvas1.gameObject, "Next").onClick.AddListener(ui.NextBtnUp);
         ui.winVFX = One<ParticleSystem>(canvas, "Result/WinVFX");
         ui.winVFX.gameObject.AddComponent<AudioSource>();
         ui.resultSprs = Many<Image>(canvas, "Result/Award{0}/Image", 3);
@@ -260,15 +285,27 @@ public static partial class Scenes
         ui.weaponText = Many<Text>(canvas, "Result/Weapon{0}/Text", 3);
         ui.coverCanvas2 = One<Canvas>(canvas, "Next");
         ui.coverCanvas2.gameObject.SetActive(false);
+        One<Button>(ui.coverCanvas2.gameObject, "Cancel").onClick.AddListener(ui.CancelBtnUp);
+        MatchFace faces = One<Image>(ui.coverCanvas2.gameObject, "Faces").gameObject.AddComponent<MatchFace>();
+        (faces.bigFaces, faces.matchFaceL) = (Sprites(10), One<Image>(ui.coverCanvas2.gameObject, "Face"));
 
         LocalPlayer player = manager.player = ui.player = Part<LocalPlayer>(local);
         player.aM = manager;
         player.aU = ui;
-        LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Revolver");
+        player.tower = local.transform.Find("Tower").gameObject;
+        LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Tower/Revolver");
         hero.aM = manager;
         hero.player = player;
-        hero.firePoint = One<LineRenderer>(hero.gameObject, "FirePoint").transform;
-        hero.axis = hero.transform;
+        // The muzzle follows the aim: the axis under a pivot turned to +x, the fire point under it turned back, so that
+        // firePoint.right points ahead at rest and along the aim once the axis looks along it.
+        Transform pivot = hero.transform.Find("Pivot");
+        pivot.localRotation = Quaternion.Euler(0, 90, 0);
+        hero.axis = pivot.Find("Axis");
+        hero.firePoint = One<LineRenderer>(hero.axis.gameObject, "FirePoint").transform;
+        hero.firePoint.localRotation = Quaternion.Euler(0, -90, 0);
+        hero.selfAni = hero.gameObject.AddComponent<Animator>();
+        hero.bulletP = Resources.Load<GameObject>("Award/Bullet").GetComponent<LocalRevolverBul>();
+        (hero.buleS, hero.redS) = (One<RectTransform>(canvas, "BlueS"), One<RectTransform>(canvas, "RedS"));
         player.input = Part<MyInput>(local, "Input");
         player.bulletIcons = Many<SpriteRenderer>(local, "Bullets/Bullet{0}", 11);
         player.bulletSprs = Sprites(2);

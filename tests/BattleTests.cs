@@ -31,7 +31,6 @@ public class BattleTests : IDisposable
         Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
         Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => UIRoot.Instance));
-        (Static.Match.GameState, Static.Battle.templeft) = (MatchState.Idle, null); // the menu starts out matching (issue 15): no match behind the battle
         UnityEngine.Random.InitState(seed);
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/" + button).GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == scene && GameController.Instance && GameController.Instance.leftPlayer));
@@ -250,7 +249,6 @@ public class BattleTests : IDisposable
         var upload = new GameServer.UploadService().Start(80);
         try
         {
-            new GameObject("GameInit").AddComponent<GameInit>(); // until "Login" holds it (issue 16)
             GameController game = Enter("Btn_Pve", "Pve", 3);
             EnemyManager manager = EnemyManager.Instance;
             Assert.Equal(new[] { HeroType.Sniper, HeroType.Revolver, HeroType.Bazooka }, SinglePlayerMove.players.Select(HeroOf));

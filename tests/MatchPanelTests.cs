@@ -92,7 +92,7 @@ public class MatchPanelTests : IDisposable
         Assert.True(Harness.Until(() => server.Match.Rooms.Any(r => r.Players[0].Name == "Ace")));
         Engine.RunFor(1.1f);
         Assert.True(matching.CancelBtn.activeSelf);
-        matching.Cancel();
+        matching.CancelBtn.GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => !server.Match.Rooms.Any(r => r.Players[0].Name == "Ace")));
         Assert.Equal((MatchState.Idle, false), (Static.Match.GameState, manager.gameObject.activeSelf));
         Assert.Empty(Engine.Exceptions);
@@ -110,7 +110,7 @@ public class MatchPanelTests : IDisposable
         ConfirmingPanel confirming = manager.ConfirmingPanel;
         Action release = HoldConfirming(manager);
         Assert.Equal(("等待双方确认", false), (confirming.Text.text, manager.MatchingPanel.gameObject.activeSelf));
-        confirming.Cancel();
+        confirming.Btn_Cancel.GetComponent<Button>().onClick.Invoke();
         lock (Client.OM.OrderDic)
         {
             release();
@@ -120,7 +120,7 @@ public class MatchPanelTests : IDisposable
 
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
         release = HoldConfirming(manager);
-        confirming.Confirm();
+        confirming.Btn_Confirm.GetComponent<Button>().onClick.Invoke();
         Assert.Equal(("等待对方确认", false, true), (confirming.Text.text, confirming.Btn_Confirm.activeSelf, confirming.Confirmed));
         release();
         Assert.True(Harness.Until(() => Static.Match.GameState == MatchState.Loading));
@@ -159,75 +159,68 @@ public class MatchPanelTests : IDisposable
         Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
         Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => UIRoot.Instance && MatchManager.Instance));
-        MatchManager.Instance.MP = MatchingPrefab();
+        Assert.Equal(MatchState.Idle, Static.Match.GameState);
         Static.Match.IsSingleTest = false;
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
         Engine.Step();
         return MatchManager.Instance.MatchingPanel;
     }
 
-    /// <summary>MatchManager.MP, the prefab "Main" gives it: the manager over its matching and confirming panels, which start hidden.</summary>
-    static GameObject MatchingPrefab()
-    {
-        PrefabParts.Define("^Resources/Main/MatchingPanelManager$", p =>
-        {
-            p.AddComponent<RectTransform>();
-            MatchingPanelManager manager = p.AddComponent<MatchingPanelManager>();
-            manager.MatchingPanel.gameObject.SetActive(false);
-            manager.ConfirmingPanel.gameObject.SetActive(false);
-        });
-        return Resources.Load<GameObject>("Main/MatchingPanelManager");
-    }
-
     /// <summary>
-    /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end panel with the data
-    /// server's settlement (no coins on a loss); its next button shows the matching cover, whose faces (MatchFace, given to the
-    /// cover here as the scene would hold it) start a new match after 15 s and load it.
+    /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end cover with the data
+    /// server's settlement (no coins on a loss); its Next button shows the matching cover, whose faces start a new match after
+    /// 15 s; its Cancel leaves that match, and the end cover's Home goes back to the menu.
     /// </summary>
     [Fact]
-    public void ALostFightShowsTheEndPanelAndItsNextButtonMatchesAgain()
+    public void ALostFightsEndCoverMatchesAgainAndGoesHome()
     {
         Account account = server.State.AddAccount("tester", "pw", tutorial: false);
         account.Save.Name = "Tester";
         (Static.Player.OnlyCode, Static.Player.ID, Static.Server.MatchAddress) = ("tester", account.ID, Server.Host);
         Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
         Static.Server.dataServers["Data01"] = new DataServerMessage.DataServer { IP = Server.Host };
+        server.Match.PairAfter = TimeSpan.FromHours(1);
         Harness.Load("TempLoading");
         Engine.RunFor(3.5f);
         FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
-        GameObject cover = fight.fU.coverCanvas2.gameObject;
-        cover.SetActive(false);
-        MatchFace faces = cover.transform.Find("Faces").gameObject.AddComponent<MatchFace>();
-        (faces.bigFaces, faces.matchFaceL) = (fight.p.bigFaces, fight.fU.matchFaceL);
+        Transform cover = fight.coverCanvas.transform, matching = fight.fU.coverCanvas2.transform;
+        Assert.False(cover.gameObject.activeSelf);
 
         FightManager.settlement = new DataServerMessage.FightSettlement { Settlement = new DataServerMessage.SingleSettlement { Coin = 50, Fame = -10 } };
         Processer.GameEnd(ProtobufHelper.Instance.Serialize(new Proto.GGInfo { Winner = 1 }));
         Engine.Step(2);
-        Assert.True(fight.coverCanvas.gameObject.activeSelf);
+        Assert.True(cover.gameObject.activeSelf);
         Assert.Equal(("+0", "-10"), (fight.fU.goldNum.text, fight.fU.fameNum.text));
 
-        fight.fU.NextBtnUp();
+        cover.Find("Next").GetComponent<Button>().onClick.Invoke();
+        Assert.True(matching.Find("Faces").gameObject.activeInHierarchy);
         Engine.RunFor(14);
         Assert.Empty(server.Match.Rooms);
         Engine.RunFor(1.1f);
-        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Loading", 10));
-        Assert.Equal("Tester", server.Match.Rooms.Single().Players[0].Name);
+        Assert.True(Harness.Until(() => server.Match.Rooms.Any(r => r.Players[0].Name == "Tester")));
+        matching.Find("Cancel").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        Assert.False(matching.gameObject.activeSelf);
+
+        cover.Find("Home").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Main"));
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>The older networking battle's end (FinishPanel): a loss leaves at once and uploads nothing; a win uploads the result and its main-menu button waits for the answer.</summary>
+    /// <summary>The older networking battle's end (FinishPanel), after the start: a loss leaves at once and uploads nothing; a win uploads the result and its main-menu button waits for the answer.</summary>
     [Fact]
     public void NetworkBattleEndUploadsAWinBeforeGoingBackAndALossNot()
     {
         var upload = new UploadService().Start(80);
         try
         {
-            var boot = GameObject.Find("Boot").GetComponent<Boot>();
+            Harness.StartLogin(server);
+            Assert.True(Harness.Until(() => Harness.Screen() != null));
+            var boot = new GameObject("Boot").AddComponent<Boot>();
             AssetBundleManifestManager.Instance.LoadManifest(boot);
             var bundles = new[] { "Common", "Buff", "Sniper", "Revolver", "Police" }.Select(b => ("BattleGround", b)).Append(("UI", "PVP")).ToList();
             foreach (var (type, name) in bundles) AssetBundleManager.Instance.LoadAssetBundle(type, name, null, null, boot);
             Assert.True(Engine.RunUntil(() => bundles.All(b => AssetBundleManager.Instance.IsFinish(b.Item1, b.Item2)), 100));
-            new GameObject("GameInit").AddComponent<GameInit>();
             (Static.Player.OnlyCode, Static.Player.Honor, Static.Achieve.Updated) = ("tester", 100, false);
             Static.Shop.Boxlist = Enumerable.Range(0, 7).Select(i => new AllInfoProto.Box { Cost = i == 4 ? -1 : 3 }).ToList();
 
