@@ -306,10 +306,11 @@ public class LoginTests : IDisposable
     {
         var account = server.State.AddAccount("player01", "password01");
         account.Save.Name = "Ace";
+        server.Data.HeartBeatEvery = TimeSpan.FromMilliseconds(100);
         ToMainPanel("player01");
         var link = server.Sessions.Single();
-        server.SendHeartBeat();
         Assert.True(Until(() => Got(link, RequestCode.HeartBeat)));
+        server.Data.HeartBeatEvery = System.Threading.Timeout.InfiniteTimeSpan; // the server goes silent
         Engine.RunFor(6.1f);
         Assert.True(Until(() => Got(link, RequestCode.LineCheck)));
         Assert.False(Got(link, RequestCode.Reconnection));

@@ -16,6 +16,9 @@ public class NoviceTests : IDisposable
     readonly GameServer.Server server = new GameServer.Server().Start();
     public void Dispose() => server.Dispose();
 
+    // The tutorial's frames run faster than real time: the server's heart beat comes as often, in game time, as the link check wants.
+    public NoviceTests() { server.Data.HeartBeatEvery = TimeSpan.FromMilliseconds(50); }
+
     static NoviceController Novice => NoviceController.Instance;
     static int Step => Novice.noviceStepManager.currentStepIndex;
 
@@ -47,7 +50,7 @@ public class NoviceTests : IDisposable
     void Frame()
     {
         Engine.Step();
-        if (++frame % 1000 == 0) { server.SendHeartBeat(); Thread.Sleep(30); } // the link check wants one within 60 s of play
+        if (++frame % 1000 == 0) Thread.Sleep(100); // the link check wants a heart beat within 60 s of play: the server's next one comes meanwhile
         foreach (NoviceShootBase hero in new NoviceShootBase[] { Novice?.leftPlayer, Novice?.rightPlayer })
         {
             if (hero == null || hero.currentNoviceShootManager?.currentNoviceState == null) continue;

@@ -94,16 +94,28 @@ namespace GameServer
 
         public List<Session> Sessions { get { lock (sessions) return new List<Session>(sessions); } }
 
+        System.Threading.Timer heartBeat;
+        TimeSpan heartBeatEvery = TimeSpan.FromSeconds(10);
+
+        /// <summary>How often HEART_BEAT goes to every session, as a server keeps its links (the client reconnects after 60 s without one); Timeout.InfiniteTimeSpan stops it.</summary>
+        public TimeSpan HeartBeatEvery
+        {
+            get => heartBeatEvery;
+            set { heartBeatEvery = value; heartBeat?.Change(value, value); }
+        }
+
         public void Start(int port)
         {
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
             Task.Run(AcceptLoop);
+            heartBeat = new System.Threading.Timer(_ => SendHeartBeat(), null, heartBeatEvery, heartBeatEvery);
         }
 
         public void Stop()
         {
+            heartBeat?.Dispose();
             listener?.Stop();
             foreach (var s in Sessions) s.Close();
         }
@@ -183,7 +195,7 @@ namespace GameServer
             session.Send(ResponseCode.GAMECONTROL_RESPONSE_NAME, Encoding.UTF8.GetBytes(name));
         }
 
-        public void SendHeartBeat()
+        void SendHeartBeat()
         {
             foreach (var s in Sessions)
             {

@@ -41,8 +41,6 @@ namespace GameServer
             return this;
         }
 
-        public void SendHeartBeat() => Data.SendHeartBeat();
-
         public void Stop()
         {
             Login.Stop();
