@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    /// <summary>The menu panel's battle buttons (MainPanel.lua): the local two-player game, practice with the line-up, the novice guide, PvE.</summary>
+    /// <summary>The menu panel's battle buttons (Main.lua): the local two-player game, practice with the line-up, the novice guide, PvE.</summary>
     static readonly string[] BattleButtons = { "Btn_Local", "Btn_Practice", "Btn_NoviceGuide", "Btn_Pve" };
 
     static void Battle()

@@ -296,13 +296,9 @@ public static partial class Scenes
         LocalRevolver hero = player.hero = Part<LocalRevolver>(local, "Tower/Revolver");
         hero.aM = manager;
         hero.player = player;
-        // The muzzle follows the aim: the axis under a pivot turned to +x, the fire point under it turned back, so that
-        // firePoint.right points ahead at rest and along the aim once the axis looks along it.
-        Transform pivot = hero.transform.Find("Pivot");
-        pivot.localRotation = Quaternion.Euler(0, 90, 0);
-        hero.axis = pivot.Find("Axis");
-        hero.firePoint = One<LineRenderer>(hero.axis.gameObject, "FirePoint").transform;
-        hero.firePoint.localRotation = Quaternion.Euler(0, -90, 0);
+        hero.axis = hero.transform.Find("Axis");
+        hero.firePoint = One<LineRenderer>(hero.gameObject, "FirePoint").transform;
+        Muzzle(hero.transform, hero.axis, hero.firePoint);
         hero.selfAni = hero.gameObject.AddComponent<Animator>();
         hero.bulletP = Resources.Load<GameObject>("Award/Bullet").GetComponent<LocalRevolverBul>();
         (hero.buleS, hero.redS) = (One<RectTransform>(canvas, "BlueS"), One<RectTransform>(canvas, "RedS"));
