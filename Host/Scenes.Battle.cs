@@ -38,7 +38,7 @@ public static partial class Scenes
                 gc.transform.Find("LeftInitPosition").position = new Vector3(9.5f, 0, 0);
                 gc.transform.Find("RightInitPosition").position = new Vector3(-9.5f, 0, 0);
                 Field();
-                Hud();
+                Hud(gc.GetComponent<GameController>());
                 if (scene == "NoviceGuide") new GameObject("NoviceGuideController").AddComponent<NoviceGuideController>();
                 if (scene == "Pve") Pve();
             });
@@ -66,12 +66,14 @@ public static partial class Scenes
         Root("EnergyWall", typeof(EnergyWall)).transform.position = new Vector3(4, 0, 0);
     }
 
-    /// <summary>The battle HUD: UiController and CoinPanelController, with three hero-switch buttons in each switch bar.</summary>
-    static void Hud()
+    /// <summary>The battle HUD: UiController and CoinPanelController, with three hero-switch buttons in each switch bar, the restart and back buttons.</summary>
+    static void Hud(GameController game)
     {
         GameObject canvas = GameObject.CreatePlaceholder("Canvas");
         canvas.SetActive(false);
         UiController ui = canvas.AddComponent<UiController>();
+        Find<Button>(canvas, "ReStartBtn").onClick.AddListener(ui.OnReStartBtn);
+        Find<Button>(canvas, "BackBtn").onClick.AddListener(game.OnBackBtn);
         canvas.AddComponent<CoinPanelController>();
         foreach (NetWorkingSwitchBtn bar in new[] { ui.leftSwitchBtn, ui.rightSwitchBtn })
             for (int i = 0; i < 3; i++)
@@ -98,13 +100,18 @@ public static partial class Scenes
         return names;
     }
 
-    /// <summary>A hero model (Hero.URL): the aim node ahead of the hero with its aim line and muzzle, head and body with their colliders.</summary>
+    /// <summary>
+    /// A hero model (Hero.URL): the aim node ahead of the hero with its aim line and muzzle, head and body with their colliders.
+    /// The aim node rests on the world's axes for a left hero (which faces -x), as ShootBehaviour.GetFireAngle turns it for
+    /// the heroes that aim without a clip: its x runs back from the target, which PvePlayerShoot.FireStart measures the aim against.
+    /// </summary>
     static void HeroModel(GameObject hero)
     {
         hero.AddComponent<NullFunc>();
         Transform aim = hero.transform.Find("AimParent");
         aim.gameObject.AddComponent<AimParent>();
         aim.localPosition = new Vector3(0, 0, 0.9f);
+        aim.localRotation = Quaternion.Euler(0, 90, 0);
         aim.Find("AimLine").gameObject.AddComponent<AimLine>();
         aim.Find("FirePoint").gameObject.AddComponent<FirePoint>();
         HitBox<HeadSpine>(hero, "Head", new Vector3(0, 0.7f, 0), new Vector3(0.6f, 0.6f, 0.6f));

@@ -3,8 +3,8 @@
 // the settings' (Resources/SettingPanel) and the heroes' bone sources (Hero/<hero>).
 using System;
 using System.Linq;
+using UnityEditor.Events;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -66,16 +66,19 @@ public static partial class Scenes
             p.AddComponent<Button>();
             Labels(p, "");
         });
+        // A switch's Toggle runs its Click when turned; a choice's two arrows step it back and on.
         PrefabParts.Define(settings + "SToggle$", p =>
         {
-            p.AddComponent<Toggle>();
-            Part<Setting.SToggle>(p);
+            Toggle toggle = p.AddComponent<Toggle>();
+            UnityEventTools.AddVoidPersistentListener(toggle.onValueChanged, Part<Setting.SToggle>(p).Click);
             Labels(p, "");
         });
         PrefabParts.Define(settings + "SToggleGroup$", p =>
         {
-            Part<Setting.SToggleGroup>(p);
+            Setting.SToggleGroup group = Part<Setting.SToggleGroup>(p);
             Labels(p, "");
+            UnityEventTools.AddPersistentListener(p.transform.Find("Previous").gameObject.AddComponent<Button>().onClick, group.Previous);
+            UnityEventTools.AddPersistentListener(p.transform.Find("Next").gameObject.AddComponent<Button>().onClick, group.Next);
         });
         PrefabParts.Define(MainUI + "Main$", p =>
         {
@@ -245,11 +248,7 @@ public static partial class Scenes
         One<Button>(ui.refreshCover, "Cancel").onClick.AddListener(ui.RefreshCancel);
         ui.black = One<Smooth>(canvas, "Black");
         ui.moveBtn = One<Button>(canvas, "MoveBtn");
-        EventTrigger move = ui.moveBtn.gameObject.AddComponent<EventTrigger>();
-        move.triggers.Add(new EventTrigger.Entry { eventID = EventTriggerType.PointerDown });
-        move.triggers.Add(new EventTrigger.Entry { eventID = EventTriggerType.PointerUp });
-        move.triggers[0].callback.AddListener(e => ui.MoveBtnDown());
-        move.triggers[1].callback.AddListener(e => ui.MoveBtnUp());
+        Press(ui.moveBtn, ui.MoveBtnDown, ui.MoveBtnUp);
         One<Image>(ui.moveBtn.gameObject, "Icon");
         ui.moveSprs = Sprites(2);
         ui.talkBoxP = canvas.transform.Find("TalkBox").gameObject;

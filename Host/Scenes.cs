@@ -4,6 +4,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 public static partial class Scenes
 {
@@ -28,5 +29,17 @@ public static partial class Scenes
     {
         Root("Main Camera", typeof(Camera)).tag = "MainCamera";
         Root("EventSystem", typeof(EventSystem));
+    }
+
+    /// <summary>A button that calls down when pressed and up when let go (an EventTrigger, as the prefab carries it).</summary>
+    static void Press(Button button, Action down, Action up)
+    {
+        EventTrigger trigger = button.gameObject.AddComponent<EventTrigger>();
+        foreach (var (type, call) in new[] { (EventTriggerType.PointerDown, down), (EventTriggerType.PointerUp, up) })
+        {
+            var entry = new EventTrigger.Entry { eventID = type };
+            entry.callback.AddListener(e => call());
+            trigger.triggers.Add(entry);
+        }
     }
 }

@@ -42,7 +42,7 @@ public class BattleTests : IDisposable
     static GameController Restart(int seed)
     {
         UnityEngine.Random.InitState(seed);
-        UiController.Instance.OnReStartBtn();
+        UiController.Instance.transform.Find("ReStartBtn").GetComponent<Button>().onClick.Invoke();
         Engine.Step();
         Engine.RunFor(2.1f);
         return GameController.Instance;
@@ -117,6 +117,7 @@ public class BattleTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
+    /// <summary>A tower held moving runs out of energy and stops until it comes back; the back button leaves for "New Scene".</summary>
     [Fact]
     public void ATowerOutOfEnergyGlidesToAStopAndMayNeitherMoveNorCastUntilEnergyComesBack()
     {
@@ -133,6 +134,9 @@ public class BattleTests : IDisposable
         Engine.RunFor(0.2f);
         Assert.Equal(PlayerState.Move, left.playerState);
         move.OnPointerExit(Pointer(Vector3.zero));
+        UiController.Instance.transform.Find("BackBtn").GetComponent<Button>().onClick.Invoke();
+        Engine.Step();
+        Assert.Equal("New Scene", SceneManager.GetActiveScene().name);
         Assert.Empty(Engine.Exceptions);
     }
 
@@ -241,7 +245,7 @@ public class BattleTests : IDisposable
 
     /// <summary>
     /// PvE from the menu: the line-up with the save's weapons, the first chapter and mission, the energy wall; its waves
-    /// come from the enemy tables, and the end uploads the settlement (upload server on port 80) and shows the rewards.
+    /// come from the enemy tables, and the other towers aim and fire at them; the end uploads the settlement (upload server on port 80) and shows the rewards.
     /// </summary>
     [Fact]
     public void PveFromTheMenuPlaysTheFirstMissionAndTheEndUploadsTheSettlementForTheRewards()
@@ -261,6 +265,17 @@ public class BattleTests : IDisposable
             Shoot(game.leftPlayer, enemy.transform.position);
             Assert.True(enemy.currnetHp <= 0);
             Assert.Equal(10, manager.forceGiven);
+
+            // A tower the player does not control: its idle clip's event starts its aim and its animator goes into the aim
+            // blend; it turns to the nearest enemy, fires, and the clip's event lets the bullet go into that enemy.
+            ShootBehaviour other = SinglePlayerMove.players.First(p => !p.shootBehaviour.isEnable).shootBehaviour;
+            Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay && !e.isDie), 500));
+            var hp = manager.enemyGroup.ToDictionary(e => e, e => e.currnetHp);
+            AnimationEvent(other, "InIdle");
+            other.animator.Play("AimBlend Tree 0");
+            Assert.True(Engine.RunUntil(() => other.moveBehaviour.playerState == PlayerState.Fire, 300));
+            AnimationEvent(other, "ShootBullet");
+            Assert.True(Engine.RunUntil(() => hp.Any(e => e.Key.currnetHp < e.Value), 200));
 
             Assert.True(Engine.RunUntil(() => manager.pveRewardPanel.gameObject.activeSelf, 3000));
             GameServer.LevelControl settled = upload.Levels.Single();

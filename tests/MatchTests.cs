@@ -43,7 +43,10 @@ public class MatchTests : IDisposable
         return GameObject.Find("FightManager").GetComponent<FightManager>();
     }
 
-    /// <summary>From the menu into the fight with the stand-in; a shot aimed above the opponent misses, a level one hits; an emoji button sends Emoji.</summary>
+    /// <summary>
+    /// From the menu into the fight with the stand-in; a shot aimed above the opponent misses, a level one hits; the emoji button
+    /// sends Emoji, the move button moves the tower, the skill button sends Skill and a hero's face switches to that hero.
+    /// </summary>
     [Fact]
     public void MenuMatchLeadsToTheFightWhereOnlyAimedShotsHit()
     {
@@ -61,6 +64,17 @@ public class MatchTests : IDisposable
         fight.fU.transform.Find("DialogBtn").GetComponent<Button>().onClick.Invoke();
         fight.fU.dialogBtnBox.Find("2").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => { lock (server.Match) return room.Syncs.Any(s => s.Type == (int)SyncType.Emoji); }, 5));
+
+        float height = fight.player.transform.position.y;
+        var move = fight.fU.moveBtn.GetComponent<UnityEngine.EventSystems.EventTrigger>();
+        move.OnPointerDown(null);
+        Assert.True(Harness.Until(() => fight.player.transform.position.y != height, 5));
+        move.OnPointerUp(null);
+        fight.fU.skillBtn.onClick.Invoke();
+        fight.fU.faceTimersL[2].btn.onClick.Invoke();
+        var sent = new[] { SyncType.Move, SyncType.Move, SyncType.Skill, SyncType.Exchange };
+        Assert.True(Harness.Until(() => { lock (server.Match) return room.Syncs.Select(s => (SyncType)s.Type).Where(sent.Contains).SequenceEqual(sent); }, 5));
+        Assert.True(Harness.Until(() => fight.player.gI == 2, 5));
         Assert.Empty(Engine.Exceptions);
     }
 

@@ -49,7 +49,7 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { Add(call); }
-        public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in Calls()) a(arg0); }
+        public void Invoke(T0 arg0) { foreach (Delegate a in Calls()) if (a is UnityAction<T0> call) call(arg0); else ((UnityAction)a)(); }
     }
 }
 
@@ -61,5 +61,7 @@ namespace UnityEditor.Events
     {
         public static void AddPersistentListener(UnityEvent unityEvent, UnityAction call) { unityEvent.Add(call, true); }
         public static void AddPersistentListener<T0>(UnityEvent<T0> unityEvent, UnityAction<T0> call) { unityEvent.Add(call, true); }
+        /// <summary>A listener that takes none of the event's arguments.</summary>
+        public static void AddVoidPersistentListener(UnityEventBase unityEvent, UnityAction call) { unityEvent.Add(call, true); }
     }
 }
