@@ -22,12 +22,18 @@ public class LobbyTests : IDisposable
         account.Save.Name = "Ace";
         save?.Invoke(account.Save);
         Vungle.ResetForTest();
-        Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"lobby01\":\"password01\"}}"),
-            ("LastLogin", "lobby01#password01#" + server.DataServerName));
-        Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
+        LogIn();
         Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => UIRoot.Instance));
         return account;
+    }
+
+    /// <summary>Logs the account in from the start, up to the login screen with its save loaded.</summary>
+    void LogIn()
+    {
+        Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"lobby01\":\"password01\"}}"),
+            ("LastLogin", "lobby01#password01#" + server.DataServerName));
+        Assert.True(Harness.Until(() => Harness.Screen() != null && Harness.Screen().Main != null && Static.Player.Name == "Ace"));
     }
 
     /// <summary>Presses the menu panel's button for the panel of the key and returns that panel.</summary>
@@ -450,12 +456,16 @@ public class LobbyTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
-    /// <summary>A hero in the shop stands as its avatar, skinned from the hero's bone source, again when the shop is shown a second time; an owned hero is marked and cannot be bought.</summary>
+    /// <summary>
+    /// A hero in the shop stands as its avatar, skinned from the hero's bone source, again when the shop is shown a second time;
+    /// an owned hero is marked and cannot be bought; one bought is unlocked, and still so after logging in again.
+    /// </summary>
     [Fact]
     public void ShopShowsHeroAvatars()
     {
         EnterMain(save =>
         {
+            save.GoldCoin = 5000;
             save.Shops.Shops[0].value.thing[0] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 3, Num = 1, Price = 900 };
             save.Shops.Shops[0].value.thing[1] = new AllInfoProto.ShopThing { Kind = AllInfoProto.PropKind.HERO, ID = 1, Num = 1, Price = 900 };
         });
@@ -472,6 +482,13 @@ public class LobbyTests : IDisposable
         Assert.True(items.GetChild(1).GetComponent<ShopItem>().alreadyOwned);
         Button(items.GetChild(1), "Background").onClick.Invoke();
         Assert.False(Button(shop, "ShopBottom/Btn_Buy").interactable);
+
+        Button(items.GetChild(0), "Background").onClick.Invoke();
+        Button(shop, "ShopBottom/Btn_Buy").onClick.Invoke();
+        Button(shop, "WarnningGround/WarnningPanel/Btn_Sure").onClick.Invoke();
+        Assert.True(Harness.Until(() => !Static.Player.Own["Ninjia"].isLock));
+        LogIn();
+        Assert.False(Static.Player.Own["Ninjia"].isLock);
         Assert.Empty(Engine.Exceptions);
     }
 }

@@ -151,8 +151,8 @@ public class MatchPanelTests : IDisposable
         return go.Set;
     }
 
-    /// <summary>Logs in, enters the main menu and presses its match button (the menu's Lua calls MatchManager.StartMatch) for an online match, not the single test.</summary>
-    MatchingPanelManager OpenMatching()
+    /// <summary>Logs in, enters the main menu and presses its match button (the menu's Lua calls MatchManager.StartMatch) for an online match, or the single test.</summary>
+    MatchingPanelManager OpenMatching(bool single = false)
     {
         server.State.AddAccount("lobby01", "password01", tutorial: false).Save.Name = "Ace";
         Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"lobby01\":\"password01\"}}"), ("LastLogin", "lobby01#password01#" + server.DataServerName));
@@ -160,46 +160,39 @@ public class MatchPanelTests : IDisposable
         Harness.Screen().Main.transform.Find("Btn_Enter").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => UIRoot.Instance && MatchManager.Instance));
         Assert.Equal(MatchState.Idle, Static.Match.GameState);
-        Static.Match.IsSingleTest = false;
+        Static.Match.IsSingleTest = single;
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
         Engine.Step();
         return MatchManager.Instance.MatchingPanel;
     }
 
     /// <summary>
-    /// A lost fight (the local round, as TempLoading leaves it): the battle server's end shows the end cover with the data
-    /// server's settlement (no coins on a loss); its Next button shows the matching cover, whose faces start a new match after
-    /// 15 s; its Cancel leaves that match, and the end cover's Home goes back to the menu.
+    /// A lost fight from the menu's match: the stand-in opponent fires at the player's last hero; the battle server's end shows
+    /// the end cover with the data server's settlement (no coins on a loss); its Next button shows the matching cover, whose
+    /// faces start a new match after 15 s; its Cancel leaves that match, and the end cover's Home goes back to the menu.
     /// </summary>
     [Fact]
     public void ALostFightsEndCoverMatchesAgainAndGoesHome()
     {
-        Account account = server.State.AddAccount("tester", "pw", tutorial: false);
-        account.Save.Name = "Tester";
-        (Static.Player.OnlyCode, Static.Player.ID, Static.Server.MatchAddress) = ("tester", account.ID, Server.Host);
-        Static.Server.User = new HttpBean.User { LastLoginServer = "Data01" };
-        Static.Server.dataServers["Data01"] = new DataServerMessage.DataServer { IP = Server.Host };
         server.Match.PairAfter = TimeSpan.FromHours(1);
-        Harness.Load("TempLoading");
-        Engine.RunFor(3.5f);
+        OpenMatching(single: true);
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Fight"));
+        Engine.RunFor(1);
+        Room room = server.Match.Rooms.Single();
+        lock (server.Match) room.Sides[0].Hp = new[] { MatchService.Damage, 0, 0 };
         FightManager fight = GameObject.Find("FightManager").GetComponent<FightManager>();
         Transform cover = fight.coverCanvas.transform, matching = fight.fU.coverCanvas2.transform;
-        Assert.False(cover.gameObject.activeSelf);
-
-        FightManager.settlement = new DataServerMessage.FightSettlement { Settlement = new DataServerMessage.SingleSettlement { Coin = 50, Fame = -10 } };
-        Processer.GameEnd(ProtobufHelper.Instance.Serialize(new Proto.GGInfo { Winner = 1 }));
-        Engine.Step(2);
-        Assert.True(cover.gameObject.activeSelf);
-        Assert.Equal(("+0", "-10"), (fight.fU.goldNum.text, fight.fU.fameNum.text));
+        Assert.True(Harness.Until(() => cover.gameObject.activeSelf));
+        Assert.Equal((1, 0, "+0", "-10"), (room.Winner, Static.Battle.LeftInfo.herolist[0].HP, fight.fU.goldNum.text, fight.fU.fameNum.text));
 
         cover.Find("Next").GetComponent<Button>().onClick.Invoke();
         Assert.True(matching.Find("Faces").gameObject.activeInHierarchy);
         Engine.RunFor(14);
-        Assert.Empty(server.Match.Rooms);
+        Assert.Single(server.Match.Rooms);
         Engine.RunFor(1.1f);
-        Assert.True(Harness.Until(() => server.Match.Rooms.Any(r => r.Players[0].Name == "Tester")));
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 2));
         matching.Find("Cancel").GetComponent<Button>().onClick.Invoke();
-        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 0));
+        Assert.True(Harness.Until(() => server.Match.Rooms.Count == 1));
         Assert.False(matching.gameObject.activeSelf);
 
         cover.Find("Home").GetComponent<Button>().onClick.Invoke();

@@ -94,7 +94,7 @@ namespace GameServer
             return entry == null || index < 0 || index >= entry.value.thing.Count ? null : entry.value.thing[index];
         }
 
-        /// <summary>Credits a reward or a purchase to the save, as the client's PlayerAddItem does on its side.</summary>
+        /// <summary>Credits a reward or a purchase to the save, as the client's PlayerAddItem does on its side; fame and the award round's energy too.</summary>
         static void Credit(AllInfo save, ShopThing thing)
         {
             switch (thing.Kind)
@@ -115,8 +115,23 @@ namespace GameServer
                 case PropKind.BOX:
                     if (save.Blist.box.Count < 7) save.Blist.box.Add(Wire.Deserialize<Box>(thing.Value));
                     break;
+                case PropKind.HERO: Role(save, thing.ID).IsLock = false; break;
+                case PropKind.SKIN:
+                    var skins = Role(save, thing.ID / 1000).SkinInfo;
+                    if (!skins.Contains(thing.ID)) skins.Add(thing.ID);
+                    break;
+                case PropKind.WEAPON:
+                    var weapon = Wire.Deserialize<AllInfoProto.Weapon>(thing.Value);
+                    var weapons = Role(save, (int)weapon.Hero).WeaponInfo;
+                    if (!weapons.Any(w => w.key == weapon.Key)) weapons.Add(new RoleInfo.WeaponInfoEntry { key = weapon.Key, value = weapon });
+                    break;
+                case PropKind.FAME: save.Honor += thing.Num; break;
+                case PropKind.ENERGY: save.Pve.Engery += thing.Num; break;
             }
         }
+
+        /// <summary>The save's entry of the hero (Stock gives every hero one).</summary>
+        static RoleInfo Role(AllInfo save, int hero) => save.Own.Own.First(o => o.key == hero).value;
 
         /// <summary>
         /// Shop_Business. Buy (page 0 for coins, 1 and 2 for ruby): a sold item replies BUSINESS_GOOD_SELL_OUT, too little money

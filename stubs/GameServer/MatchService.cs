@@ -59,7 +59,7 @@ namespace GameServer
         public Peer Match, Battle;
         public ServerMatchInfo[] Players = new ServerMatchInfo[2];
         public Side[] Sides = { new Side(), new Side() };
-        public DateTime Joined, Start;
+        public DateTime Joined, Start, OpponentFired;
         public bool Paired, Confirmed, Playing, Ended;
         public int Winner = -1;
         /// <summary>The player's account (null for a lineup no save names), credited at the end.</summary>
@@ -143,6 +143,8 @@ namespace GameServer
         public TimeSpan PairAfter = TimeSpan.FromSeconds(0.5);
         public TimeSpan ResendAfter = TimeSpan.FromMilliseconds(400);
         public TimeSpan Tick = TimeSpan.FromMilliseconds(50);
+        /// <summary>How often the stand-in opponent fires at the player's current hero.</summary>
+        public TimeSpan OpponentFiresEvery = TimeSpan.FromSeconds(3);
 
         public void Start()
         {
@@ -255,6 +257,7 @@ namespace GameServer
                     room = Rooms.FirstOrDefault(r => r.Battle == peer);
                     if (room == null || room.Playing) return;
                     room.Playing = true;
+                    room.OpponentFired = DateTime.Now;
                     Send(peer, GameStart, null);
                     break;
                 case SyncInfoC:
@@ -274,7 +277,8 @@ namespace GameServer
             }
         }
 
-        Room RoomOf(Peer peer) => Rooms.FirstOrDefault(r => r.Match == peer && r.Battle == null);
+        /// <summary>The peer's room not yet ended: a join repeated while its battle starts finds it too.</summary>
+        Room RoomOf(Peer peer) => Rooms.FirstOrDefault(r => r.Match == peer && !r.Ended);
 
         Room NewRoom(Peer peer, ServerMatchInfo player)
         {
@@ -334,7 +338,7 @@ namespace GameServer
         /// <summary>The player's action on side 0, with its plain consequence on side 1.</summary>
         void Apply(Room room, int type, int value)
         {
-            Side me = room.Sides[0], other = room.Sides[1];
+            Side me = room.Sides[0];
             UpdateInfo up = me.Changed(0);
             DateTime now = DateTime.Now;
             switch (type)
@@ -359,25 +363,7 @@ namespace GameServer
                     up.AimValue = new NullInt(value);
                     break;
                 case Fire:
-                    if (me.Bullets[me.Current] <= 0) return;
-                    me.Bullets[me.Current]--;
-                    SetState(me, up, me.Bullets[me.Current] == 0 ? Reloading : AfterShake, now);
-                    if (me.Bullets[me.Current] == 0) me.Reloaded = now.AddSeconds(1.5);
-                    up.HpGroup = me.HpGroup(room.Syncs.Count, 0);
-                    int id = ++room.BulletId, ticks = Ticks10(room), fireY = Muzzle + Height(me.Move, ticks);
-                    double angle = value / 100.0 * Math.PI / 180;
-                    room.Fired.Add(new SimpleBulletInfo
-                    {
-                        ID = id, Type = me.Types[me.Current], Start = BitConverter.GetBytes(now.ToBinary()), SourceLeft = true, Level = new NullInt(0),
-                        FirePos = new Vec2_x100 { x = -TowerX, y = fireY },
-                        Velocity = new Vel_x100 { Speed = new Vec2_x100 { x = (int)(3000 * Math.Cos(angle)), y = (int)(3000 * Math.Sin(angle)) }, Acceleration = new Vec2_x100() },
-                    });
-                    room.Flying[id] = now.AddSeconds(0.5);
-                    room.BulletsChanged = true;
-                    // The shot flies straight; it hits when it crosses the other tower's x within the hero standing on that tower.
-                    double y = fireY + Math.Tan(angle) * 2 * TowerX;
-                    int target = Height(other.Move, ticks);
-                    if (y >= target && y <= target + HeroHeight) Hit(room, other, now);
+                    Shoot(room, 0, value, now);
                     break;
                 case Skill:
                     if (me.Energy < 30) return;
@@ -401,6 +387,39 @@ namespace GameServer
             }
         }
 
+        /// <summary>Side s fires its current hero's gun at the angle (hundredths of a degree above level), toward the other side's tower.</summary>
+        void Shoot(Room room, int s, int value, DateTime now)
+        {
+            Side me = room.Sides[s];
+            if (me.Bullets[me.Current] <= 0) return;
+            UpdateInfo up = me.Changed(s);
+            me.Bullets[me.Current]--;
+            SetState(me, up, me.Bullets[me.Current] == 0 ? Reloading : AfterShake, now);
+            if (me.Bullets[me.Current] == 0) me.Reloaded = now.AddSeconds(1.5);
+            up.HpGroup = me.HpGroup(room.Syncs.Count, 0);
+            int id = ++room.BulletId, ticks = Ticks10(room), fireY = Muzzle + Height(me.Move, ticks), toward = s == 0 ? 1 : -1;
+            double angle = value / 100.0 * Math.PI / 180;
+            room.Fired.Add(new SimpleBulletInfo
+            {
+                ID = id, Type = me.Types[me.Current], Start = BitConverter.GetBytes(now.ToBinary()), SourceLeft = s == 0, Level = new NullInt(0),
+                FirePos = new Vec2_x100 { x = -toward * TowerX, y = fireY },
+                Velocity = new Vel_x100 { Speed = new Vec2_x100 { x = (int)(toward * 3000 * Math.Cos(angle)), y = (int)(3000 * Math.Sin(angle)) }, Acceleration = new Vec2_x100() },
+            });
+            room.Flying[id] = now.AddSeconds(0.5);
+            room.BulletsChanged = true;
+            // The shot flies straight; it hits when it crosses the other tower's x within the hero standing on that tower.
+            double y = fireY + Math.Tan(angle) * 2 * TowerX;
+            int target = Height(room.Sides[1 - s].Move, ticks);
+            if (y >= target && y <= target + HeroHeight) Hit(room, 1 - s, now);
+        }
+
+        /// <summary>The angle at which side s's shot crosses the other tower's x at the middle of the hero standing there, as a plain AI aims.</summary>
+        int AimAt(Room room, int s)
+        {
+            int ticks = Ticks10(room), rise = Height(room.Sides[1 - s].Move, ticks) + HeroHeight / 2 - Muzzle - Height(room.Sides[s].Move, ticks);
+            return (int)(Math.Atan2(rise, 2 * TowerX) * 180 / Math.PI * 100);
+        }
+
         /// <summary>A tower's height at the tick, as the client's Define.Tower.NewPos folds its movement into 50-650, up and back down.</summary>
         static int Height(TowerMove move, int ticks)
         {
@@ -417,15 +436,16 @@ namespace GameServer
             up.state = side.StateInfo();
         }
 
-        /// <summary>A hit on the opponent's current hero; a hero at 0 hp dies and the next one steps in; the last one's death ends the game.</summary>
-        void Hit(Room room, Side target, DateTime now)
+        /// <summary>A hit on the side's current hero; a hero at 0 hp dies and the next one steps in; the last one's death ends the game, won by the other side.</summary>
+        void Hit(Room room, int side, DateTime now)
         {
-            UpdateInfo up = target.Changed(1);
+            Side target = room.Sides[side];
+            UpdateInfo up = target.Changed(side);
             target.Hp[target.Current] = Math.Max(0, target.Hp[target.Current] - Damage);
             if (target.Hp[target.Current] == 0)
             {
                 int next = Array.FindIndex(target.Hp, hp => hp > 0);
-                if (next < 0) { SetState(target, up, Dying, now); up.HpGroup = target.HpGroup(room.Syncs.Count, 0); End(room, 0); return; }
+                if (next < 0) { SetState(target, up, Dying, now); up.HpGroup = target.HpGroup(room.Syncs.Count, 0); End(room, 1 - side); return; }
                 target.Current = next;
                 up.ExchangeIndex = new NullInt(next);
             }
@@ -491,6 +511,7 @@ namespace GameServer
                                 side.Changed(s).HpGroup = side.HpGroup(room.Syncs.Count, 0);
                             }
                         }
+                        if (now - room.OpponentFired >= OpponentFiresEvery) { room.OpponentFired = now; Shoot(room, 1, AimAt(room, 1), now); }
                         Flush(room);
                     }
                     foreach (Peer peer in peers.Values)
