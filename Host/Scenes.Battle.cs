@@ -108,6 +108,7 @@ public static partial class Scenes
     static void HeroModel(GameObject hero)
     {
         hero.AddComponent<NullFunc>();
+        hero.AddComponent<Animator>().runtimeAnimatorController = HeroController();
         Transform aim = hero.transform.Find("AimParent");
         aim.gameObject.AddComponent<AimParent>();
         aim.localPosition = new Vector3(0, 0, 0.9f);
@@ -116,8 +117,38 @@ public static partial class Scenes
         aim.Find("FirePoint").gameObject.AddComponent<FirePoint>();
         HitBox<HeadSpine>(hero, "Head", new Vector3(0, 0.7f, 0), new Vector3(0.6f, 0.6f, 0.6f));
         HitBox<BodySpine>(hero, "Body", new Vector3(0, -0.3f, 0), new Vector3(0.8f, 1.4f, 0.8f));
-        if (hero.name == HeroType.Qigong.ToString())
-            hero.AddComponent<QigongModelSetting>().weapArray = Array.ConvertAll(new[] { "LeftHand", "RightHand", "LeftFoot", "RightFoot" }, n => hero.transform.Find(n).gameObject);
+        if (hero.name != HeroType.Qigong.ToString()) return;
+        hero.AddComponent<QigongModelSetting>().weapArray = Array.ConvertAll(new[] { "LeftHand", "RightHand", "LeftFoot", "RightFoot" }, n => hero.transform.Find(n).gameObject);
+        BoxCollider punch = hero.transform.Find("Punch").gameObject.AddComponent<BoxCollider>();
+        punch.isTrigger = true;
+        punch.center = new Vector3(0, 0, 1.5f);
+        punch.size = new Vector3(1, 2, 1);
+    }
+
+    /// <summary>
+    /// The hero models' animator controller, from what ShootBehaviour and NoviceShootBase set and wait for: Idle loops raising
+    /// InIdle; Collimation leads to the aim blend, and its fall to the fire clip (ShootBullet, FireEnd); the triggers Hit, Reload,
+    /// Skill and Idle lead to their clips from any state, as the bool Die does. The skill clip is the Qigong phantom's punch.
+    /// Clips are art: their lengths and event times are placeholders, one set for all heroes.
+    /// </summary>
+    static RuntimeAnimatorController HeroController()
+    {
+        var c = new RuntimeAnimatorController { name = "Hero" };
+        c.AddState("Idle", Clip(1, Event(0, "InIdle")));
+        c.AddState("AimBlend Tree 0", Clip(1));
+        c.AddState("Fire", Clip(0.5f, Event(0.1f, "ShootBullet"), Event(0.4f, "FireEnd")), "Idle", "FireSpeed");
+        c.AddState("Reload", Clip(1, Event(0, "ReloadStart"), Event(0.2f, "ReloadSound"), Event(0.8f, "ReloadFinish"), Event(0.9f, "ReloadEnd")), "Idle", "ReloadSpeed");
+        c.AddState("Hit", Clip(0.5f, Event(0.4f, "HitEnd")), "Idle", "HitSpeed");
+        c.AddState("Die", Clip(1));
+        c.AddState("Skill", Clip(1.6f, Event(0, "PlaySkillMoveSound"), Event(0.4f, "Punch", "0_1"), Event(0.7f, "Punch", "1_2"),
+            Event(1.1f, "PlaySkillPunchSound"), Event(1.2f, "Punch", "2_3"), Event(1.5f, "End")), "Idle");
+        c.AddTransition(null, "Die", "Die");
+        foreach (string trigger in new[] { "Hit", "Reload", "Skill", "Idle" }) c.AddTransition(null, trigger, trigger);
+        c.AddTransition("Idle", "Collimation", "AimBlend Tree 0");
+        c.AddTransition("Idle", "Fire", "Fire");
+        c.AddTransition("AimBlend Tree 0", "!Collimation", "Fire");
+        c.AddTransition("Die", "!Die", "Idle");
+        return c;
     }
 
     static void HitBox<T>(GameObject hero, string name, Vector3 position, Vector3 size) where T : Component

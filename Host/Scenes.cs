@@ -42,4 +42,15 @@ public static partial class Scenes
             trigger.triggers.Add(entry);
         }
     }
+
+    /// <summary>A placeholder clip (clips are art): its length and the events it raises at their times.</summary>
+    static AnimationClip Clip(float length, params AnimationEvent[] events)
+    {
+        return new AnimationClip { length = length, events = events };
+    }
+
+    static AnimationEvent Event(float time, string function, string argument = null)
+    {
+        return new AnimationEvent { time = time, functionName = function, stringParameter = argument };
+    }
 }

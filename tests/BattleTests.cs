@@ -48,22 +48,11 @@ public class BattleTests : IDisposable
         return GameController.Instance;
     }
 
-    /// <summary>An event of the hero's animation clip: Unity calls the method of that name on the animator's object.</summary>
-    static void AnimationEvent(Component animated, string method)
-    {
-        foreach (MonoBehaviour mb in animated.GetComponents<MonoBehaviour>())
-            for (Type t = mb.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-                if (m != null) { m.Invoke(mb, null); break; }
-            }
-    }
-
     static PointerEventData Pointer(Vector3 world) => new PointerEventData(null) { position = Camera.main.WorldToScreenPoint(world) };
 
     /// <summary>
-    /// One shot as a player makes it: press on the aim panel level with the hero, drag to the target, let go; then the
-    /// clip's events: the bullet leaves, the shot ends, and the hero reloads or goes back to idle.
+    /// One shot as a player makes it: press on the aim panel level with the hero, drag to the target, let go; the hero's clips
+    /// then let the bullet go and end the shot, and the hero is back in idle, after a reload when its magazine ran empty.
     /// </summary>
     static void Shoot(MoveBehaviour shooter, Vector3 target)
     {
@@ -75,11 +64,7 @@ public class BattleTests : IDisposable
         Engine.Step();
         shooter.playerOperationPanel.OnPointerExit(press);
         Engine.Step();
-        AnimationEvent(hero, "ShootBullet");
-        Engine.RunUntil(() => Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 100);
-        AnimationEvent(hero, "FireEnd");
-        foreach (string e in hero.isReload ? new[] { "ReloadStart", "ReloadFinish", "ReloadEnd" } : new[] { "InIdle" }) AnimationEvent(hero, e);
-        Engine.Step();
+        Assert.True(Engine.RunUntil(() => hero.isDie || shooter.playerState == PlayerState.Idle && hero.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 500));
     }
 
     static void Hold(RepeatButton button, float seconds)
@@ -228,10 +213,8 @@ public class BattleTests : IDisposable
         UiController.Instance.leftMoveButton.OnPointerDown(Pointer(Vector3.zero));
         Engine.Step(3);
         Assert.Equal(AI.AIState.Fire, ai.aiStateManager.currentAiState);
-        AnimationEvent(target, "ShootBullet");
-        Engine.RunUntil(() => Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 100);
-        AnimationEvent(target, "FireEnd");
-        AnimationEvent(target, "InIdle");
+        Assert.True(Engine.RunUntil(() => target.isShoot, 100));
+        Assert.True(Engine.RunUntil(() => target.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 300));
         UiController.Instance.leftMoveButton.OnPointerExit(Pointer(Vector3.zero));
         Assert.Equal(AI.AIState.Idle, ai.aiStateManager.currentAiState);
         Assert.True(player.shootBehaviour.currnetHp < hp);
@@ -266,15 +249,11 @@ public class BattleTests : IDisposable
             Assert.True(enemy.currnetHp <= 0);
             Assert.Equal(10, manager.forceGiven);
 
-            // A tower the player does not control: its idle clip's event starts its aim and its animator goes into the aim
-            // blend; it turns to the nearest enemy, fires, and the clip's event lets the bullet go into that enemy.
+            // A tower the player does not control aims by itself at the nearest enemy when its idle clip plays, and fires into it.
             ShootBehaviour other = SinglePlayerMove.players.First(p => !p.shootBehaviour.isEnable).shootBehaviour;
             Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay && !e.isDie), 500));
             var hp = manager.enemyGroup.ToDictionary(e => e, e => e.currnetHp);
-            AnimationEvent(other, "InIdle");
-            other.animator.Play("AimBlend Tree 0");
             Assert.True(Engine.RunUntil(() => other.moveBehaviour.playerState == PlayerState.Fire, 300));
-            AnimationEvent(other, "ShootBullet");
             Assert.True(Engine.RunUntil(() => hp.Any(e => e.Key.currnetHp < e.Value), 200));
 
             Assert.True(Engine.RunUntil(() => manager.pveRewardPanel.gameObject.activeSelf, 3000));

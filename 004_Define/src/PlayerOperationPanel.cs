@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// Battle aim surface of one side: pressing starts aiming, dragging turns the aim and leaving the
+/// Battle aim surface of one side: pressing starts the hero's aim, dragging turns it and leaving the
 /// panel fires. It also holds the charge gauge that the hero characters fill.
 /// </summary>
 public class PlayerOperationPanel : MonoBehaviour, IPointerDownHandler, IPointerExitHandler
@@ -48,6 +48,7 @@ public class PlayerOperationPanel : MonoBehaviour, IPointerDownHandler, IPointer
         // The first angle is level, whatever the press height.
         target_ = new Vector3(lastDownPoint.x, axis_.y, 0);
         sb.aimValue = 50;
+        sb.Aim();
         if (GameController.connected && moveBehaviour.operation.isLeft)
         {
             Net_out.Aim();
@@ -72,6 +73,7 @@ public class PlayerOperationPanel : MonoBehaviour, IPointerDownHandler, IPointer
             return;
         }
         shootBehaviour.aimValue = GetAimFactor(downEvent.position - lastDownPoint);
+        shootBehaviour.Aim();
         lastDownPoint = downEvent.position;
     }
 

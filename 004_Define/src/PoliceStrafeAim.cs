@@ -80,5 +80,9 @@ public class PoliceStrafeAim : MonoBehaviour
         {
             sb.PrepareReload();
         }
+        else
+        {
+            sb.animator.SetTrigger("Idle");
+        }
     }
 }

@@ -107,7 +107,44 @@ namespace UnityEngine
     public class AnimationClip : Object
     {
         public float length { get; set; }
+        public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
     }
 
-    public class RuntimeAnimatorController : Object { }
+    /// <summary>A call a clip makes at a time of its own: the method of that name, with the string argument if it has one.</summary>
+    public class AnimationEvent
+    {
+        public float time { get; set; }
+        public string functionName { get; set; }
+        public string stringParameter { get; set; }
+    }
+
+    /// <summary>
+    /// An animator controller (built in Unity's editor): states, each playing a clip that loops, or moves on to its next state at
+    /// the clip's end, at a speed a float parameter may scale; and transitions between them on parameters. The first state is the default.
+    /// </summary>
+    public class RuntimeAnimatorController : Object
+    {
+        internal sealed class State { public string name, next, speedParameter; public AnimationClip clip; }
+        internal sealed class Transition { public string from, condition, to; }
+        internal readonly List<State> states = new List<State>();
+        internal readonly List<Transition> transitions = new List<Transition>();
+
+        /// <summary>A state playing the clip: it loops when next is null; the float speedParameter (1 until set) scales its speed.</summary>
+        public void AddState(string name, AnimationClip clip, string next = null, string speedParameter = null)
+        {
+            states.Add(new State { name = name, clip = clip, next = next, speedParameter = speedParameter });
+        }
+
+        /// <summary>
+        /// A transition from a state, or from any state when from is null, taken when its condition holds: "P" a bool that is true or
+        /// a trigger that is set (which the transition consumes), "!P" a bool that is false. Any-state transitions are tried first.
+        /// </summary>
+        public void AddTransition(string from, string condition, string to)
+        {
+            var t = new Transition { from = from, condition = condition, to = to };
+            if (from == null) transitions.Insert(transitions.FindLastIndex(x => x.from == null) + 1, t); else transitions.Add(t);
+        }
+
+        internal State Find(string name) { return states.Find(s => s.name == name); }
+    }
 }

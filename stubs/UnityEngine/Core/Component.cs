@@ -36,6 +36,7 @@ namespace UnityEngine
                 if (on == value) return;
                 on = value;
                 if (this is MonoBehaviour mb) Engine.UpdateEnabledState(mb);
+                else if (this is Animator a && !value) a.Rewind();
             }
         }
 

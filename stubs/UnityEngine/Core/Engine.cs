@@ -17,6 +17,7 @@ namespace UnityEngine
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
         internal static readonly List<AsyncOperation> operations = new List<AsyncOperation>();
+        internal static readonly List<Animator> animators = new List<Animator>();
         static readonly Dictionary<Tuple<Type, string, int>, MethodInfo> methods = new Dictionary<Tuple<Type, string, int>, MethodInfo>();
         static float fixedLeft;
 
@@ -52,6 +53,7 @@ namespace UnityEngine
             Raise(Tick);
             RunCoroutines();
             RunInvokes();
+            foreach (Animator a in animators.ToArray()) if (!a.destroyed) a.Advance(Time.deltaTime);
             SendAll("LateUpdate");
             Renderer.Cull();
             Raise(FrameEnd);
@@ -77,7 +79,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject go in objects.ToArray()) if (go && go.tr.parentT == null) DestroyNow(go);
-            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); operations.Clear();
+            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); operations.Clear(); animators.Clear();
             Exceptions.Clear(); fixedLeft = 0; QuitRequested = false; Placeholders.suspended = Placeholders.depth = 0;
             Debug.unityLogger.logEnabled = true;
             Time.Reset(); Input.Reset(); Physics.Reset(); Resources.Reset(); AssetBundle.Reset();
@@ -166,6 +168,7 @@ namespace UnityEngine
             foreach (GameObject go in Subtree(root).ToArray())
                 foreach (Component c in go.components.ToArray())
                 {
+                    if (c is Animator a && !active) a.Rewind();
                     if (!(c is MonoBehaviour mb) || mb.destroyed) continue;
                     if (active) { if (go.activeInHierarchy) Awaken(mb); }
                     else { Disable(mb); StopCoroutines(x => x.owner == mb); }
@@ -211,6 +214,7 @@ namespace UnityEngine
                 StopCoroutines(x => x.owner == mb);
             }
             if (c is Collider col) Physics.Forget(col);
+            animators.Remove(c as Animator);
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)

@@ -76,6 +76,7 @@ namespace UnityEngine
             if (placeholder && fill) Placeholders.Fill(c);
             if (c is MonoBehaviour mb) Engine.Register(mb);
             if (c is Collider col) Physics.colliders.Add(col);
+            if (c is Animator a) Engine.animators.Add(a);
             return c;
         }
 
