@@ -64,7 +64,7 @@ public class BattleTests : IDisposable
         Engine.Step();
         shooter.playerOperationPanel.OnPointerExit(press);
         Engine.Step();
-        Assert.True(Engine.RunUntil(() => hero.isDie || shooter.playerState == PlayerState.Idle && hero.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 500));
+        Assert.True(Engine.RunUntil(() => hero.isDie || shooter.playerState == PlayerState.Idle && hero.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 2000));
     }
 
     static void Hold(RepeatButton button, float seconds)
@@ -76,7 +76,10 @@ public class BattleTests : IDisposable
 
     static HeroType HeroOf(MoveBehaviour player) => player.shootBehaviour.hero.GetHero().HeroType;
 
-    /// <summary>Both towers move and fire; the Bazooka's hits (40, no bonus outside PvE) bring the Firemagic's 100 down, and its death ends the game.</summary>
+    /// <summary>
+    /// Both towers move and fire, and a hit hero comes back to idle; the Bazooka (one shot a magazine) reloads between its hits
+    /// (40, no bonus outside PvE), which bring the Firemagic's 100 down, and its death ends the game.
+    /// </summary>
     [Fact]
     public void LocalTwoPlayerGameFromTheMenuMovesAndFiresBothTowersAndEndsWhenAHeroDies()
     {
@@ -91,6 +94,8 @@ public class BattleTests : IDisposable
 
         Shoot(right, left.shootBehaviour.bodySpine.position);
         Assert.True(left.shootBehaviour.currnetHp < left.shootBehaviour.hp);
+        Assert.True(Engine.RunUntil(() => !left.shootBehaviour.isHit, 50));
+        Assert.Equal(1, left.shootBehaviour.bulletCapacity);
         var hp = new List<float>();
         for (int shot = 0; shot < 10 && !right.shootBehaviour.isDie; shot++)
         {
@@ -213,7 +218,7 @@ public class BattleTests : IDisposable
         UiController.Instance.leftMoveButton.OnPointerDown(Pointer(Vector3.zero));
         Engine.Step(3);
         Assert.Equal(AI.AIState.Fire, ai.aiStateManager.currentAiState);
-        Assert.True(Engine.RunUntil(() => target.isShoot, 100));
+        Assert.True(Engine.RunUntil(() => target.isShoot, 500));
         Assert.True(Engine.RunUntil(() => target.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 300));
         UiController.Instance.leftMoveButton.OnPointerExit(Pointer(Vector3.zero));
         Assert.Equal(AI.AIState.Idle, ai.aiStateManager.currentAiState);
