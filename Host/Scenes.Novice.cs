@@ -124,9 +124,10 @@ public static partial class Scenes
         part.gameObject.AddComponent<BoxCollider>().size = size;
     }
 
-    /// <summary>A hero model of the Hero bundles (&lt;hero&gt;Bone): the aim node ahead of it with its aim line and muzzle, head and body with their colliders, the Hp and Skill points.</summary>
+    /// <summary>A hero model of the Hero bundles (&lt;hero&gt;Bone): the hero models' animator, the aim node ahead of it with its aim line and muzzle, head and body with their colliders, the Hp and Skill points.</summary>
     static void NoviceHero(GameObject hero)
     {
+        hero.AddComponent<Animator>().runtimeAnimatorController = HeroController();
         Transform aim = hero.transform.Find("AimParent");
         aim.gameObject.AddComponent<AimParent>();
         aim.localPosition = new Vector3(0, 0, 0.9f);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -35,34 +34,13 @@ public class NoviceTests : IDisposable
         return account;
     }
 
-    // ---- The fighters' animation clips: Unity calls their events' methods on the animated hero.
-
     int frame;
-    readonly Dictionary<NoviceShootBase, (NoviceState state, int frames)> clips = new Dictionary<NoviceShootBase, (NoviceState, int)>();
 
-    static void Event(NoviceShootBase hero, string method) =>
-        typeof(NoviceShootBase).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(hero, null);
-
-    /// <summary>
-    /// One frame, then the clips' events: the shot leaves 4 frames into Fire and Fire ends at 10; Reload refills at 20
-    /// frames after it starts and ends; Hit ends at 10.
-    /// </summary>
+    /// <summary>One frame; the heroes' animators raise their clips' events.</summary>
     void Frame()
     {
         Engine.Step();
         if (++frame % 1000 == 0) Thread.Sleep(100); // the link check wants a heart beat within 60 s of play: the server's next one comes meanwhile
-        foreach (NoviceShootBase hero in new NoviceShootBase[] { Novice?.leftPlayer, Novice?.rightPlayer })
-        {
-            if (hero == null || hero.currentNoviceShootManager?.currentNoviceState == null) continue;
-            NoviceState state = hero.currentNoviceShootManager.currentNoviceState.state;
-            int frames = clips.TryGetValue(hero, out var c) && c.state == state ? c.frames + 1 : 0;
-            if (state == NoviceState.Reload && hero.isReloadFinish != 0) frames = 0;
-            clips[hero] = (state, frames);
-            if (state == NoviceState.Fire && frames == 4) Event(hero, "ShootBullet");
-            if (state == NoviceState.Fire && frames == 10) Event(hero, "FireEnd");
-            if (state == NoviceState.Reload && frames == 20) { Event(hero, "ReloadFinish"); Event(hero, "ReloadEnd"); }
-            if (state == NoviceState.Hit && frames == 10 && hero.isHit) Event(hero, "HitEnd");
-        }
     }
 
     bool Run(Func<bool> done, float seconds)
