@@ -145,6 +145,9 @@ public class BattleTests : IDisposable
             Shoot(left, game.rightPlayer.shootBehaviour.bodySpine.position);
             Engine.RunFor(2);
             Assert.True(left.skillButton.cDActive, HeroOf(left) + "'s cooldown");
+            ShootBehaviour opponent = game.rightPlayer.shootBehaviour;
+            // Qigong's skill takes the shot: its phantom punches the opponent and its clip's end ends the skill.
+            if (HeroOf(left) == HeroType.Qigong) Assert.Equal((true, 0), (opponent.currnetHp < opponent.hp, left.shootBehaviour.heroSkill.isTrigger));
         }
         Assert.Equal(10, tried.Count);
         Assert.Empty(Engine.Exceptions);
