@@ -14,6 +14,10 @@ public static partial class Scenes
 
     static void Battle()
     {
+        // The project's layers: the heroes' bullets on Bullet (which the heroes' rays leave out) pass the enemies' bullets.
+        LayerMask.DefineLayer(8, "Bullet");
+        LayerMask.DefineLayer(9, "EnemyBullet");
+        Physics.IgnoreLayerCollision(8, 9);
         PrefabParts.Define(@"^Resources/Hero/[^/]+$", HeroModel);
         PrefabParts.Define(@"/battleground/[^/]+/[^/]+$", BattleGroundAsset);
         PrefabParts.Define(@"/ui/pvp/[^/]+_eff$", Effect);
@@ -167,6 +171,7 @@ public static partial class Scenes
         Func<GameObject, Bullet> bullet = BulletClass(asset.name);
         if (bullet == null) { Effect(asset); return; }
         asset.tag = "Bullet";
+        asset.layer = LayerMask.NameToLayer("Bullet");
         bullet(asset);
         asset.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.3f, 0.3f);
     }
@@ -187,12 +192,10 @@ public static partial class Scenes
                 wall.AddComponent<EnemyCollider>();
                 wall.AddComponent<BoxCollider>().isTrigger = true;
                 break;
-            case "monster-5":
-                EnemyBody<Enemy5>(asset).AddComponent<CapsuleCollider>().direction = 0;
-                asset.GetComponentInChildren<Animator>().Play("run");
-                break;
+            case "monster-5": EnemyBody<Enemy5>(asset).AddComponent<CapsuleCollider>().direction = 0; break;
             case "monster-7": case "PlayerCallFire":
                 EnemyBody<CallFireEnemy>(asset).AddComponent<BoxCollider>();
+                asset.GetComponentInChildren<Animator>().runtimeAnimatorController = null;
                 break;
             case "CricleEnemyBullet": EnemyBullet<CricleEnemyBullet>(asset); break;
             case "Boss1_Bullet": EnemyBullet<BossEnemyBullet>(asset); break;
@@ -206,13 +209,26 @@ public static partial class Scenes
     {
         enemy.tag = "Enemy";
         enemy.transform.Find("Model").gameObject.AddComponent<MeshRenderer>();
-        enemy.transform.Find("Model").gameObject.AddComponent<Animator>();
+        enemy.transform.Find("Model").gameObject.AddComponent<Animator>().runtimeAnimatorController = EnemyController();
+        enemy.transform.Find("Model").gameObject.AddComponent<EnemyAnimationEvent>();
         enemy.AddComponent<T>();
         return enemy;
     }
 
+    /// <summary>
+    /// The enemies' controller, from Enemy.Fire (an attack frame event) and Enemy5, which moves while "run" plays and fires on
+    /// its own timer (its Fire does nothing): "run" loops, raising Fire. The call-fire planes fire as they fly, with no clip.
+    /// </summary>
+    static RuntimeAnimatorController EnemyController()
+    {
+        var c = new RuntimeAnimatorController { name = "Enemy" };
+        c.AddState("run", Clip(2, Event(1, "Fire")));
+        return c;
+    }
+
     static GameObject EnemyBullet<T>(GameObject bullet) where T : EnemyBullet
     {
+        bullet.layer = LayerMask.NameToLayer("EnemyBullet");
         bullet.AddComponent<T>();
         bullet.AddComponent<SphereCollider>().radius = 0.2f;
         return bullet;
@@ -229,7 +245,28 @@ public static partial class Scenes
             t.gameObject.AddComponent<BoxCollider>().size = new Vector3(2, 2, 2);
         }
         for (int i = 0; i < 3; i++) boss.transform.Find("Bone003/DiePoints/Point" + i);
+        boss.AddComponent<Animator>().runtimeAnimatorController = BossController();
         boss.AddComponent<Boss1>();
+    }
+
+    /// <summary>
+    /// The boss's controller, from what Boss and Boss1 set and wait for: idle loops; the trigger Fire plays the shot (Fire, then
+    /// InIdle); SkillBegin leads to skill_on, held until SkillOff, and skill_off ends in InIdle; Die, from any state, ends in Destroy.
+    /// </summary>
+    static RuntimeAnimatorController BossController()
+    {
+        var c = new RuntimeAnimatorController { name = "Boss1" };
+        c.AddState("idle", Clip(1));
+        c.AddState("fire", Clip(1, Event(0.5f, "Fire"), Event(0.9f, "InIdle")), "idle");
+        c.AddState("skill_begin", Clip(1), "skill_on");
+        c.AddState("skill_on", Clip(1));
+        c.AddState("skill_off", Clip(1, Event(0.9f, "InIdle")), "idle");
+        c.AddState("die", Clip(1.5f, Event(1.4f, "Destroy")));
+        c.AddTransition(null, "Die", "die");
+        c.AddTransition("idle", "Fire", "fire");
+        c.AddTransition("idle", "SkillBegin", "skill_begin");
+        c.AddTransition("skill_on", "SkillOff", "skill_off");
+        return c;
     }
 
     /// <summary>A pooled effect: CommonEffect playing its particle system.</summary>

@@ -228,7 +228,7 @@ public class BattleTests : IDisposable
 
     /// <summary>
     /// PvE from the menu: the line-up with the save's weapons, the first chapter and mission, the energy wall; its waves
-    /// come from the enemy tables, and the other towers aim and fire at them; the end uploads the settlement (upload server on port 80) and shows the rewards.
+    /// come from the enemy tables and fire on their clips, and the other towers aim and fire at them; the end uploads the settlement (upload server on port 80) and shows the rewards.
     /// </summary>
     [Fact]
     public void PveFromTheMenuPlaysTheFirstMissionAndTheEndUploadsTheSettlementForTheRewards()
@@ -246,8 +246,10 @@ public class BattleTests : IDisposable
             Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay), 500));
             Enemy enemy = manager.enemyGroup.First(e => e.isDisplay);
             Shoot(game.leftPlayer, enemy.transform.position);
-            Assert.True(enemy.currnetHp <= 0);
-            Assert.Equal(10, manager.forceGiven);
+            // Its one hit kills the Triangle (10 force); by the shot's end the pool may have sent the same enemy out again.
+            Assert.Equal((1, 10), (SinglePlayerMove.playerHitNum, manager.forceGiven));
+            // The enemies fire on their clips' attack frames.
+            Assert.True(Engine.RunUntil(() => GameObject.Find("BattleGround_Enemy_CricleEnemyBullet(Clone)"), 300));
 
             // A tower the player does not control aims by itself at the nearest enemy when its idle clip plays, and fires into it.
             ShootBehaviour other = SinglePlayerMove.players.First(p => !p.shootBehaviour.isEnable).shootBehaviour;

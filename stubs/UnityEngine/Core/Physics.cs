@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's 3D physics: colliders as world-space boxes, trigger/collision messages on overlap, ray and sphere queries.
+// Stand-in for UnityEngine's 3D physics: colliders as world-space boxes, trigger/collision messages on overlap (less the layer pairs set to ignore each other), ray and sphere queries.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -106,6 +106,10 @@ namespace UnityEngine
         internal const int AllLayers = ~0;
         internal static readonly List<Collider> colliders = new List<Collider>();
         static HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>>();
+        static readonly bool[,] ignoredLayers = new bool[32, 32];
+
+        /// <summary>The project's layer collision matrix: colliders on these two layers never touch.</summary>
+        public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore = true) { ignoredLayers[layer1, layer2] = ignoredLayers[layer2, layer1] = ignore; }
 
         internal static void Forget(Collider c) { colliders.Remove(c); }
         internal static void Reset() { colliders.Clear(); touching.Clear(); }
@@ -124,7 +128,7 @@ namespace UnityEngine
             var now = new HashSet<Tuple<Collider, Collider>>();
             for (int i = 0; i < live.Length; i++)
                 for (int j = i + 1; j < live.Length; j++)
-                    if (!OneBody(live[i], live[j]) && Overlap(boxes[2 * i], boxes[2 * i + 1], boxes[2 * j], boxes[2 * j + 1]))
+                    if (!OneBody(live[i], live[j]) && !ignoredLayers[live[i].go.layer, live[j].go.layer] && Overlap(boxes[2 * i], boxes[2 * i + 1], boxes[2 * j], boxes[2 * j + 1]))
                         now.Add(Tuple.Create(live[i], live[j]));
             foreach (var p in now.Where(p => !touching.Contains(p)).ToArray())
             {
