@@ -189,6 +189,9 @@ public class BattleTests : IDisposable
         Engine.RunFor(1);
         Assert.Equal(new[] { false, true, false }, left.heroList.Select(h => h.gameObject.activeSelf));
         Assert.Equal(HeroType.Revolver, HeroOf(left));
+        ShootBehaviour target = GameController.Instance.rightPlayer.shootBehaviour;
+        Shoot(left, target.bodySpine.position);
+        Assert.True(target.currnetHp < target.hp);
 
         var start = new Proto.GameStartInfo { RoomID = Static.Battle.RoomID };
         start.Playerlist.Add(new Proto.ServerMatchInfo { TowerSkin = 2, Heros = { new Proto.Hero((int)HeroType.Sniper, 2), new Proto.Hero((int)HeroType.Ninjia, 3002), new Proto.Hero((int)HeroType.Police, 6001) } });
