@@ -137,7 +137,8 @@ namespace UnityEngine
 
         /// <summary>
         /// A transition from a state, or from any state when from is null, taken when its condition holds: "P" a bool that is true or
-        /// a trigger that is set (which the transition consumes), "!P" a bool that is false. Any-state transitions are tried first.
+        /// a trigger that is set (which the transition consumes), "!P" a bool that is false. Any-state transitions are tried first, and
+        /// lead back into the current state only on a trigger.
         /// </summary>
         public void AddTransition(string from, string condition, string to)
         {
