@@ -178,7 +178,7 @@ public static partial class Scenes
 
     /// <summary>
     /// The PvE enemies ("monster-&lt;Model&gt;" of the enemy table, the call-fire planes) with their collider (tag Enemy)
-    /// and an animated, drawn model (the wall enemy with its trigger wall); and the enemies' bullets.
+    /// and an animated, drawn model (the wall enemy with its trigger wall; the planes fire as they fly, with no clip); and the enemies' bullets.
     /// </summary>
     static bool EnemyAsset(GameObject asset)
     {
@@ -195,7 +195,6 @@ public static partial class Scenes
             case "monster-5": EnemyBody<Enemy5>(asset).AddComponent<CapsuleCollider>().direction = 0; break;
             case "monster-7": case "PlayerCallFire":
                 EnemyBody<CallFireEnemy>(asset).AddComponent<BoxCollider>();
-                asset.GetComponentInChildren<Animator>().runtimeAnimatorController = null;
                 break;
             case "CricleEnemyBullet": EnemyBullet<CricleEnemyBullet>(asset); break;
             case "Boss1_Bullet": EnemyBullet<BossEnemyBullet>(asset); break;
@@ -209,7 +208,7 @@ public static partial class Scenes
     {
         enemy.tag = "Enemy";
         enemy.transform.Find("Model").gameObject.AddComponent<MeshRenderer>();
-        enemy.transform.Find("Model").gameObject.AddComponent<Animator>().runtimeAnimatorController = EnemyController();
+        enemy.transform.Find("Model").gameObject.AddComponent<Animator>().runtimeAnimatorController = typeof(T) == typeof(CallFireEnemy) ? null : EnemyController();
         enemy.transform.Find("Model").gameObject.AddComponent<EnemyAnimationEvent>();
         enemy.AddComponent<T>();
         return enemy;
