@@ -214,7 +214,7 @@ namespace UnityEngine
                 StopCoroutines(x => x.owner == mb);
             }
             if (c is Collider col) Physics.Forget(col);
-            animators.Remove(c as Animator);
+            if (c is Animator a) animators.Remove(a);
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
