@@ -65,17 +65,17 @@ public static class Debug {
     public static void Log(object message)
     {
         UnityEngine.Debug.Log(message);
-        AddLog(0, message.ToString());
+        AddLog(0, message == null ? "Null" : message.ToString());
     }
     public static void LogWarning(object message)
     {
         UnityEngine.Debug.LogWarning(message);
-        AddLog(1, message.ToString());
+        AddLog(1, message == null ? "Null" : message.ToString());
     }
     public static void LogError(object message)
     {
         UnityEngine.Debug.LogError(message);
-        AddLog(2, message.ToString());
+        AddLog(2, message == null ? "Null" : message.ToString());
     }
     public static void LogFormat(string format, params object[] args)
     {
