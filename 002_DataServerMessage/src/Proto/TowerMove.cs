@@ -55,7 +55,7 @@ namespace Proto
     }
 
     /// <summary>
-    /// If Acceleration is nonzero, motion is capped at the stop time br. Example: Speed 200,
+    /// If Acceleration opposes Speed, motion is capped at the stop time br. Example: Speed 200,
     /// Acceleration -100, t 300 gives br = 200 and a distance of 400 - 200 = 200.
     /// </summary>
     public int Distance(int t)//从上次的时间点开始算到现在经过的距离，赋值给position可以达到目的位置
@@ -66,8 +66,12 @@ namespace Proto
       }
       else
       {
-        // Integer division truncates toward zero. A br of 0 returns 0 distance.
+        // Integer division truncates toward zero. When decelerating, a br of 0 returns 0 distance.
         var br = (Speed * 100) / (-Acceleration);
+        if (Math.Sign(Speed) != -Math.Sign(Acceleration))
+        {
+          return RawDistance(t);
+        }
         return br != 0 ? RawDistance(Math.Min(br, t)) : 0;
       }
     }
