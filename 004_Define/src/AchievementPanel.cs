@@ -55,7 +55,7 @@ public class AchievementPanel : PanelBase{
         Ground.transform.DOScale(Vector3.one,0.3f).SetRelative().OnComplete(SetScrollstop);
         // The online-time statistic is refreshed before showedList is built, so goals based on it
         // are judged against the current value.
-        Static.Achieve.Statistic.SetMax(SHeroType.Summary, Statistics.Type.OnLineTime, (DateTime.Now - Static.Shop.LastHttpOperateTime).Minutes);
+        Static.Achieve.Statistic.SetMax(SHeroType.Summary, Statistics.Type.OnLineTime, (int)(DateTime.Now - Static.Shop.LastHttpOperateTime).TotalMinutes);
         // showedList must be rebuilt before Setcontent, because Initscroll takes its entries and
         // count from it.
         showedList = AchievementUtil.Instance.GetShowedIndexList();
@@ -65,7 +65,7 @@ public class AchievementPanel : PanelBase{
     
     public void RefreshAchievements(){
         showedList = AchievementUtil.Instance.GetShowedIndexList(); 
-        Static.Achieve.Statistic.SetMax(SHeroType.Summary, Statistics.Type.OnLineTime, (DateTime.Now - Static.Shop.LastHttpOperateTime).Minutes);
+        Static.Achieve.Statistic.SetMax(SHeroType.Summary, Statistics.Type.OnLineTime, (int)(DateTime.Now - Static.Shop.LastHttpOperateTime).TotalMinutes);
         ScrollContent.anchoredPosition = new Vector2(ScrollContent.anchoredPosition.x,0);
         Scrollbar.value=1;
         AchieveScroll.Changeitembottom();

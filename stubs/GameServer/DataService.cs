@@ -162,7 +162,11 @@ namespace GameServer
             var account = server.State.ByDevice(Encoding.UTF8.GetString(request.Requestbys ?? new byte[0]));
             if (account == null) { session.Send(ResponseCode.LOGIN_RESPONSE_ACCOUNT_UNLOGIN); return; }
             byte[] save;
-            lock (server.State) save = Wire.Serialize(account.Save);
+            lock (server.State)
+            {
+                account.Save.LastHttpOperateTime = State.Now;
+                save = Wire.Serialize(account.Save);
+            }
             session.Account = account;
             session.Send(ResponseCode.LOGIN_RESPONSE_SUCCESS, Wire.Gzip(save));
         }
