@@ -83,6 +83,7 @@ public class AchievementUtil {
             // A row without NotReady breaks the current chain and is never shown.
             if (achieveFuncs[i].NotReady == null) {
                 qu.Clear();
+                lastIndex = -1;
                 continue;
             }
             qu.Enqueue(achieveFuncs[i].TargetNum);
@@ -204,6 +205,9 @@ public class AchievementUtil {
             }
             // Skips repeated IDs so that a duplicate claim counts once.
             while (j > 0 && j < list.Count && list[j] == list[j - 1]) {
+                j++;
+            }
+            while (j < list.Count && list[j] < achieveFuncs[i].AchieveID) {
                 j++;
             }
             if (j >= list.Count) {
