@@ -19,9 +19,8 @@ public class AchievemntRewardDetail : MonoBehaviour
     
     void Start() {
         
-        // SetContent calls Init itself if it runs before Start, so Init may run twice.
-        inited=false;
-        Init();
+        // SetContent calls Init itself if it runs before Start, so Init runs only when not done yet.
+        if(!inited)Init();
     }
     void Init(){
         LuaManager.Instance.InitLuaTable(this.GetType().Name);
