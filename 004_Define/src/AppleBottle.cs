@@ -62,9 +62,9 @@ public class AppleBottle : Bottle
     {
         down.y += 5f * Time.deltaTime;
         transform.position -= down * Time.deltaTime;
-        // Snaps to the hit point within 0.1 units so that a large step does not leave it short of
-        // the surface or inside it.
-        if (Mathf.Abs(transform.position.y - vec.y) < 0.1f)
+        // Snaps to the hit point once within 0.1 units above it or anywhere below it, so that a
+        // large step does not leave it short of the surface or inside it.
+        if (transform.position.y - vec.y < 0.1f)
         {
             isMoveDown = 2;
             transform.position = vec;
