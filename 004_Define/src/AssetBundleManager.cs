@@ -93,6 +93,11 @@ public class AssetBundleManager {
             yield return www;
             if (!string.IsNullOrEmpty(www.error)) {
                 Debug.LogError(www.error);
+                this.isLoadConfig = true;
+                if (action != null) {
+                    action(1f);
+                }
+                yield break;
             }
             this.RecordConfig(www.assetBundle.LoadAllAssets());
 
