@@ -58,6 +58,11 @@ public class AssetBundleManifestManager
             yield return www;
             if (!string.IsNullOrEmpty(www.error)) {
                 Debug.LogError(www.error);
+                this.isFinish = true;
+                if (action != null) {
+                    action(1f);
+                }
+                yield break;
             }
             this.assetBundle = www.assetBundle;
             // Unloading with false afterwards keeps this manifest object usable for
