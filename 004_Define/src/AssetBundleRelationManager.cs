@@ -172,7 +172,7 @@ public class AssetBundleRelationManager
     {
         UnityEngine.Object[] objs = null;
         //如果资源包被缓存了
-        if (assetCache.ContainsKey(bundleName))
+        if (assetCache.ContainsKey(bundleName) && !assetBundleRelationDict.ContainsKey(bundleName))
         {
             //加载资源
             objs = assetCache[bundleName].LoadAllAssets();
@@ -191,8 +191,11 @@ public class AssetBundleRelationManager
 
         objs = assetBundleRelationDict[bundleName].LoadAllAssets();
         //缓存这个包
-        AssetCache ac = new AssetCache();
-        assetCache.Add(bundleName, ac);
+        if (!assetCache.ContainsKey(bundleName))
+        {
+            assetCache.Add(bundleName, new AssetCache());
+        }
+        AssetCache ac = assetCache[bundleName];
         //增加缓存记录
         for (int i = 0; i < objs.Length; i++)
         {
@@ -262,6 +265,10 @@ public class AssetBundleRelationManager
             return;
         }
         AssetBundleRelation assetBundleRelation = assetBundleRelationDict[bundleName];
+        if (assetBundleRelation.GetAllReference().Length > 0)
+        {
+            return;
+        }
         string[] dependencies = assetBundleRelation.GetAllDependencies();
         foreach (string item in dependencies)
         {
