@@ -93,7 +93,7 @@ public class AssetCache
     /// <returns></returns>
     public UnityEngine.Object LoadAsset(string assetName)
     {
-        if (!assetsRelation.ContainsKey(assetName))
+        if (assetsRelation == null || !assetsRelation.ContainsKey(assetName))
         {
             return null;
         }
