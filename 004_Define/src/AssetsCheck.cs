@@ -195,6 +195,7 @@ public class AssetsCheck : MonoBehaviour
                 if (!string.IsNullOrEmpty(www.error))
                 {
                     Debug.LogError(www.error);
+                    continue;
                 }
                 //如果是编辑器，先创建资源所在的目录
                 if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
