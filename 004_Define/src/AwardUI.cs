@@ -493,7 +493,7 @@ public class AwardUI : MonoBehaviour
         refreshBtn.interactable = false;
 
         //存储刷新开始的时间
-        PlayerPrefs.SetString("AwardRTime", XTime.Now.ToString());
+        PlayerPrefs.SetString("AwardRTime", XTime.Now.AddSeconds(time - rTime).ToString());
     }
 
     /// <summary>
