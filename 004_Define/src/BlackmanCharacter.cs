@@ -52,6 +52,7 @@ public class BlackmanCharacter : HeroCharacter
                 float b = storageIndex > 0 ? aimTime[storageIndex] - aimTime[storageIndex - 1] : aimTime[storageIndex];
                 moveBehaviour.playerOperationPanel.SetStorageShow(storageIndex, a / b, shootBehaviour.isEnable);
             }
+            timer += Time.deltaTime;
             if (timer > aimTime[1])
             {
                 timer = aimTime[1];
