@@ -52,7 +52,7 @@ public class Boss1:Boss
         EnemyState fire = new EnemyState(OnFireEnter, OnFireUpdate, null, EnemyStateManager.EnemyBehavior.Idle);
         AddState(EnemyStateManager.EnemyBehavior.Fire, fire);
 
-        EnemyState skill = new EnemyState(OnSkillEnter, OnSkillUpdate, null, EnemyStateManager.EnemyBehavior.Idle);
+        EnemyState skill = new EnemyState(OnSkillEnter, OnSkillUpdate, OnSkillExit, EnemyStateManager.EnemyBehavior.Idle);
         AddState(EnemyStateManager.EnemyBehavior.Skill, skill);
 
         isCallArmy = false;
