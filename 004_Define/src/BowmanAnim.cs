@@ -3,8 +3,7 @@ using UnityEngine;
 public class BowmanAnim : MonoBehaviour
 {
     /// <summary>
-    /// go is never assigned in this class, so Hide and Show throw a NullReferenceException until it
-    /// is set.
+    /// go is never assigned, so Hide and Show leave it alone while it is null.
     /// </summary>
     private GameObject go;
     // Start is called before the first frame update
@@ -14,10 +13,12 @@ public class BowmanAnim : MonoBehaviour
     }
     public void Hide()
     {
-        go.SetActive(false);
+        if (go != null)
+            go.SetActive(false);
     }
     public void Show()
     {
-        go.SetActive(true);
+        if (go != null)
+            go.SetActive(true);
     }
 }
