@@ -154,14 +154,14 @@ public class BoxDetail: MonoBehaviour
         showtime.gameObject.SetActive(true);
         // StartTime is milliseconds from the code's base date; multiplying by 10000 turns it into
         // TimeSpan ticks of 100 ns. For example, 1000 ms gives 10,000,000 ticks, which is 1 s.
-        float logouttime = (float)((XTime.Now - (new DateTime(1970, 1, 1, 8, 0, 0) + new TimeSpan(Static.Shop.Boxlist[1].StartTime * 10000))).TotalSeconds);
+        float logouttime = Static.Shop.Boxlist[1] == null ? 0 : (float)((XTime.Now - (new DateTime(1970, 1, 1, 8, 0, 0) + new TimeSpan(Static.Shop.Boxlist[1].StartTime * 10000))).TotalSeconds);
         // freeBoxCountDown is counted in minutes. With a value of 240 and 600 s elapsed, this
         // gives 14400 - 600 = 13800 s left.
         float Timeleft = 60 * BoxPanel.freeBoxCountDown - logouttime;
         BoxTime btime = showtime.GetComponent<BoxTime>();
         btime.InitTimeWord();
         Boxstate bstate = Boxstate.unlocking;
-        // This null check comes after Boxlist[1].StartTime has already been read two lines above.
+        // logouttime above reads Boxlist[1].StartTime only when the entry is not null.
         if (Static.Shop.Boxlist[1] == null)
         {
             Debug.Log("免费宝箱未空");
