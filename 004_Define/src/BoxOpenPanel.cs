@@ -107,7 +107,7 @@ public class BoxOpenPanel : PanelBase
         StarGroup = BoxItem.transform.Find("Item/Core/StarGroup").gameObject;
         StarGroup.SetActive(false);
 
-        stars = StarGroup.GetComponentsInChildren<Image>();
+        stars = StarGroup.GetComponentsInChildren<Image>(true);
 
         InfoGroup = BoxItem.transform.Find("Item/InfoGroup").gameObject;
         infos = InfoGroup.GetComponentsInChildren<Image>();

@@ -17,9 +17,9 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
+        public T GetComponentInChildren<T>(bool includeInactive = false) { return go.GetComponentInChildren<T>(includeInactive); }
         public Component[] GetComponentsInChildren(Type type) { return go.GetComponentsInChildren(type); }
-        public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return go.GetComponentsInChildren<T>(includeInactive); }
         public void GetComponentsInChildren<T>(List<T> result) { go.GetComponentsInChildren(result); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
     }

@@ -95,8 +95,8 @@ namespace UnityEngine
 
         internal T[] GetComponents<T>() { return components.Where(c => c is T && !c.destroyed).Cast<T>().ToArray(); }
 
-        public T GetComponentInChildren<T>() { return Collect<T>(false).FirstOrDefault(); }
-        public T[] GetComponentsInChildren<T>() { return Collect<T>(false).ToArray(); }
+        public T GetComponentInChildren<T>(bool includeInactive = false) { return Collect<T>(includeInactive).FirstOrDefault(); }
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return Collect<T>(includeInactive).ToArray(); }
         internal Component[] GetComponentsInChildren(Type type) { return Collect<Component>(false).Where(type.IsInstanceOfType).ToArray(); }
         internal void GetComponentsInChildren<T>(List<T> result) { result.Clear(); result.AddRange(Collect<T>(false)); }
 
