@@ -300,6 +300,8 @@ public class Bullet_ : MonoBehaviour
     }
     public void RecoverBul()
     {
+        once = false;
+        hide = false;
         gameObject.SetActive(true);
     }
 
