@@ -8,6 +8,7 @@ public class CameraEffect : MonoBehaviour
     /// </summary>
     public static CameraEffect Instance;
     bool isShake;
+    Vector3 shakeOrigin;
 
     private void Awake()
     {
@@ -20,6 +21,8 @@ public class CameraEffect : MonoBehaviour
         if (isShake)
         {
             StopCoroutine("Shake");
+            transform.position = shakeOrigin;
+            StartCoroutine("Shake");
         }
         else
         {
@@ -34,6 +37,7 @@ public class CameraEffect : MonoBehaviour
         // seconds.
         float t = 0.08f;
         Vector3 pos = transform.position;
+        shakeOrigin = pos;
 
         while (t > 0)
         {
