@@ -106,6 +106,10 @@ public static class Client
             Client_S.Close();
         }
 
+        JoinOld(MainRecv_Thread);
+        JoinOld(Resend_Thread);
+        JoinOld(Ping_Thread);
+
         try
         {
             System.Random random = new System.Random();
@@ -152,6 +156,12 @@ public static class Client
         {
             Debug.Log(e.Message);
         }
+    }
+
+    private static void JoinOld(Thread t)
+    {
+        if (t != null && t != Thread.CurrentThread)
+            t.Join();
     }
 
     public static void Pinging()
@@ -265,7 +275,7 @@ public static class Client
         try
         {
             TimeSync();
-            while (!isQuit)
+            while (!isQuit && MainRecv_Thread == Thread.CurrentThread)
             {
                 byte[] msg = new byte[8192];
                 try
