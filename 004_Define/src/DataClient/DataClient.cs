@@ -102,10 +102,12 @@ namespace DataClient
 
         static void Recv()
         {
+            Socket socket = _Socket;
             try
             {
-                // The loop ends when IsConnection is cleared. Any socket exception ends the thread
-                // silently.
+                // The loop ends when IsConnection is cleared. A closed connection or any socket
+                // exception queues one empty chunk, the decoder's sign that the link has ended, and
+                // ends the thread.
                 while (IsConnection)
                 {
                     byte[] msg = new byte[8192];
@@ -115,6 +117,8 @@ namespace DataClient
                         // Received chunks are queued exactly as read. Frame boundaries are not
                         // restored here.
                         MessageQueue.Enqueue(msg.Take(length).ToArray());
+                        if (length == 0)
+                            break;
                     }
 
 
@@ -123,6 +127,8 @@ namespace DataClient
             }
             catch (Exception)
             {
+                if (socket == _Socket)
+                    MessageQueue.Enqueue(new byte[0]);
             }
         }
 
