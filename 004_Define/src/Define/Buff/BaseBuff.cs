@@ -145,7 +145,10 @@ namespace Define.Buff
                     StartTime = XTime.Now;
                     break;
                 case BuffCompete.RefreshtoMax:
-                    this.Degree = MaxDegree;
+                    if (MaxDegree != -1)
+                    {
+                        this.Degree = MaxDegree;
+                    }
                     StartTime = XTime.Now;
                     break;
                 case BuffCompete.Add:

@@ -116,7 +116,7 @@ namespace Define.Buff
                 }
                 else
                 {
-                    if (data.BuffCompete == BuffCompete.RefreshtoMax)
+                    if (data.BuffCompete == BuffCompete.RefreshtoMax && data.MaxDegree != -1)
                     {
                         // A fresh RefreshtoMax buff starts at MaxDegree, but LifeTime was already
                         // set from the requested degree.
