@@ -334,6 +334,10 @@ namespace Define
         public List<ShopThing> page;
 
       
+        public Shop_Page()
+        {
+        }
+
         /// <summary>
         /// Builds the page from the generated AllInfoProto type, wrapping each thing in a
         /// ShopThing. value.thing must not be null, because foreach over null throws.
@@ -376,9 +380,9 @@ namespace Define
         /// A received message that leaves out ID or Level keeps these initial values of 1 and 2,
         /// because field initialisers run before the members are read.
         /// </summary>
-        [ProtoMember(1)]
+        [ProtoMember(1, IsRequired = true)]
         public int ID = 1;
-        [ProtoMember(2)]
+        [ProtoMember(2, IsRequired = true)]
         public int Level = 2;
     }
 
@@ -456,6 +460,10 @@ namespace Define
         [ProtoMember(6)]
         public Page Page;
 
+
+        public ShopThing()
+        {
+        }
 
         public ShopThing(AllInfoProto.ShopThing item)
         {
