@@ -113,7 +113,7 @@ namespace Define
         {
             get
             {
-                // The cached value is not reset when Exp, Star or other fields change later.
+                // The cached value is reset only by ResetWeapon and by a level-up in AddExp.
                 if (attack == -1)
                     LoadWeaponATKTable();
                 return attack;
@@ -156,6 +156,7 @@ namespace Define
             Name = value.Name;
             MagicProperty = value.MagicProperty;
             Featrues = value.Featrues;
+            attack = -1;
         }
 
         public void LoadWeaponATKTable()
@@ -254,6 +255,7 @@ namespace Define
                 Exp += exp;
                 level = Level();
                 var v = GetValue((int)level.x);
+                attack = -1;
             }
             else
             {
