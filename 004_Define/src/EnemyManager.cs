@@ -407,7 +407,8 @@ public class EnemyManager : MonoBehaviour
                     EnemyInfo enemyInfo = new EnemyInfo
                     {
                         enemyKind = value.Key,
-                        number = num
+                        number = num,
+                        roundNum = roundNum
                     };
                     currentRoundEnemy.Add(enemyInfo);
                 }
@@ -959,10 +960,10 @@ public class EnemyManager : MonoBehaviour
                 break;
            
         }
-        id += "0" + HeroListInfo.Instance.pveModelInfo.chapter;
-        if(HeroListInfo.Instance.pveModelInfo.mission - 1 < 10)
+        id += HeroListInfo.Instance.pveModelInfo.chapter.ToString("00");
+        if(HeroListInfo.Instance.pveModelInfo.mission < 100)
         {
-            id += "0" + HeroListInfo.Instance.pveModelInfo.mission;
+            id += HeroListInfo.Instance.pveModelInfo.mission.ToString("00");
         }
         
 
@@ -1080,6 +1081,14 @@ public class EnemyManager : MonoBehaviour
         WWW w = new WWW(UploadData.Server, form);
         yield return w;
 
+        if (string.IsNullOrEmpty(w.error) == false)
+        {
+
+            Debug.LogError(w.error);
+            SceneManager.LoadScene("New Scene");
+            yield break;
+        }
+
         Define.Response response = Define.DataZip.DeSerialize<Define.Response>(w.bytes);
 
         if (response.Code == Define.ResponseCode.PVE_SETTLEMENT_SUCCESS)
@@ -1135,14 +1144,6 @@ public class EnemyManager : MonoBehaviour
             pveRewardPanel.setcontent(list.list);
         }
 
-
-        if (string.IsNullOrEmpty(w.error) == false)
-        {
-
-            Debug.LogError(w.error);
-            SceneManager.LoadScene("New Scene");
-            yield break;
-        }
         isSettlement = true;
     }
 
