@@ -32,7 +32,7 @@ namespace Eternal
             Instance = this;
             Image = GetComponentInChildren<Image>();
             Image.gameObject.SetActive(false);
-            Text = Image.GetComponentInChildren<Text>();
+            Text = Image.GetComponentInChildren<Text>(true);
             // Current mirrors the shown state, so SetActive is called only when Set changes.
             Current = Image.gameObject.activeInHierarchy;
         }
