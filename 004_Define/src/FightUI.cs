@@ -442,11 +442,10 @@ public class FightUI : MonoBehaviour
         }
         nameL.text = GameData.playerData.name;//用户昵称
 
-        // fameLv is 1-based. Because the check is > 0, level 1 (index 0) is also reported through
-        // errorInfo and keeps the default sprite.
+        // fameLv is 1-based, so level 1 maps to index 0.
         int fameIndexL = GameData.playerData.fameLv - 1;//战功
 
-        if (fameIndexL > 0 && fameIndexL < fM.p.fameSprs.Length)
+        if (fameIndexL >= 0 && fameIndexL < fM.p.fameSprs.Length)
         {
             fameL.sprite = fM.p.fameSprs[fameIndexL];
         }
@@ -471,7 +470,7 @@ public class FightUI : MonoBehaviour
         }
         nameR.text = fM.enemyData.name;
         int fameIndexR = fM.enemyData.fameLv - 1;//战功
-        if (fameIndexR > 0 && fameIndexR < fM.p.fameSprs.Length)
+        if (fameIndexR >= 0 && fameIndexR < fM.p.fameSprs.Length)
         {
             fameR.sprite = fM.p.fameSprs[fameIndexR];
         }
