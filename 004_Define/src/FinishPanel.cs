@@ -184,6 +184,7 @@ public class FinishPanel : MonoBehaviour
         try
         {
             Debug.Log("Win");
+            isWin = true;
             SoundManager.instance.Play("55-win");
             winPs.gameObject.SetActive(true);
             winPs.Play();
@@ -260,13 +261,14 @@ public class FinishPanel : MonoBehaviour
 
         WWW w = new WWW(UploadData.Server, form);
         yield return w;
+        ifbox = true;
         Define.Response response = new Define.Response();
         response = Define.DataZip.DeSerialize<Define.Response>(w.bytes);
         switch (response.Code)
         {
             case Define.ResponseCode.GAMECONTROL_RESPONSE_SETTITLE:
-                // Setting this lets WaitBox leave the panel; for any other response code it stays
-                // false on a win.
+                // Setting this lets WaitBox leave the panel; it is already set once the request
+                // returns, whatever the response code.
                 ifbox = true;
                 {
                 Define.Settlement set = Define.DataZip.DeSerialize<Define.Settlement>(response.bys);
@@ -353,6 +355,7 @@ public class FinishPanel : MonoBehaviour
     void Lose(GGInfo gginfo)
     {
         SoundManager.instance.Play("45-lose");
+        isWin = false;
             losePs.gameObject.SetActive(true);
             losePs.Play();
             ShareOrUpgradeImage.sprite = upgradeSprite;
