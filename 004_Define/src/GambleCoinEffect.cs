@@ -57,7 +57,7 @@ public class GambleCoinEffect : Effect
             case 1:
                 // Homing speed starts at 20 and grows by 20 per second.
                 adsorbSpeed += 20 * Time.deltaTime;
-                transform.position += moveSpeed * adsorbSpeed * Time.deltaTime;
+                transform.position = Vector3.MoveTowards(transform.position, target, adsorbSpeed * Time.deltaTime);
 
                 // Counts as collected within 0.3 units of the target.
                 if (Vector3.Distance(transform.position, target) < 0.3f)
