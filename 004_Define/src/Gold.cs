@@ -25,7 +25,7 @@ public class Gold : MonoBehaviour
       curNum = Mathf.Lerp(curNum, tarNum, 0.1f);
       number.text = ((int)curNum).ToString();
     }
-    else if(curNum<tarNum)
+    else if(curNum!=tarNum)
     {
       curNum = tarNum;
       number.text = tarNum.ToString();
