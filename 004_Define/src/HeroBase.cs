@@ -272,13 +272,13 @@ public abstract class HeroBase : MonoBehaviour
             {
                 angle = axisAngelMax;
                 float temp = angle * Mathf.PI / 180;
-                dir = new Vector3(Mathf.Atan(temp), Mathf.Tan(temp), 0).normalized;
+                dir = new Vector3(Mathf.Cos(temp), Mathf.Sin(temp), 0).normalized;
             }
             else
             {
                 angle = -axisAngelMax;
                 float temp = angle * Mathf.PI / 180;
-                dir = new Vector3(-Mathf.Atan(temp), Mathf.Tan(temp), 0).normalized;
+                dir = new Vector3(Mathf.Cos(temp), Mathf.Sin(temp), 0).normalized;
             }
         }
         axis.rotation = Quaternion.LookRotation(dir);

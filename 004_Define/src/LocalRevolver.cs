@@ -125,13 +125,13 @@ public class LocalRevolver : MonoBehaviour
         {
             angel = axisAngelMax;
             float r = angel * Mathf.PI / 180;
-            dir = new Vector3(Mathf.Atan(r), Mathf.Tan(r), 0).normalized;
+            dir = new Vector3(Mathf.Cos(r), Mathf.Sin(r), 0).normalized;
         }
         else
         {
             angel = -axisAngelMax;
             float r = angel * Mathf.PI / 180;
-            dir = new Vector3(-Mathf.Atan(r), Mathf.Tan(r), 0).normalized;
+            dir = new Vector3(Mathf.Cos(r), Mathf.Sin(r), 0).normalized;
         }
 
 
