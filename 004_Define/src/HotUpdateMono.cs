@@ -14,8 +14,9 @@ public class HotUpdateMono : MonoBehaviour
         {
             if (UIRoot.Instance != null)
             {
-                // The hook is added on every call, so registering twice adds the destroy hook
-                // twice.
+                // Any earlier hook is removed first, so registering twice adds the destroy hook
+                // once.
+                UIRoot.Instance.onDestroy -= ONDestroy;
                 UIRoot.Instance.onDestroy += ONDestroy;
             }
 
@@ -54,6 +55,14 @@ public class HotUpdateMono : MonoBehaviour
             return false;
         }
         return luaObject.isContainsFunction(this, function);
+    }
+    private void OnDestroy()
+    {
+        if (UIRoot.Instance != null)
+        {
+            UIRoot.Instance.onDestroy -= ONDestroy;
+        }
+        ONDestroy();
     }
     protected virtual void ONDestroy()
     {

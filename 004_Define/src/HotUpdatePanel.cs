@@ -22,10 +22,6 @@ public class HotUpdatePanel : PanelBase
         }
     }
 
-    void OnDestroy()
-    {
-    }
-
     public override void OnPanelExit()
     {
         if (luaObject != null)
