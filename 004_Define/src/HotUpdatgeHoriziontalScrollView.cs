@@ -162,7 +162,7 @@ public class HotUpdatgeHoriziontalScrollView : HotUpdateMono
             ExecuteFunction("onDefineFunction", node.data);
             node = node._next;
 
-        } while (node != currentNodes.root);
+        } while (node != null && node != currentNodes.root);
     }
 
     /// <summary>
@@ -180,7 +180,7 @@ public class HotUpdatgeHoriziontalScrollView : HotUpdateMono
             ExecuteFunction("onCacheItem", node.data);
             UIRoot.Instance.CacheUiItem(node.data.transform);
             node = node._next;
-        } while (node != currentNodes.root);
+        } while (node != null && node != currentNodes.root);
     }
 
     /// <summary>
