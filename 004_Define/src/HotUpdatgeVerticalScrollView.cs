@@ -185,7 +185,7 @@ public class HotUpdatgeVerticalScrollView : HotUpdateMono
             ExecuteFunction("onDefineFunction", node.data);
             node = node._next;
 
-        } while (node != currentNodes.root);
+        } while (node != null && node != currentNodes.root);
     }
 
     public void Close()
@@ -200,7 +200,7 @@ public class HotUpdatgeVerticalScrollView : HotUpdateMono
             ExecuteFunction("onCacheItem", node.data);
             UIRoot.Instance.CacheUiItem(node.data.transform);
             node = node._next;
-        } while (node != currentNodes.root);
+        } while (node != null && node != currentNodes.root);
     }
 
 
