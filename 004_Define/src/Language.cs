@@ -6,8 +6,8 @@ using System.Threading;
 using UnityEngine;
 
 /// <summary>
-/// Holds the current language and every loaded text table. Init must run before GetText, because
-/// Dic stays null until LoadAll runs and GetText reads it.
+/// Holds the current language and every loaded text table. Until LoadAll fills Dic, GetText
+/// returns each code unchanged.
 /// </summary>
 public static class Language
 {
@@ -114,7 +114,7 @@ public static class Language
             }
 
         }
-        else if (Dic.ContainsKey(Current))
+        else if (Dic != null && Dic.ContainsKey(Current))
         {
             if (Dic[Current].ContainsKey(code))
                 result = Dic[Current][code];
@@ -214,9 +214,8 @@ public static class Language
                 // then up to 30 more characters before a comma. The key ends at the first comma,
                 // and the rest of the line, commas included, is the text.
                 Regex regex = new Regex(@"^([A-Z]+[_].{1,30})[,](.+)$");
-                // Lines are split on the platform's newline. A file saved with a different line
-                // ending stays one long line and may not match.
-                string[] lines = Regex.Split(w.text, System.Environment.NewLine);
+                // Lines are split on either a CRLF or a lone LF line ending.
+                string[] lines = Regex.Split(w.text, "\r?\n");
                 for (int index = 0; index < lines.Length; index++)
                 {
                     if (regex.IsMatch(lines[index]))
@@ -236,7 +235,7 @@ public static class Language
     }
     /// <summary>
     /// Lists the localization folder on disk and loads every CSV whose name is a language enum
-    /// value.
+    /// value. When the folder cannot be listed, each supported language is requested directly.
     /// </summary>
     static void LoadAll()
     {
@@ -244,8 +243,23 @@ public static class Language
         {
             string docPath = Path.Substring(Path.IndexOf("file://") + 7);
             DirectoryInfo root = new DirectoryInfo(docPath);
-            FileInfo[] files = root.GetFiles();
             Dic = new Dictionary<ENUM_LANGUAGE, Dictionary<string, string>>();
+            if (!root.Exists)
+            {
+                foreach (ENUM_LANGUAGE lan in SupportLanguagelist)
+                {
+                    try
+                    {
+                        Dic.Add(lan, LoadLanguageText(lan));
+                    }
+                    catch (Exception)
+                    {
+
+                    }
+                }
+                return;
+            }
+            FileInfo[] files = root.GetFiles();
             for (int i = 0; i < files.Length; i++)
             {
                 // Unity .meta files sit beside each CSV and must not be parsed as languages.
