@@ -153,7 +153,7 @@ public class LoadDefineFile<T>
             }
             else
             {
-                obj = Enum.Parse(Type.GetType(field), data);
+                obj = Enum.Parse(t, data);
             }
         }
         return obj;
