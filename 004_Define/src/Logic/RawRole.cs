@@ -61,8 +61,8 @@ namespace Logic
                 hitpartset = Data.GetFloats(Raw.BulletHitPart, '|');
                 DmgSet = Data.GetFloats(Raw.BulletBodyDmg, '|');
                 SpeedSet = Data.GetFloats(Raw.BulletSpeed, '|');
-                // An empty debuff string leaves its array null, and GetBuff then throws for that
-                // trigger.
+                // An empty debuff string leaves its array null, and GetBuff then returns an empty
+                // string for that trigger.
                 if (Raw.DebuffOnHitHead != string.Empty)
                 {
                     DebuffOnHitHead = Raw.DebuffOnHitHead.Split('|');
@@ -177,6 +177,10 @@ namespace Logic
                         break;
                     default:
                         break;
+                }
+                if (set == null)
+                {
+                    return string.Empty;
                 }
                 // Levels beyond the table reuse the last debuff.
                 if (set.Length > level)
