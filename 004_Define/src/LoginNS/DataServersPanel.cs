@@ -67,10 +67,9 @@ namespace LoginNS
         {
             int line = index / Column;
             int x = index % Column;
-            // Centres column x; e.g. width 600, 3 columns, x=0: 600/3*(0.5-1) = -100. Column/2 is
-            // integer division, so an even column count puts centres off by half a cell. The sign
+            // Centres column x; e.g. width 600, 3 columns, x=0: 600/3*(0.5-1.5) = -200. The sign
             // is flipped for right-to-left languages.
-            int realX = (Language.LefttoRight ? 1 : -1) * (int)(ListWidth / Column * (x + 0.5f - Column / 2));
+            int realX = (Language.LefttoRight ? 1 : -1) * (int)(ListWidth / Column * (x + 0.5f - Column / 2f));
             // Y is measured downward from the top, to the row centre, with a LineSpace before each
             // row.
             int realY = LineSpace + line * (ServerHeight + LineSpace) + (int)(0.5f * ServerHeight);
