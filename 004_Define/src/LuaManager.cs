@@ -225,6 +225,7 @@ public class LuaManager
     public void Dispose()
     {
         onUpdate = null;
+        addWeapon = null;
         luaEnv.Dispose();
     }
 
