@@ -61,9 +61,9 @@ public class MailBoxPanel : PanelBase
     void SetContent(int num)
     {
         Debug.Log('a');
-        // Every panel entry adds num fresh items and never clears ItemList, so the list and the
-        // scroll content grow on each visit.
-        for (int i = 0; i < num; i++)
+        // Items spawned on an earlier entry stay in ItemList and are reused; only the missing
+        // ones are spawned.
+        for (int i = ItemList.Count; i < num; i++)
         {
             MailBoxItem newitem = GenericityPool<MailBoxItem>.Instantiate("UI", "MainUIScene", "MailBoxItem", Vector3.one, Quaternion.identity);
             // Items come from a pool with scale set at spawn; reparenting can change their scale,
