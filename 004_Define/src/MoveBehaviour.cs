@@ -339,6 +339,7 @@ public abstract class MoveBehaviour : MonoBehaviour
         // This component stays disabled for 2 s, so FixedUpdate (movement, recovery, cooldown)
         // pauses while the round starts.
         enabled = false;
+        shootBehaviourEnabled = false;
         shootBehaviour.enabled = true;
         yield return new WaitForSeconds(2f);
         if (UiController.Instance.blackPanel != null)
