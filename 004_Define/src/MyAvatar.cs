@@ -65,6 +65,7 @@ public class MyAvatar : HotUpdateMono
         
         weaponPos = GetComponentsInChildren<WeaponPos>();
         weaponInfos = new AvatarSystem.WeaponInfo[weaponPos.Length];
+        weaponObjects = new GameObject[weaponPos.Length];
         bones = new List<Transform>();
         // Collects every transform under the avatar, the pool that ChangeSkin matches bone names
         // against.
@@ -129,6 +130,7 @@ public class MyAvatar : HotUpdateMono
     #region  换武器
     AvatarSystem.WeaponInfo[] weaponInfos;
     WeaponPos[] weaponPos;
+    GameObject[] weaponObjects;
  
     /// <summary>
     /// 换武器
@@ -146,7 +148,10 @@ public class MyAvatar : HotUpdateMono
         // One weapon instance is spawned per WeaponPos found at initialisation.
         for (int i = 0; i < weaponInfos.Length; i++)
         {
+            if (weaponObjects[i] != null)
+                Destroy(weaponObjects[i]);
             var instantiate = Pool.Instantiate("Hero", hero, weapon);
+            weaponObjects[i] = instantiate.gameObject;
             instantiate.transform.SetParent(weaponPos[i].transform);      //极端情况下  角色显示出来之前就已经被重置与对象池  需判空
             // Pooled instances keep their old transform, so the offset, scale and rotation are
             // reset after parenting.
