@@ -101,7 +101,7 @@ public class NinjiaReflectEffect : Effect
     /// <summary>
     /// Clears the list and lets the bullets it held hit heroes again.
     /// </summary>
-    void OnDisbale()
+    void OnDisable()
     {
         foreach (var item in bullets)
         {
