@@ -28,10 +28,13 @@ public class NoviceDieAIState : NoviceStateBase
 
     public override void OnStateExit(NoviceShootBase shoot)
     {
-        // colliders is never assigned here, so this loop depends on it having been set elsewhere.
-        foreach (Collider collider in colliders)
+        // colliders is never assigned here, so this loop runs only if it has been set elsewhere.
+        if (colliders != null)
         {
-            collider.enabled = false;
+            foreach (Collider collider in colliders)
+            {
+                collider.enabled = false;
+            }
         }
         shoot.animator.SetBool("Die", false);
     }
