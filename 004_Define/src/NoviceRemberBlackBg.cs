@@ -16,8 +16,8 @@ public class NoviceRemberBlackBg : MonoBehaviour
         gameObject.SetActive(false);
     }
     /// <summary>
-    /// Each Show adds another pair of listeners and none are removed, so repeated shows run the
-    /// callback several times per click.
+    /// Each Show replaces the previous pair of listeners, so a click runs the
+    /// callback once.
     /// </summary>
     public void Show(UnityAction call)
     {
@@ -31,6 +31,8 @@ public class NoviceRemberBlackBg : MonoBehaviour
     void AddListener(UnityAction call)
     {
         // Both buttons run the same callback; only their localized labels differ.
+        btn1.onClick.RemoveAllListeners();
+        btn2.onClick.RemoveAllListeners();
         btn1.onClick.AddListener(() =>
         {
             SoundManager.instance.Play("btn-click");
