@@ -519,9 +519,12 @@ public class NoviceShootBase : MonoBehaviour, Health
         }
         noviceBullet.Fire(noviceHero);
         currentBullet--;
-        // noviceBulletUI exists only with positive capacity, so an unlimited magazine would fail
-        // here.
-        noviceBulletUI.ReduceBullet(currentBullet);
+        // noviceBulletUI exists only with positive capacity, so an unlimited magazine has no UI to
+        // update.
+        if (noviceBulletUI)
+        {
+            noviceBulletUI.ReduceBullet(currentBullet);
+        }
         SoundManager.instance.Play("Revolver_fire");
     }
 
