@@ -83,8 +83,8 @@ public class NoviceStep5 : NoviceStepBase
             return;
         }
 
-        // Coins spawn only between 1.5 and 31.5 seconds into the step.
-        if(timer < 1.5f || timer > maxRefreshTime + 1.5f)
+        // Coins spawn from 1.5 seconds into the step until every coin in the list has spawned.
+        if(timer < 1.5f)
         {
             return;
         }
@@ -111,9 +111,9 @@ public class NoviceStep5 : NoviceStepBase
         {
             playerRequest.Coins.Add(index);
         }
-        // Ends 2 seconds after the live count reaches zero, which can come before every coin in
-        // the list has spawned.
-        if(coinNum == 0)
+        // Ends 2 seconds after the live count reaches zero once every coin in the list has
+        // spawned.
+        if(coinNum == 0 && coinIndex >= coins.Count)
         {
             nextTime = timer + 2f;
         }
