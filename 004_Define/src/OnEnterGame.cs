@@ -518,6 +518,11 @@ public class OnEnterGame : MonoBehaviour
                 if (!string.IsNullOrEmpty(data.error))
                 {
                     Debug.LogError(data.error);
+                    if (onUpdateProgressShow != null)
+                    {
+                        onUpdateProgressShow(1.0f);
+                    }
+                    continue;
                 }
                 if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
                 {
