@@ -332,6 +332,7 @@ public static class Client
         int count = 0;
         while (!isQuit)
         {
+            lock (OM.OrderDic)
             foreach (IPEndPoint key in OM.OrderDic.Keys)
             {
                 List<Order> orders;

@@ -34,7 +34,7 @@ public class OrderManager {
                 {
                     if (orders.Count > 0)
                     {
-                        if (orders.Last().Back != null)
+                        if (orders.Last() != null && orders.Last().Back != null)
                         {
                             // Outgoing numbering starts from the Current the peer already reports
                             // in its ack, so a reconnecting side keeps counting from where the
@@ -62,7 +62,7 @@ public class OrderManager {
         if (orders.Count > 0) {
             // Acks ride on the last message of a batch, so only that one is absorbed before
             // duplicate filtering.
-            group.Absorb(orders.Last().Back);
+            group.Absorb(orders.Last() != null ? orders.Last().Back : null);
             for (int i = 0; i < orders.Count; i++) {
                 if (orders[i] != null)
                 {
@@ -105,7 +105,7 @@ public class OrderManager {
                 {
                     if (orders.Count > 0)
                     {
-                        if (orders.Last().Back != null)
+                        if (orders.Last() != null && orders.Last().Back != null)
                         {
                             OrderDic.Add(ip, new OrderGroup(ip, orders.Last().Back.Current));
                         }
@@ -129,7 +129,7 @@ public class OrderManager {
         group = OrderDic[ip];
         if (orders.Count > 0)
         {
-            group.Absorb(orders.Last().Back);
+            group.Absorb(orders.Last() != null ? orders.Last().Back : null);
             for (int i = 0; i < orders.Count; i++)
             {
                 if (orders[i] != null)
@@ -214,13 +214,13 @@ public class OrderManager {
         if (OrderDic.Count > 0)
         {
             List<IPEndPoint> keys = new List<IPEndPoint>();
-            foreach (var key in OrderDic.Keys) {
-                if (OrderDic[key].IsOutofTime || OrderDic[key].Reset)
-                {
-                    keys.Add(key);
-                }
-            }
             lock (OrderDic) {
+                foreach (var key in OrderDic.Keys) {
+                    if (OrderDic[key].IsOutofTime || OrderDic[key].Reset)
+                    {
+                        keys.Add(key);
+                    }
+                }
                 for (int i = 0; i < keys.Count; i++) {
                     OrderDic.Remove(keys[i]);
                 }
