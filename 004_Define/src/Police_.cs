@@ -48,8 +48,9 @@ public class Police_ : HeroBase
         {
             skilling = false;
 
-            // Unlike SkillEnd, this does not stop the looping fire sound on the 'W' channel.
+            // Like SkillEnd, this stops the looping fire sound on the 'W' channel.
             NetPlay(Clip.Idle);
+            AudioPlay(null, false, 'W');
             if (skillVFX != null) Destroy(skillVFX);
             if (left) ope.fU.skillTimer.CoolStart();
         }
