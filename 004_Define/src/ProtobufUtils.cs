@@ -566,7 +566,7 @@ Debug.LogError(FbeanLisyt+"         "+FprotoList);
                             Object fob2 = null;
                             if (beanFieldInfo.GetValue(bean) == null)
                             {
-                                fob1 = Activator.CreateInstance(beanFieldInfo.ReflectedType, true);
+                                fob1 = Activator.CreateInstance(beanFieldInfo.FieldType, true);
                             }
                             else
                             {
