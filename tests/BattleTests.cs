@@ -51,7 +51,7 @@ public class BattleTests : IDisposable
 
     /// <summary>
     /// One shot as a player makes it: press on the aim panel level with the hero, drag to the target, let go; the hero's clips
-    /// then let the bullet go and end the shot, and the hero is back in idle, after a reload when its magazine ran empty.
+    /// then let the bullet go and end the shot, its bullets are gone and the hero is back in idle, after a reload when its magazine ran empty.
     /// </summary>
     static void Shoot(MoveBehaviour shooter, Vector3 target)
     {
@@ -63,7 +63,7 @@ public class BattleTests : IDisposable
         Engine.Step();
         shooter.playerOperationPanel.OnPointerExit(press);
         Engine.Step();
-        Assert.True(Engine.RunUntil(() => hero.isDie || shooter.playerState == PlayerState.Idle && hero.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().Length == 0, 2000));
+        Assert.True(Engine.RunUntil(() => hero.isDie || shooter.playerState == PlayerState.Idle && hero.isFireEnd && Singleton<BulletManager>.Instance.GetSceneBullets().All(b => b.shootBehaviour != hero), 2000));
     }
 
     static void Hold(RepeatButton button, float seconds)
@@ -254,21 +254,28 @@ public class BattleTests : IDisposable
             Assert.Equal((0, 100f), (manager.roundNum, EnergyWall.Instance.hp));
 
             Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay), 500));
-            Enemy enemy = manager.enemyGroup.First(e => e.isDisplay);
-            Shoot(game.leftPlayer, enemy.transform.position);
-            // Its one hit kills the Triangle (10 force); by the shot's end the pool may have sent the same enemy out again.
-            Assert.Equal((1, 10), (SinglePlayerMove.playerHitNum, manager.forceGiven));
-            // The enemies fire on their clips' attack frames.
-            Assert.True(Engine.RunUntil(() => GameObject.Find("BattleGround_Enemy_CricleEnemyBullet(Clone)"), 300));
-
-            // A tower the player does not control aims by itself at the nearest enemy when its idle clip plays, and fires into it.
+            // The towers the player does not control aim by themselves at the nearest enemy when their idle clip plays, fire
+            // and may kill it first: the player shoots at each enemy that comes until it hits, and the force counted for its
+            // hit is what came in on that frame.
             ShootBehaviour other = SinglePlayerMove.players.First(p => !p.shootBehaviour.isEnable).shootBehaviour;
-            Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay && !e.isDie), 500));
-            var hp = manager.enemyGroup.ToDictionary(e => e, e => e.currnetHp);
-            Assert.True(Engine.RunUntil(() => other.moveBehaviour.playerState == PlayerState.Fire, 300));
-            Assert.True(Engine.RunUntil(() => hp.Any(e => e.Key.currnetHp < e.Value), 200));
-
+            int hits = 0, force = manager.forceGiven, forceOfHit = 0;
+            bool otherFired = false, enemyBullet = false;
+            Action watch = () =>
+            {
+                if (SinglePlayerMove.playerHitNum > hits) forceOfHit += manager.forceGiven - force;
+                (hits, force) = (SinglePlayerMove.playerHitNum, manager.forceGiven);
+                otherFired |= other.moveBehaviour.playerState == PlayerState.Fire;
+                enemyBullet |= GameObject.Find("BattleGround_Enemy_CricleEnemyBullet(Clone)");
+            };
+            Engine.FrameEnd += watch;
+            while (SinglePlayerMove.playerHitNum == 0 && Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay && !e.isDie), 1000))
+                Shoot(game.leftPlayer, manager.enemyGroup.First(e => e.isDisplay && !e.isDie).transform.position);
             Assert.True(Engine.RunUntil(() => manager.pveRewardPanel.gameObject.activeSelf, 3000));
+            Engine.FrameEnd -= watch;
+            // Its one hit kills a Triangle (10 force); the enemies fire on their clips' attack frames; the other towers kill
+            // the rest.
+            Assert.Equal((1, 10, true, true), (SinglePlayerMove.playerHitNum, forceOfHit, enemyBullet, otherFired));
+            Assert.True(manager.forceGiven > forceOfHit);
             GameServer.LevelControl settled = upload.Levels.Single();
             var settlement = JsonUtility.FromJson<PveSettlement>(settled.Value);
             Assert.Equal((1, 1, 1, 2), (settled.State, settlement.chapter, settlement.mission, settlement.roundNum));

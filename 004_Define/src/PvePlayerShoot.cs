@@ -280,7 +280,7 @@ public class PvePlayerShoot : ShootBehaviour
             }
             float normal = Mathf.Sign(targetValue - aimValue);
             // Aim moves toward the target at 60 units per second and snaps once within 0.1.
-            aimValue += normal * 60 * Time.deltaTime;
+            aimValue += normal * Mathf.Min(60 * Time.deltaTime, Mathf.Abs(targetValue - aimValue));
             animator.SetFloat("Aim", aimValue);
             if (Mathf.Abs(targetValue - aimValue) <= 0.1f)
             {
