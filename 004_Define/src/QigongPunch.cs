@@ -232,6 +232,7 @@ public class QigongPunch : MonoBehaviour
 public class QigongPunchCollider : MonoBehaviour
 {
     bool iscollider;
+    int enemyCount;
     float direction;
 
     public bool isCollider { get { return iscollider;  } }
@@ -244,6 +245,7 @@ public class QigongPunchCollider : MonoBehaviour
     public void Reset()
     {
         iscollider = false;
+        enemyCount = 0;
     }
 
     private void OnTriggerEnter(Collider col)
@@ -252,7 +254,10 @@ public class QigongPunchCollider : MonoBehaviour
         {
             // Only colliders on the opposite side of x = 0 from the caster count as enemy hits.
             if(Mathf.Sign(col.transform.position.x)!=direction)
+            {
+                enemyCount++;
                 iscollider = true;
+            }
         }
     }
 
@@ -260,8 +265,12 @@ public class QigongPunchCollider : MonoBehaviour
     {
         if (col.CompareTag("Body") || col.CompareTag("Head"))
         {
-            // Leaving any Body or Head clears the flag, including the caster's own.
-            iscollider = false;
+            // The flag clears only once no enemy Body or Head still overlaps.
+            if (Mathf.Sign(col.transform.position.x) != direction)
+            {
+                enemyCount = Mathf.Max(0, enemyCount - 1);
+                iscollider = enemyCount > 0;
+            }
         }
     }
 }
