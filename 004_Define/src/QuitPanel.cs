@@ -13,6 +13,7 @@ public class QuitPanel : MonoBehaviour
     private float warnningtime;
     private void Start()
     {
+        InitQuit();
     }
     private void FixedUpdate()
     {
