@@ -6,9 +6,9 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Button that fires its down event on press and then every frame while held, and stops when the
-/// pointer leaves.
+/// pointer is released or leaves.
 /// </summary>
-public class RepeatButton : MonoBehaviour, DefineButton, IPointerDownHandler, IPointerExitHandler, IPointerClickHandler, IPointerEnterHandler
+public class RepeatButton : MonoBehaviour, DefineButton, IPointerDownHandler, IPointerExitHandler, IPointerClickHandler, IPointerEnterHandler, IPointerUpHandler
 {
     public UnityEvent buttonEnter { get; set; }
     public UnityEvent buttonDown { get; set; }
@@ -61,14 +61,13 @@ public class RepeatButton : MonoBehaviour, DefineButton, IPointerDownHandler, IP
 
     public void OnPointerExit(PointerEventData eventData)
     {
-        if (buttonExit == null)
-            return;
         if (isFill)
         {
             RT.localScale = new Vector3(1, 1, 1);
         }
         isButtonDown = false;
-        buttonExit.Invoke();
+        if (buttonExit != null)
+            buttonExit.Invoke();
     }
 
     public void AddEnterListen(UnityAction ua, bool isfill = false, bool isRemove = true)
@@ -111,6 +110,11 @@ public class RepeatButton : MonoBehaviour, DefineButton, IPointerDownHandler, IP
             buttonExit.RemoveAllListeners();
         }
         buttonExit.AddListener(ua);
+    }
+
+    public void OnPointerUp(PointerEventData eventData)
+    {
+        isButtonDown = false;
     }
 
     public void OnPointerClick(PointerEventData eventData)
