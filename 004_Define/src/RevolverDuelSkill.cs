@@ -64,6 +64,7 @@ public class RevolverDuelSkill : HeroSkill
             if (oppositeHp == 0 && Gc.rightPlayer!=null)
             {
                 //记录对方的血量
+                oppositePlayerController = shootBehaviour.operation.isLeft ? Gc.rightPlayer : Gc.leftPlayer;
                 oppositeHp = oppositePlayerController.shootBehaviour.currnetHp;
 
                 if(oppositePlayerController.shootBehaviour.bulletCapacity>0)
