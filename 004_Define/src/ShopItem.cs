@@ -122,8 +122,10 @@ public class ShopItem : MonoBehaviour
     public void Setcontent(Shoptype type, int number)
     {
         // Reset on every call so a slot reused for another item does not keep the owned state. The
-        // sold-out mark itself is not hidden again here.
+        // sold-out mark is hidden again and hover is restored here.
         alreadyOwned = false;
+        SoldoutMark.gameObject.SetActive(false);
+        Itemground.raycastTarget = true;
         shoptype = type;
         itemnumber = number;
         int price = 0;
@@ -155,6 +157,7 @@ public class ShopItem : MonoBehaviour
         {
             case Define.PropKind.PROP:
                 CreateProp(int.Parse(Shopitem.ID), Shopitem.Num);
+                Price.text = price.ToString();
                 break;
             case Define.PropKind.FAME:
                 break;
@@ -523,7 +526,7 @@ public class ShopItem : MonoBehaviour
 
     /// <summary>
     /// Ids outside 1 to 7 leave a blank sprite and empty texts but still show the PROP carrier. No
-    /// price is set here, so Price keeps its earlier text.
+    /// price is set here; Setcontent sets it after this call.
     /// </summary>
     private void CreateProp(int id, int number)
     {
@@ -574,6 +577,7 @@ public class ShopItem : MonoBehaviour
         Corelist[PropType.PROP].GetComponent<Image>().sprite = sprite;
         Itemname.text = Multilingual.GetLanguage("Shopitem_Additem");
         Info1.text = name;
+        Info0.text = string.Empty;
         Info2.text = I2;
         Info2.color = new Color32(162, 94, 35, 255);
         Word.text = string.Empty;
