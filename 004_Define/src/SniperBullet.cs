@@ -62,8 +62,8 @@ public class SniperBullet : Bullet {
       _tag = "Ground";
       float num1 = 360 - transform.eulerAngles.z;
       float x = Mathf.Abs ( -2.4f - transform.position.y );
-      // Mathf.Tan takes radians but num1 is in degrees, so the offset follows that value as is.
-      float z = Mathf.Abs ( x / Mathf.Tan ( num1 ) );
+      // Mathf.Tan takes radians, so num1 is converted from degrees first.
+      float z = Mathf.Abs ( x / Mathf.Tan ( num1 * Mathf.Deg2Rad ) );
       hitPoint = new Vector3 ( transform.position.x - z * shootBehaviour.playerNormal,
         -2.4f, 0 );
       groundHitPoint = hitPoint;
