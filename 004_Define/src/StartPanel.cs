@@ -22,7 +22,7 @@ public class StartPanel : MonoBehaviour
     {
         if (null == _Instance)
         {
-            _Instance = new StartPanel();
+            _Instance = FindObjectOfType<StartPanel>();
         }
         return _Instance;
     }

@@ -32,6 +32,13 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Instantiate((Object)original, position, rotation); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object { return (T)Instantiate((Object)original, position, rotation, parent); }
 
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            foreach (GameObject g in Engine.objects.ToArray())
+                if (g.activeInHierarchy) foreach (T c in g.GetComponents<T>()) return c;
+            return null;
+        }
+
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (obj) Engine.QueueDestroy(obj, t); }
         public static void DestroyImmediate(Object obj) { if (obj) Engine.DestroyNow(obj); }
