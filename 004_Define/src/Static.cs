@@ -649,12 +649,15 @@ public static class Static
 
         /// <summary>
         /// GoldCoin += num already records statistics through the setter once coinIsInit is true,
-        /// and this method records num again. A num of 0 goes to the CostCoin branch with an amount
-        /// of 0.
+        /// so this method records num itself only when the coins were not yet initialised. A num
+        /// of 0 goes to the CostCoin branch with an amount of 0.
         /// </summary>
         public static void ChangeCoin(int num)
         {
+            bool recorded = coinIsInit;
             GoldCoin += num;
+            if (recorded)
+                return;
             if (num > 0)
             {
                 Achieve.Statistic.Add(SHeroType.Summary, Statistics.Type.Coin, num);
