@@ -238,9 +238,8 @@ public class Statistics
         }
         if (!Statistic[hero][Kind.Min].ContainsKey(type))
         {
-            // A new Min entry starts at 0 and is lowered only by values below 0, so a positive
-            // minimum never registers.
-            Statistic[hero][Kind.Min].Add(type, 0f);
+            // A new Min entry starts at the first value given.
+            Statistic[hero][Kind.Min].Add(type, min);
         }
         if (min < Statistic[hero][Kind.Min][type])
         {
@@ -390,9 +389,9 @@ public class Statistics
             // Index is assigned first because a struct's fields must all be assigned; the later
             // writes then overwrite its bytes in the order listed.
             Index = 0;
-            Hero = hero;
-            Kind = kind;
             Type = type;
+            Kind = kind;
+            Hero = hero;
         }
     }
 }
