@@ -26,7 +26,7 @@ public class StudioPanel : PanelBase
     Text WarnContent;
     Button WarnBack;
     Button WarnSure;
-    StudioType currenttype;
+    StudioType currenttype = StudioType.empty;
 
     /// <summary>
     /// While tweens play, this image is shown on top so touches cannot reach the buttons
@@ -186,9 +186,9 @@ public class StudioPanel : PanelBase
     private void ClickUpgrade()
     {
         SoundManager.instance.Play("btn-sure");
-        // The confirmation opens only while currenttype is StudioType.empty. For any other value
-        // the click plays its sound and does nothing more.
-        if (currenttype != StudioType.empty) { return; }
+        // The confirmation opens only once a project is selected. While currenttype is
+        // StudioType.empty the click plays its sound and does nothing more.
+        if (currenttype == StudioType.empty) { return; }
         Showwarnnig();
     }
 
@@ -205,6 +205,7 @@ public class StudioPanel : PanelBase
             TypeButtons[i].transform.Find("ChoosenMark").gameObject.SetActive(false);
         }
         clicked.transform.Find("ChoosenMark").gameObject.SetActive(true);
+        currenttype = (StudioType)System.Enum.Parse(typeof(StudioType), clicked.transform.parent.name);
         SetDetail(clicked.transform.parent.name);
     }
 
@@ -253,6 +254,7 @@ public class StudioPanel : PanelBase
     {
         WarnContent.text = "升级该项目将花费金币15000，是否确定？";
         Warnning.gameObject.SetActive(true);
+        Warnning.transform.localScale = Vector3.one;
     }
 
     private void Hidewarnning()
