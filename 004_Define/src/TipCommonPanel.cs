@@ -41,8 +41,9 @@ public class TipCommonPanel : MonoBehaviour
             this.gameObject.SetActive(false);
             if (tipPanelConfirmEvent != null)
             {
-                tipPanelConfirmEvent.Invoke();
+                System.Action confirmEvent = tipPanelConfirmEvent;
                 tipPanelConfirmEvent = null;
+                confirmEvent.Invoke();
             }
             PlaySound("btn-click");
         });
