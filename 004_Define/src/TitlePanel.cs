@@ -460,6 +460,9 @@ public class TitlePanel : PanelBase {
 
     private void ClickBack() {
         SoundManager.instance.Play("btn-click");
+        if (isDeletePattern) {
+            ClickDeletePatternBack();
+        }
         ClosePanel();
     }
 
