@@ -192,7 +192,7 @@ public class UIRoot : MonoBehaviour
         if (isDown)
         {
             // GetTouch(0) throws when there is no touch, as with a mouse press in the editor.
-            isUi = EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId);
+            isUi = Input.touchCount > 0 ? EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId) : EventSystem.current.IsPointerOverGameObject();
         }
     }
 
