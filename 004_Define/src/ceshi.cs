@@ -13,9 +13,10 @@ public class ceshi : MonoBehaviour
     private void Start()
     {
         Debug.Log(t.color + "   " + t1.color);
-        image.rectTransform.DOScale(5, 1).SetRelative();
+        test = image.rectTransform.DOScale(5, 1).SetRelative();
 
-        CanvasGroup c=null;
+        CanvasGroup c=GetComponent<CanvasGroup>();
+        if (c == null) c = gameObject.AddComponent<CanvasGroup>();
         c.DOFade(0, 0.5f);
 
         test.OnPlay(Action1);
