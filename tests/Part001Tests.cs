@@ -65,6 +65,18 @@ public class Part001Tests
     }
 
     [Fact]
+    public void LoggingNullLogsNullAtEachLevel()
+    {
+        Debug.LogInScreen = true;
+        Drain();
+        Debug.Log(null);
+        Debug.LogWarning(null);
+        Debug.LogError(null);
+        Debug.LogInScreen = false;
+        Assert.Equal(new[] { "Null", "Null", "Null" }, Drain().Select(l => l.Msg));
+    }
+
+    [Fact]
     public void SecLogsEachSpanOfALineUntilItEnds()
     {
         Debug.LogInScreen = true;
