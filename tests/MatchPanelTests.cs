@@ -236,6 +236,24 @@ public class MatchPanelTests : IDisposable
         finally { upload.Stop(); }
     }
 
+    /// <summary>A win whose result upload finds no upload server still leaves by its main-menu button once the request has failed.</summary>
+    [Fact]
+    public void NetworkBattleWonWithTheUploadFailingStillGoesBack()
+    {
+        Harness.StartLogin(server);
+        Assert.True(Harness.Until(() => Harness.Screen() != null));
+        var boot = new GameObject("Boot").AddComponent<Boot>();
+        AssetBundleManifestManager.Instance.LoadManifest(boot);
+        var bundles = new[] { "Common", "Buff", "Sniper", "Revolver", "Police" }.Select(b => ("BattleGround", b)).Append(("UI", "PVP")).ToList();
+        foreach (var (type, name) in bundles) AssetBundleManager.Instance.LoadAssetBundle(type, name, null, null, boot);
+        Assert.True(Engine.RunUntil(() => bundles.All(b => AssetBundleManager.Instance.IsFinish(b.Item1, b.Item2)), 100));
+        Static.Shop.Boxlist = Enumerable.Range(0, 7).Select(i => new AllInfoProto.Box { Cost = 3 }).ToList();
+
+        EndNetworkBattle(0).transform.Find("Btn-MainMenu").GetComponent<Button>().onClick.Invoke();
+        Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "New Scene", 10));
+        Assert.Empty(Engine.Exceptions);
+    }
+
     /// <summary>A connected networking battle (the battle server's GameInfo, the last end cleared as its handoff does) that the battle server has just ended.</summary>
     static FinishPanel EndNetworkBattle(int winner)
     {
