@@ -310,6 +310,10 @@ public class LobbyTests : IDisposable
         Button(mail, "Bottom/Btn_Back").onClick.Invoke();
         Assert.False(mail.gameObject.activeSelf);
         Assert.True(menu.gameObject.activeSelf);
+        // A second visit shows the same five letters, not five more.
+        Press("MailBox");
+        Assert.Equal(5, letters.childCount);
+        Button(mail, "Bottom/Btn_Back").onClick.Invoke();
 
         var handbook = Press("Handbook");
         Func<string> content = () => handbook.transform.Find("Ground/Contain/Content/Text").GetComponent<Text>().text;
