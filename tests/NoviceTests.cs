@@ -107,6 +107,8 @@ public class NoviceTests : IDisposable
 
         Assert.True(Until(() => SceneManager.GetActiveScene().name == "Main"));
         Assert.True(Unlocked());
+        // The coin run lasts until all ten coins, 3 s apart, have come.
+        Assert.True(coinRunEnd - coinRunStart > 30);
         lock (server.State)
         {
             Assert.Equal(new[] { "Sniper", "Revolver", "Bazooka" }, account.Save.Own.Own.Where(o => !o.value.IsLock).Select(o => ((HeroType)o.key).ToString()));
@@ -155,9 +157,13 @@ public class NoviceTests : IDisposable
         }
     }
 
+    float coinRunStart = -1, coinRunEnd;
+
     /// <summary>Step 5: the tower moves into the way of the nearest coin coming.</summary>
     void Coins()
     {
+        if (coinRunStart < 0) coinRunStart = Time.time;
+        coinRunEnd = Time.time;
         GameObject coin = new[] { "M", "L", "S" }.Select(n => GameObject.Find("UI_Novice_Gold_Eff_" + n + "(Clone)"))
             .Where(c => c != null && c.transform.position.x < 7).OrderByDescending(c => c.transform.position.x).FirstOrDefault();
         if (coin != null) MoveTo(() => coin.transform.position.y);
