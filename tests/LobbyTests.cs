@@ -289,6 +289,23 @@ public class LobbyTests : IDisposable
         Assert.Empty(Engine.Exceptions);
     }
 
+    /// <summary>Going back from the delete pattern closes the panel, which opens again in the editor with the saved title.</summary>
+    [Fact]
+    public void TitlesBackFromDeletingReopensInTheEditor()
+    {
+        EnterMain(save => { save.Honor = 650; save.Titles.Titles.AddRange(new[] { 1, 2 }); save.Titlebean.Titlebean.Add(2); });
+        var panel = (TitlePanel)Press("Title");
+        Engine.Step();
+        Button(panel, "Bottom/Btn_Settle").onClick.Invoke();
+        Button(panel, "Bottom/Btn_Back").onClick.Invoke();
+        Assert.False(panel.gameObject.activeSelf);
+        Press("Title");
+        Engine.Step();
+        Assert.True(panel.transform.Find("Ground/Editor").gameObject.activeSelf);
+        Assert.Equal("无畏的", panel.transform.Find("Ground/Editor/Content/PreTitle").GetComponent<Text>().text);
+        Assert.Empty(Engine.Exceptions);
+    }
+
     /// <summary>
     /// Mail lists, reads a letter, closes it and goes back to the menu; the handbook pages by type and kind, and leads to the
     /// tutorial; the studio opens; the player panel shows the name and icon, saves a new icon on the server and goes back.
