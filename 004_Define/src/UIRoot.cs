@@ -191,7 +191,8 @@ public class UIRoot : MonoBehaviour
 
         if (isDown)
         {
-            // GetTouch(0) throws when there is no touch, as with a mouse press in the editor.
+            // GetTouch(0) would throw when there is no touch, as with a mouse press in the editor, so
+            // the pointer is then checked without a finger id.
             isUi = Input.touchCount > 0 ? EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId) : EventSystem.current.IsPointerOverGameObject();
         }
     }
