@@ -271,13 +271,13 @@ public abstract class HeroBase : MonoBehaviour
             if (angle > 0)
             {
                 angle = axisAngelMax;
-                float temp = angle * Mathf.PI / 180;
+                float temp = angle * Mathf.Deg2Rad;
                 dir = new Vector3(Mathf.Cos(temp), Mathf.Sin(temp), 0).normalized;
             }
             else
             {
                 angle = -axisAngelMax;
-                float temp = angle * Mathf.PI / 180;
+                float temp = angle * Mathf.Deg2Rad;
                 dir = new Vector3(Mathf.Cos(temp), Mathf.Sin(temp), 0).normalized;
             }
         }

@@ -124,13 +124,13 @@ public class LocalRevolver : MonoBehaviour
         else if(angel > 0)
         {
             angel = axisAngelMax;
-            float r = angel * Mathf.PI / 180;
+            float r = angel * Mathf.Deg2Rad;
             dir = new Vector3(Mathf.Cos(r), Mathf.Sin(r), 0).normalized;
         }
         else
         {
             angel = -axisAngelMax;
-            float r = angel * Mathf.PI / 180;
+            float r = angel * Mathf.Deg2Rad;
             dir = new Vector3(Mathf.Cos(r), Mathf.Sin(r), 0).normalized;
         }
 
