@@ -240,11 +240,11 @@ public class AchievementItem : MonoBehaviour
         UmengSdk.Instance().Event("Achievement");
         if (achieveRewards[funcIndex].CoinInt > 0)
         {
-            ReYunGame.Instance.Game_SetEconomy("成就金币获得", (int)achieveRewards[funcIndex].CoinInt, 0);
+            ReYunGame.Instance.Game_SetEconomy("成就金币获得", achieveRewards[funcIndex].CoinInt, 0);
         }
         if (achieveRewards[funcIndex].RubyInt > 0)
         {
-            ReYunGame.Instance.Game_SetEconomy("成就红宝石获得", (int)achieveRewards[funcIndex].RubyInt, 0);
+            ReYunGame.Instance.Game_SetEconomy("成就红宝石获得", achieveRewards[funcIndex].RubyInt, 0);
         }
         AchievementPanel.Instance.ShowCover();
         AchievementPanel.Instance.receivedAchieveID = achieveFuncs[funcIndex].AchieveID;

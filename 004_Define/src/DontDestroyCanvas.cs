@@ -190,7 +190,7 @@ public class DontDestroyCanvas : MonoBehaviour
 
 
         byte[] zippedData = Convert.FromBase64String(zippedString.ToString());
-        return (string)(Encoding.UTF8.GetString(Decompress(zippedData)));
+        return Encoding.UTF8.GetString(Decompress(zippedData));
     }
     /// <summary>
     /// Reads the gzip stream in 1 KB blocks until Read returns 0, so output of any size is

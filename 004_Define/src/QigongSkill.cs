@@ -16,7 +16,7 @@ public class QigongSkill : HeroSkill
 
     public QigongSkill(ShootBehaviour shootBehaviour, string _skillname) : base(shootBehaviour, _skillname)
     {
-        sound = (HeroType)HeroType.Qigong + "_skill";
+        sound = HeroType.Qigong + "_skill";
         animator = ((GameObject)Object.Instantiate(Resources.Load(shootBehaviour.hero.GetHero().URL))).GetComponent<Animator>();
         animator.transform.Find("QigongAll").GetComponent<SkinnedMeshRenderer>().material.shader = Shader.Find("Mobile/VertexLit");
         if (animator == null)

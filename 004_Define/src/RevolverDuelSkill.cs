@@ -146,8 +146,8 @@ public class RevolverDuelSkill : HeroSkill
                 }
                 else
                 {
-                    oppositePlayerController.RecoverMoveEnergy((int)energy);
-                    moveBehaviour.ConsumeEnergy((int)energy);
+                    oppositePlayerController.RecoverMoveEnergy(energy);
+                    moveBehaviour.ConsumeEnergy(energy);
                 }
 
             }
@@ -161,8 +161,8 @@ public class RevolverDuelSkill : HeroSkill
                 }
                 else
                 {
-                    moveBehaviour.RecoverMoveEnergy((int)energy);
-                    oppositePlayerController.ConsumeEnergy((int)energy);
+                    moveBehaviour.RecoverMoveEnergy(energy);
+                    oppositePlayerController.ConsumeEnergy(energy);
                 }
             }
 

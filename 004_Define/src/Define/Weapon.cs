@@ -483,7 +483,7 @@ namespace Define
         public BaseValueData(Data_BaseValue BaseValue)
         {
             // Values are truncated toward zero to three decimals, 1.23456 becomes 1.234.
-            float p = (int)1000;
+            float p = 1000;
             P_BaseAtk_B = (int)(BaseValue.P_BaseAtk_B * p) / p;
             P_BaseAtk_S = (int)(BaseValue.P_BaseAtk_S * p) / p;
             P_BaseAtk_BR = (int)(BaseValue.P_BaseAtk_BR * p) / p;

@@ -78,11 +78,11 @@ namespace Logic
         public static Vec2_x100 operator *(Vec2_x100 a, int b) //乘法重载
         {
             // Treats b as a fixed-point scale of 100, e.g. (300,0)*50 gives (150,0).
-            return new Vec2_x100((a.x * (int)b) / 100, (a.y * (int)b) / 100);
+            return new Vec2_x100((a.x * b) / 100, (a.y * b) / 100);
         }
         public static Vec2_x100 operator *(int b, Vec2_x100 a) //乘法重载
         {
-            return new Vec2_x100((a.x * (int)b) / 100, (a.y * (int)b) / 100);
+            return new Vec2_x100((a.x * b) / 100, (a.y * b) / 100);
         }
         public static int operator *(Vec2_x100 a, Vec2_x100 b) //内积重载
         {
