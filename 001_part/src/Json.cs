@@ -74,8 +74,7 @@ public static class Json
         var sr = new StringReader(json);
         var o = serializer.Deserialize(new JsonTextReader(sr), typeof(T));
         // Gives null rather than throwing when the result is not of type T.
-        var result = o as T;
-        return result;
+        return o as T;
     }
 
     public static List<int> GetintList(string Workbook, string Sheet, string ListName)
@@ -91,8 +90,7 @@ public static class Json
     }
     public static string GetJson(object o)
     {
-        string json = JsonConvert.SerializeObject(o, Formatting.Indented, Json.jsetting_Ignore);
-        return json;
+        return JsonConvert.SerializeObject(o, Formatting.Indented, Json.jsetting_Ignore);
     }
     #endregion
     static JObject GetRData(string Workbook, string Sheet)

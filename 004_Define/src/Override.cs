@@ -214,8 +214,7 @@ public static class Override {
 }
 
     public static string ToShortString(this System.Diagnostics.StackFrame sf) {
-        var back = sf.GetMethod().Name + " " + sf.GetFileName().Split(new char[] { '\\' }).Last() + ":" + sf.GetFileLineNumber();
-        return back;
+        return sf.GetMethod().Name + " " + sf.GetFileName().Split(new char[] { '\\' }).Last() + ":" + sf.GetFileLineNumber();
     }
 
     public static float Pow(this float flt) {

@@ -219,8 +219,7 @@ namespace Logic
 
         public bool LifeEnd()
         {
-            var res = (XTime.Now - this.Start).TotalSeconds > lifeTime;
-            return res;
+            return (XTime.Now - this.Start).TotalSeconds > lifeTime;
         }
         /// <summary>
         /// Rebases the motion to now: position and velocity at the current true time become the new

@@ -63,8 +63,7 @@ namespace Logic
         ///碰撞处理
         public List<DataChange> Hit(Colliders col, int Frame)
         {
-            List<DataChange> datas = new List<DataChange>();
-            return datas;
+            return new List<DataChange>();
         }
         bool HitOn(bool head, int hitpart, Bullet bullet, Define.BattleInfo Hited, out List<DataChange> change)
         {
