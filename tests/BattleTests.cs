@@ -147,6 +147,12 @@ public class BattleTests : IDisposable
             ShootBehaviour opponent = game.rightPlayer.shootBehaviour;
             // Qigong's skill takes the shot: its phantom punches the opponent and its clip's end ends the skill.
             if (HeroOf(left) == HeroType.Qigong) Assert.Equal((true, 0), (opponent.currnetHp < opponent.hp, left.shootBehaviour.heroSkill.isTrigger));
+            if (tried.Count > 1) continue;
+            // The cooldown's end gives the button back, with the energy already full.
+            Assert.True(Engine.RunUntil(() => left.currentMoveEnergy == 10, 1000), HeroOf(left) + "'s energy");
+            Assert.True(Engine.RunUntil(() => !left.skillButton.cDActive, 2000));
+            Engine.Step();
+            Assert.True(left.skillButton.interactable);
         }
         Assert.Equal(10, tried.Count);
         Assert.Empty(Engine.Exceptions);

@@ -71,10 +71,9 @@ public class SkillBtn : MonoBehaviour,IPointerDownHandler,IPointerUpHandler
 
     public void SetCDActive(bool value)
     {
-        // Runs before the overlay toggles, so when turning the cooldown off the overlay is still
-        // active and the button stays disabled.
-        interactable = !value;
+        // The overlay toggles first, so turning the cooldown off enables the button.
         CD.gameObject.SetActive(value);
+        interactable = !value;
     }
 
     public void SetCDValue(float value)
