@@ -174,6 +174,10 @@ public class LoginTests : IDisposable
         Type(form, "Content/ID/InputField", Phone);
         Type(form, "Content/Key/InputField", "password01");
         Type(form, "Content/Rekey/InputField", "password01");
+        // A password changed after its repeat matched marks the repeat wrong again.
+        Type(form, "Content/Key/InputField", "password02");
+        Assert.True(form.transform.Find("Content/Rekey/State/False").gameObject.activeSelf);
+        Type(form, "Content/Key/InputField", "password01");
         Click(form, "Content/Btn_Get");
         Assert.True(Until(() => Code(Phone) != null && form.transform.Find("Warnning").gameObject.activeSelf));
 
@@ -202,6 +206,9 @@ public class LoginTests : IDisposable
         Type(form, "Content/ID/InputField", Phone);
         Type(form, "Content/Key/InputField", "password02");
         Type(form, "Content/Rekey/InputField", "password02");
+        Type(form, "Content/Key/InputField", "password03");
+        Assert.True(form.transform.Find("Content/Rekey/State/False").gameObject.activeSelf);
+        Type(form, "Content/Key/InputField", "password02");
         Click(form, "Content/Btn_Get");
         Assert.True(Until(() => Code(Phone) != null));
         Type(form, "Content/Code/InputField", Code(Phone));

@@ -215,7 +215,8 @@ public class ChangeKeyGround : MonoBehaviour
 			gameObject2.SetActive(true);
 		}
 		Debug.Log(this.Codestate);
-		this.CheckGot();
+		// The repeat is checked again against the new password; it ends in CheckGot.
+		this.CheckRekey(this.Rekeyfield.text);
 	}
 
 	private void CheckRekey(string msg)

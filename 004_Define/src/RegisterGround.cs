@@ -214,7 +214,8 @@ public class RegisterGround : MonoBehaviour
             Tg.SetActive(false);
             Fg.SetActive(true);
         }
-        CheckGot();
+        // The repeat is checked again against the new password; it ends in CheckGot.
+        CheckRekey(Rekeyfield.text);
     }
 
     private void CheckRekey(string msg) //需要密码输入正确才行
@@ -246,8 +247,7 @@ public class RegisterGround : MonoBehaviour
             Tg.SetActive(false);
             Fg.SetActive(true);
         }
-        // Editing only the password does not recheck this field, so a match recorded earlier can
-        // remain after the password changes.
+        // CheckKey runs this again whenever the password changes.
         CheckGot();
     }
     #endregion
