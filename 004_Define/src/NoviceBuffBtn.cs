@@ -33,15 +33,14 @@ public class NoviceBuffBtn : MonoBehaviour
             {
                 return;
             }
-            // Disabled on every accepted click; if nothing is absorbed, cdTimer stays at 3 and
-            // Update never re-enables the button.
-            button.interactable = false;
             if (onClickEvent != null)
             {
                 onClickEvent();
             }
+            // Disabled only when a buff was absorbed; Update re-enables it once the cooldown ends.
             if (NoviceController.Instance.buffManager.AbsorbBuff(NoviceController.Instance.leftPlayer.transform))
             {
+                button.interactable = false;
                 cdTimer = 0;
                 cd.gameObject.SetActive(true);
                 cd.fillAmount = 0;
