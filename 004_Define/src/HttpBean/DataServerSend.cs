@@ -46,6 +46,9 @@ public class DataServerSend
         sr.HitList.Add(index);
         sr.ID = Static.Player.UID;
         logic.Code =  LogicRequestCode.Logic_Logic_SettlementBox;
+        logic.bys = DataZip.Serialize(sr);
+        request.RequestCode = RequestCode.LogicBusiness;
+        request.Requestbys = DataZip.Serialize(logic);
         DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
     }
 
