@@ -106,14 +106,14 @@ public class CountDown : MonoBehaviour {
                 if (!isFinished)
                 {
                     isStarted = false;
+                    isFinished = true;
                     if (countDownOverEvent != null)
                     {
                         // The end callback runs before the final text update. A callback that
-                        // restarts the countdown still has its text overwritten with zeros.
+                        // restarts the countdown clears isFinished and shows its new time.
                         countDownOverEvent();
                     }
                     SetText();
-                    isFinished = true;
                 }
             }
         }
