@@ -41,10 +41,9 @@ public class HeroSkillUseEffect : Effect
             Ps[1].Stop();
             Ps[2].Play();
             isEnd = true;
+            // Gives the ending effect one second before returning to the pool.
+            Invoke("DestroyGameObject", 1);
         }
-
-        // Gives the ending effect one second before returning to the pool.
-        Invoke("DestroyGameObject", 1);
     }
 
     public void DestroyGameObject()
