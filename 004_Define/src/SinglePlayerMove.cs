@@ -386,10 +386,10 @@ public class SinglePlayerMove : MoveBehaviour
         while (true)
         {
             // Moves down by moveSpeed per second after a 1.5 s pause and snaps to minHeigh once
-            // within 0.1.
+            // within 0.1 above it or below it.
             transform.position -= ms * Time.deltaTime;
 
-            if (Vector3.Distance(transform.position, target) <= .1f)
+            if (transform.position.y <= target.y + .1f)
             {
                 transform.position = target;
                 break;
