@@ -55,13 +55,12 @@ public class AssetBundleLoader {
                 lp(bundleName, 1);
             }
 
-            // lc runs before OnLoadFinish, so inside it isFinish is still false and asset calls
-            // log an error and return null.
+            // OnLoadFinish runs before lc, so inside it isFinish is true and assets can be loaded.
+            this.OnLoadFinish(www.assetBundle);
+
             if (lc != null) {
                 lc(bundleName);
             }
-
-            this.OnLoadFinish(www.assetBundle);
         }
     }
     
