@@ -386,7 +386,7 @@ public class SinglePlayerMove : MoveBehaviour
         while (true)
         {
             // Moves down by moveSpeed per second after a 1.5 s pause and snaps to minHeigh once
-            // within 0.1 above it or below it.
+            // no more than 0.1 above it, also when a step has taken it below.
             transform.position -= ms * Time.deltaTime;
 
             if (transform.position.y <= target.y + .1f)
