@@ -171,6 +171,7 @@ public class LoginTests : IDisposable
         ToMainPanel();
         Click(Screen().Main, "Buttons/Phone");
         RegisterGround form = Screen().Register.Registerground;
+        Engine.Step();
         Type(form, "Content/ID/InputField", Phone);
         Type(form, "Content/Key/InputField", "password01");
         Type(form, "Content/Rekey/InputField", "password01");
@@ -180,6 +181,10 @@ public class LoginTests : IDisposable
         Type(form, "Content/Key/InputField", "password01");
         Click(form, "Content/Btn_Get");
         Assert.True(Until(() => Code(Phone) != null && form.transform.Find("Warnning").gameObject.activeSelf));
+        // Editing the form while the code's cooldown runs keeps the code button locked.
+        Type(form, "Content/Key/InputField", "password02");
+        Type(form, "Content/Key/InputField", "password01");
+        Assert.False(form.Btn_Get.interactable);
 
         Type(form, "Content/Code/InputField", Code(Phone) == "000000" ? "111111" : "000000");
         Click(form, "Content/Btn_Register");
@@ -203,6 +208,7 @@ public class LoginTests : IDisposable
         Click(Screen().Main, "Buttons/Account");
         Click(Screen().Register.Loginground, "Content/Btn_PassLost");
         ChangeKeyGround form = Screen().Register.CKground;
+        Engine.Step();
         Type(form, "Content/ID/InputField", Phone);
         Type(form, "Content/Key/InputField", "password02");
         Type(form, "Content/Rekey/InputField", "password02");
@@ -211,6 +217,9 @@ public class LoginTests : IDisposable
         Type(form, "Content/Key/InputField", "password02");
         Click(form, "Content/Btn_Get");
         Assert.True(Until(() => Code(Phone) != null));
+        Type(form, "Content/Key/InputField", "password03");
+        Type(form, "Content/Key/InputField", "password02");
+        Assert.False(form.Btn_Get.interactable);
         Type(form, "Content/Code/InputField", Code(Phone));
         Click(form, "Content/Btn_Register");
 

@@ -247,10 +247,10 @@ public class ChangeKeyGround : MonoBehaviour
 
 	private void CheckGot()
 	{
-		// The GetMark overlay is the lock indicator. The button state is only switched when the
-		// overlay's visibility actually changes, so repeated calls with the same result do
-		// nothing.
-		if (this.IDstate == 1 && this.Keystate == 1 && this.Rekeystate == 1)
+		// The GetMark overlay is the lock indicator; it stays on while a code cooldown runs. The
+		// button state is only switched when the overlay's visibility actually changes, so repeated
+		// calls with the same result do nothing.
+		if (this.IDstate == 1 && this.Keystate == 1 && this.Rekeystate == 1 && this.WaitCode < 0f)
 		{
 			if (this.GetMark.gameObject.activeSelf)
 			{

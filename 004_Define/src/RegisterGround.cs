@@ -253,12 +253,12 @@ public class RegisterGround : MonoBehaviour
     #endregion
 
     /// <summary>
-    /// The code button unlocks only when phone, password and repeat are all valid, and toggles only
-    /// on a change of mask state to avoid repeated switching.
+    /// The code button unlocks only when phone, password and repeat are all valid and no code
+    /// cooldown is running, and toggles only on a change of mask state to avoid repeated switching.
     /// </summary>
     private void CheckGot()
     {
-        if (IDstate == 1 && Keystate == 1 && Rekeystate == 1)
+        if (IDstate == 1 && Keystate == 1 && Rekeystate == 1 && WaitCode < 0f)
         {
             if (GetMark.gameObject.activeSelf)
             {
