@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -485,15 +486,14 @@ namespace LoginNS
         /// <summary>
         /// 请求玩家数据
         /// </summary>
-        public static void RequestPlayerData(string OnlyCode, string address)
+        public static void RequestPlayerData(string OnlyCode, string address, int port)
         {
             DataServerMessage.Request request = new DataServerMessage.Request()
             {
                 RequestCode = DataServerMessage.RequestCode.Login,
                 Requestbys = Encoding.UTF8.GetBytes(Static.Config.deviceUniqueIdentifier)
             };
-            // Always connects on port 81, whatever port the server list gives.
-            DataClient.DataClient.Instance().Connection(address, 81);
+            DataClient.DataClient.Instance().Connection(address, port);
             DataClient.DataClient.Send(DataClient.DataClient.MessageToByteEncoder(request));
         }
 
@@ -552,12 +552,13 @@ namespace LoginNS
                                             Static.Server.dataServers[i.key] = i.value;
                                         }
                                     }
-                                    // When a previous server is remembered, player data is
-                                    // requested from it right away, with the stored key passed as
-                                    // the address.
-                                    if (Static.Server.LastLoginServer != null)
+                                    // When a previous server is remembered (by the name the chooser
+                                    // shows), player data is requested from it right away, at the
+                                    // address and port the list gives for that name.
+                                    DataServerMessage.DataServer last = Static.Server.dataServers.Values.FirstOrDefault(s => s.Name == Static.Server.LastLoginServer);
+                                    if (last != null)
                                     {
-                                        RequestPlayerData(Static.Player.OnlyCode, Static.Server.LastLoginServer);
+                                        RequestPlayerData(Static.Player.OnlyCode, last.IP, last.Port);
                                     }
                                     ServerPanel.PutServers(Static.Server.dataServers, dynamicDataServers);
                                     if (ServerPanel.inited && ServerPanel.instance != null)
