@@ -121,8 +121,9 @@ public class AssetBundleManager {
         }
 
         // In each text asset the first line is the type key, trimmed but not lowercased, and every
-        // later line is name_path. A line without a '_' before a '/', including an empty last line after a
-        // trailing newline, throws. A repeated type or name throws from Dictionary.Add.
+        // later non-blank line is name_path; blank lines, such as the empty last line after a
+        // trailing newline, are skipped. A line without a '_' before a '/' throws. A repeated type
+        // or name throws from Dictionary.Add.
         foreach (UnityEngine.Object item in textArray) {
             string temp = Encoding.UTF8.GetString(((TextAsset)item).bytes);
             string[] content = temp.Split('\n');
@@ -130,7 +131,7 @@ public class AssetBundleManager {
                 if (i == 0) {
                     assetbundleConfig.Add(content[0].Trim(), new Dictionary<string, string>());
                 }
-                else {
+                else if (content[i].Trim().Length > 0) {
                     // The name ends at the last '_' before the path's first '/', so a name may
                     // contain '_' (the scene daytime_nobody). The name key is not trimmed.
                     int cut = content[i].LastIndexOf('_', content[i].IndexOf('/'));
