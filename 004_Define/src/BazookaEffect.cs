@@ -145,14 +145,13 @@ public class BazookaEffect : Effect
 				}
 				else if (collider.CompareTag("Enemy"))
 				{
-					EnemyBase enemyByCollider = col.GetEnemyByCollider();
+					EnemyBase enemyByCollider = collider.GetEnemyByCollider();
 					if (enemyByCollider == null || !enemyByCollider.isDisplay)
 					{
-						// break leaves the whole foreach, so colliders after this one are not
-						// processed.
-						break;
+						// Only this collider is skipped; the rest in the radius are still processed.
+						continue;
 					}
-					if (col.ColliderIsOpenSwitch())
+					if (collider.ColliderIsOpenSwitch())
 					{
 						enemyByCollider.TakeDamage((float)this.damage[num]);
 					}
@@ -163,12 +162,12 @@ public class BazookaEffect : Effect
 				}
 				else if (collider.CompareTag("Vital"))
 				{
-					EnemyBase enemyByCollider2 = col.GetEnemyByCollider();
+					EnemyBase enemyByCollider2 = collider.GetEnemyByCollider();
 					if (enemyByCollider2 == null || !enemyByCollider2.isDisplay)
 					{
-						break;
+						continue;
 					}
-					if (col.ColliderIsOpenSwitch())
+					if (collider.ColliderIsOpenSwitch())
 					{
 						// A Vital hit deals twice the ring damage.
 						enemyByCollider2.TakeDamage((float)this.damage[num] * 2f);
