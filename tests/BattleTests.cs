@@ -258,6 +258,11 @@ public class BattleTests : IDisposable
             Assert.Equal(SinglePlayerMove.players.Select(p => Static.Player.Own[HeroOf(p).ToString()]).Select(r => r.WeaponInfo[r.CurrentWeapon].Attack),
                 SinglePlayerMove.players.Select(p => (int)p.shootBehaviour.extraAttributes.addDamage));
             Assert.Equal((0, 100f), (manager.roundNum, EnergyWall.Instance.hp));
+            // B, the two-player scenes' key that knocks out the right player, does nothing here.
+            Input.SetKey(KeyCode.B, true);
+            Engine.Step();
+            Input.SetKey(KeyCode.B, false);
+            Assert.Empty(Engine.Exceptions);
 
             Assert.True(Engine.RunUntil(() => manager.enemyGroup.Any(e => e.isDisplay), 500));
             // The towers the player does not control aim by themselves at the nearest enemy when their idle clip plays, fire

@@ -210,7 +210,8 @@ public class GameController : MonoBehaviour {
 
         TPS = PlaySpeed;
 
-        if (Input.GetKeyDown(KeyCode.B)) {
+        // The PvE scene has no right player.
+        if (Input.GetKeyDown(KeyCode.B) && rightPlayer != null) {
             rightPlayer.shootBehaviour.TakeDamage(10000, false);
         }
     }
