@@ -54,7 +54,7 @@ public class AchievemntRewardDetail : MonoBehaviour
                     avatar.ChangeSkin(SkinType, "All");
                 }
                 
-                // Placed under Model, so hiding reHero in Clean hides the avatar as well.
+                // Placed under Model, where Clean finds it and returns it to the pool.
                 avatar.transform.SetParent( reHero.transform);
                 avatar.transform.localScale = Vector3.one;
                 avatar.transform.localPosition =  Vector3.zero;
@@ -93,7 +93,9 @@ public class AchievemntRewardDetail : MonoBehaviour
     }
 
     public void Clean(){
-        // Name and Detail stay active. Only the reward visuals are hidden.
+        // Name and Detail stay active. Only the reward visuals are hidden, and the avatars shown
+        // under Model go back to the pool.
+        foreach (MyAvatar avatar in reHero.GetComponentsInChildren<MyAvatar>()) avatar.Close();
         reBox.gameObject.SetActive(false);
         reHero.SetActive(false);
         reTower.gameObject.SetActive (false);
