@@ -20,7 +20,8 @@ public class WeaponInfoIcon : MonoBehaviour {
 
 	private void WeaponModelShow(Weapon weapon) {
 		WeaponModeSizelInfo weaponModeSizel;
-		weaponModeSizel = new WeaponModeSizelInfo();
+		// A unit scale, so the model shows at 0.35 of its own size rather than at zero.
+		weaponModeSizel = new WeaponModeSizelInfo() { scale = Vector3.one };
 		GameObject weapongo = Instantiate(FightSceneElementManager.Instance.GetModelObject(weapon.Model), weaponIcon.transform);
 
 		weapongo.transform.SetParent(weaponIcon.transform);
