@@ -25,9 +25,8 @@ public class QuitPanel : MonoBehaviour
         else
         {
             warnningtime -= Time.deltaTime;
-            // Shows only the fractional part of the remaining seconds: for example, 12.4 left
-            // gives "0.4s", not the whole count.
-            timeword.text = ((warnningtime) % 1).ToString() + "s";
+            // Shows the whole seconds left: for example, 12.4 left gives "12s".
+            timeword.text = ((int)warnningtime).ToString() + "s";
         }
     }
     private void InitQuit()
