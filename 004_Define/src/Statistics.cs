@@ -310,11 +310,10 @@ public class Statistics
             {
                 foreach (Type type in Statistic[hero][kind].Keys)
                 {
-                    // The key packs hero, kind and type. Kind is shifted into two bits and type
-                    // into eight, so types 256 and above (the 1001+ range) and kinds above 3
-                    // overlap neighbouring fields. For example hero 1, kind 1, type 5 gives
-                    // ((4|1)<<8)|5 = 1285.
-                    zip.Add((((int)hero << 2 | (int)kind) << 8 | (int)type), (int)(Statistic[hero][kind][type]*100));
+                    // The key packs hero, kind and type. Kind takes two bits and type sixteen, so
+                    // the 1001+ types keep clear of the kind. For example hero 1, kind 1, type 5
+                    // gives ((4|1)<<16)|5 = 327685.
+                    zip.Add((((int)hero << 2 | (int)kind) << 16 | (int)type), (int)(Statistic[hero][kind][type]*100));
                 }
             }
         }
