@@ -76,11 +76,11 @@ namespace Logic
         }
         public static bool operator >(Vec2 a, Vec2 b)
         {
-            return (b <= a);
+            return (b < a);
         }
         public static bool operator >=(Vec2 a, Vec2 b)
         {
-            return (b < a);
+            return (b <= a);
         }
         #endregion
         public override string ToString()

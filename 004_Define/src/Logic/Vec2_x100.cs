@@ -29,7 +29,7 @@ namespace Logic
             }
         }
         [JsonIgnore]
-        public Vec2_x100 Normalized { get { return new Vec2_x100(x, y) / (float)Lenth; } }
+        public Vec2_x100 Normalized { get { return Lenth == 0 ? this : new Vec2_x100(x * 100, y * 100) / (float)Lenth; } }
         /// <summary>
         /// 垂直于本向量的一个向量
         /// </summary>
@@ -114,11 +114,11 @@ namespace Logic
         }
         public static bool operator >(Vec2_x100 a, Vec2_x100 b)
         {
-            return (b <= a);
+            return (b < a);
         }
         public static bool operator >=(Vec2_x100 a, Vec2_x100 b)
         {
-            return (b < a);
+            return (b <= a);
         }
         public static bool operator ==(Vec2_x100 a, Vec2_x100 b)
         {
