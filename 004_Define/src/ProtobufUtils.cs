@@ -174,10 +174,8 @@ public class ProtobufUtils
             for (int j = 0; j < kFieldInfos.Length; j++)
             {
                 FieldInfo kFieldInfo = kFieldInfos[j];
-                // Matching is by name containment, not equality. A property "HeroId" also matches
-                // a field "Id", and one property can feed several fields; whichever match comes
-                // last wins.
-                if (tPropertyInfo.Name == kFieldInfo.Name || tPropertyInfo.Name.Contains(kFieldInfo.Name))
+                // A property feeds only the field of the same name, so "HeroId" does not feed "Id".
+                if (tPropertyInfo.Name == kFieldInfo.Name)
                 {
                     if (tPropertyInfo.PropertyType == kFieldInfo.FieldType)
                     {
@@ -453,7 +451,7 @@ public class ProtobufUtils
     private Object AutoBean2Proto(Object proto, Object bean)
     {
         // Copies public bean fields into proto properties; it is the reverse of AutoAddProtobuf
-        // and uses the same containment name matching.
+        // and uses the same matching by equal names.
         if (null == proto || null == bean)
         {
             return null;
@@ -469,8 +467,7 @@ public class ProtobufUtils
             for (int j = 0; j < beanFieldInfos.Length; j++)
             {
                 FieldInfo beanFieldInfo = beanFieldInfos[j];
-                if (protoPropertyInfo.Name == beanFieldInfo.Name ||
-                    protoPropertyInfo.Name.Contains(beanFieldInfo.Name))
+                if (protoPropertyInfo.Name == beanFieldInfo.Name)
                 {
                     if (protoPropertyInfo.PropertyType == beanFieldInfo.FieldType)
                     {
