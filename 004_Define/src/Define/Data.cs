@@ -302,11 +302,11 @@ public static class Data
 
     }
 
+    // One generator for all calls; a new one per call is seeded from the clock, so calls made in
+    // quick succession would return the same sample.
+    static System.Random rand = new System.Random();
     public static float GetRandom()
     {
-        // A new System.Random per call is seeded from the clock, so calls made in quick succession
-        // can return the same sample.
-        System.Random rand = new System.Random();
         float v1, v2, s, norm;
         do
         {
