@@ -28,7 +28,7 @@ public class MatchTests : IDisposable
         server.Stop();
     }
 
-    /// <summary>Logs in from the start, enters the menu (at rest) and presses its match button: the stand-in opponent is found, Loading, then the fight.</summary>
+    /// <summary>Logs in from the start, enters the menu (at rest) and presses its match button: the stand-in opponent is found, Loading, then the fight, past the round start that holds the controls for 1.8 s.</summary>
     FightManager FightFromTheMenu()
     {
         Harness.StartLogin(server, ("datacollect", "agreed"), ("AllAccount", "{\"data\":{\"tester\":\"pw\"}}"), ("LastLogin", "tester#pw#" + server.DataServerName));
@@ -39,7 +39,7 @@ public class MatchTests : IDisposable
         BoothManager.Instance.GetPanel("MainPanel").transform.Find("Buttons/Btn_Match").GetComponent<Button>().onClick.Invoke();
         Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Loading"));
         Assert.True(Harness.Until(() => SceneManager.GetActiveScene().name == "Fight"));
-        Engine.RunFor(1);
+        Engine.RunFor(2);
         return GameObject.Find("FightManager").GetComponent<FightManager>();
     }
 
@@ -57,7 +57,7 @@ public class MatchTests : IDisposable
 
         Assert.True(Harness.Until(() => XTime.SpanList.Count > 0, 5));
         Fire(100);
-        Assert.Equal(MatchService.MaxHp, room.Sides[1].Hp[0]);
+        lock (server.Match) Assert.Equal((MatchService.MaxBullets - 1, MatchService.MaxHp), (room.Sides[0].Bullets[0], room.Sides[1].Hp[0]));
         Fire(0);
         Assert.True(Harness.Until(() => Static.Battle.RightInfo.Current.HP_ < MatchService.MaxHp, 5));
 
